@@ -1,0 +1,10 @@
+namespace NorviVio.Logger
+{
+    /// <summary>
+    /// Receiver for lines written to the shared logger, registered through Advise.
+    /// </summary>
+    interface ILoggerEvents
+    {
+        void WriteLine(string message);
+    }
+}

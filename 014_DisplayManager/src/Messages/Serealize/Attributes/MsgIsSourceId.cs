@@ -1,0 +1,8 @@
+using System;
+
+namespace DisplayManager.Messages.Serealize.Attributes
+{
+    public class MsgIsSourceId : Attribute
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace DisplayManager.Messages.Serealize.Attributes
+{
+    public class MsgParameter : Attribute
+    {
+        public string Name { get; set; }
+    }
+}

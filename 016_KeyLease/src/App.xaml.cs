@@ -1,0 +1,8 @@
+using KeyLease;
+
+namespace KeyLease
+{
+    public partial class App : System.Windows.Application
+    {
+    }
+}

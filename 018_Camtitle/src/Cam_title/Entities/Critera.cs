@@ -1,0 +1,12 @@
+namespace Cam_title.Entities
+{
+    /// <summary>
+    /// Implicit values 0, 1, 2 follow declaration order; reordering changes them.
+    /// </summary>
+    public enum Critera 
+    { 
+        Or,
+        And,
+        Substring
+    }
+}

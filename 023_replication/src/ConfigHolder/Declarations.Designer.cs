@@ -1,0 +1,8 @@
+namespace ConfigHolder
+{
+    public struct Declarations
+    {
+        
+        public const string SchemaVersion = "";
+    }
+}

@@ -1,0 +1,7 @@
+namespace ConfigHolder2
+{
+    public struct Declarations
+    {
+        public const string SchemaVersion = "";
+    }
+}

@@ -1,0 +1,8 @@
+namespace Log
+{
+    public struct Declarations
+    {
+        
+        public const string SchemaVersion = "";
+    }
+}

@@ -1,0 +1,21 @@
+namespace NorviVio.Framework.Utility.Logging
+{
+    using System;
+    
+    
+    internal interface ILogger
+    {
+        void Configure(string configFile);
+        
+        void Debug(object logEntry);
+        void Debug(Exception t, object logEntry);
+        void Info(object logEntry);
+        void Info(Exception t, object logEntry);
+        void Warn(object logEntry);
+        void Warn(Exception t, object logEntry);
+        void Error(object logEntry);
+        void Error(Exception t, object logEntry);
+        void Fatal(object logEntry);
+        void Fatal(Exception t, object logEntry);
+    }
+}

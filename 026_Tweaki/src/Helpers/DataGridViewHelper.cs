@@ -1,0 +1,29 @@
+using System;
+using System.Windows.Forms;
+
+using DRAREREX.Misc;
+
+namespace Tweaki.Helpers {
+	public static class DataGridViewHelper {
+		/// <summary>
+		/// Handles only commit errors on a current row. The row shows MSG_ROW_ERROR and the commit
+		/// is cancelled. Other contexts keep the grid's default handling.
+		/// </summary>
+		public static void SetRowErrorAndCancelEvent( DataGridView dataGridView, DataGridViewDataErrorEventArgs e ) {
+			ParameterHelper.CheckNull( dataGridView );
+			ParameterHelper.CheckNull( e );
+			if( dataGridView.CurrentRow != null && e.Context == DataGridViewDataErrorContexts.Commit ) {
+				Program.Log.Warn( e.Exception, ResourceConstants.MSG_ROW_ERROR );
+				dataGridView.CurrentRow.ErrorText = ResourceConstants.MSG_ROW_ERROR;
+				dataGridView.Refresh();
+				e.Cancel = true;
+			}
+		}
+		public static void CancelRowError( DataGridView dataGridView ) {
+			ParameterHelper.CheckNull( dataGridView );
+			if( dataGridView.CurrentRow != null && dataGridView.CurrentRow.ErrorText != string.Empty ) {
+				dataGridView.CurrentRow.ErrorText = string.Empty;
+			}
+		}
+	}
+}

@@ -1,0 +1,35 @@
+using System;
+
+namespace NorviVio.Framework.Utility.Logging
+{
+    /// <summary>
+    /// Leveled logging where each level has an overload that also takes an exception.
+    /// </summary>
+    interface ILogger
+    {
+        /// <summary>
+        /// Expected to be called before logging begins.
+        /// </summary>
+        void Configure(string configFile);
+
+        void Debug(object logEntry);
+
+        void Debug(Exception t, object logEntry);
+
+        void Info(object logEntry);
+
+        void Info(Exception t, object logEntry);
+
+        void Warn(object logEntry);
+
+        void Warn(Exception t, object logEntry);
+
+        void Error(object logEntry);
+
+        void Error(Exception t, object logEntry);
+
+        void Fatal(object logEntry);
+
+        void Fatal(Exception t, object logEntry);
+    }
+}

@@ -1,0 +1,10 @@
+namespace NorviVio.Logger
+{
+    /// <summary>
+    /// Sink that receives each formatted log line.
+    /// </summary>
+    interface ILoggerEvents
+    {
+        void WriteLine(string message);
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+
+namespace IntegrationHTTPClient.Connections
+{
+    public enum ConnectionStatus
+    {
+        Connected,
+        Disconnected
+    }
+    /// <summary>
+    /// Source of connected and disconnected notifications with the current Status.
+    /// </summary>
+    public interface IConnectionTrigger
+    {
+        event EventHandler OnConnected;
+        event EventHandler OnDisconnected;
+        ConnectionStatus Status { get; }
+
+        /// <summary>
+        /// Raises OnConnected only when Status is Connected.
+        /// </summary>
+        void NotifyIfConnected();
+    }
+}
