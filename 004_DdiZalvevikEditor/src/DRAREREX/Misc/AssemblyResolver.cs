@@ -9,7 +9,7 @@ namespace DRAREREX.Misc
 	/// <summary>
 	/// Функции динамической загрузки сборок.
 	/// </summary>
-	internal static class AssemblyResolver
+	public static class AssemblyResolver
 	{
 		/// <summary>
 		/// Список путей для поиска требуемых сборок.

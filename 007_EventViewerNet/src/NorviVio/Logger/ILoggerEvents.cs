@@ -3,7 +3,7 @@ namespace NorviVio.Logger
     /// <summary>
     /// Receiver for lines written to the shared logger, registered through Advise.
     /// </summary>
-    interface ILoggerEvents
+    public interface ILoggerEvents
     {
         void WriteLine(string message);
     }

@@ -38,7 +38,7 @@ namespace NorviVio.AppSetting
 		public IAppConfigItem[] item;
 	}
 
-	internal class Helpers
+	public class Helpers
 	{
 		public static IAppSettingConfig GetCurrentSetting(string config)
 		{

@@ -14,7 +14,7 @@ namespace NorviVio.LocalizationForm
 	/// <summary>
 	/// Класс для локализации ресурсов .exe / .dll сборок
 	/// </summary>
-	internal class AssemblyLocalizer
+	public class AssemblyLocalizer
 	{
 		#region constructor
 

@@ -9,7 +9,7 @@ namespace DRAREREX.Misc {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class GuiRes {
+    public class GuiRes {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
@@ -23,7 +23,7 @@ namespace DRAREREX.Misc {
         ///   Returns the cached ResourceManager instance used by this class.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Resources.ResourceManager ResourceManager {
+        public static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
                     global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("TelemetryPanel.GuiRes.GuiRes", typeof(GuiRes).Assembly);
@@ -38,7 +38,7 @@ namespace DRAREREX.Misc {
         ///   resource lookups using this strongly typed resource class.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Globalization.CultureInfo Culture {
+        public static global::System.Globalization.CultureInfo Culture {
             get {
                 return resourceCulture;
             }
@@ -50,7 +50,7 @@ namespace DRAREREX.Misc {
         /// <summary>
         ///   Looks up a localized string similar to intellect is connected..
         /// </summary>
-        internal static string IntellectConnectedString {
+        public static string IntellectConnectedString {
             get {
                 return ResourceManager.GetString("IntellectConnectedString", resourceCulture);
             }
@@ -59,7 +59,7 @@ namespace DRAREREX.Misc {
         /// <summary>
         ///   Looks up a localized string similar to intellect is disconnected..
         /// </summary>
-        internal static string IntellectDisconnectedString {
+        public static string IntellectDisconnectedString {
             get {
                 return ResourceManager.GetString("IntellectDisconnectedString", resourceCulture);
             }
@@ -68,7 +68,7 @@ namespace DRAREREX.Misc {
         /// <summary>
         ///   Looks up a localized string similar to TelemetryPanel is working;.
         /// </summary>
-        internal static string IntellectIsRunCaptionString {
+        public static string IntellectIsRunCaptionString {
             get {
                 return ResourceManager.GetString("IntellectIsRunCaptionString", resourceCulture);
             }
@@ -77,7 +77,7 @@ namespace DRAREREX.Misc {
         /// <summary>
         ///   Looks up a localized string similar to &lt;h1 style=&quot;text-align: center;&quot;&gt;&lt;span style=&quot;color: #339933;&quot;&gt;TelemetryPanel&lt;/span&gt;&lt;br&gt; &lt;span style=&quot;color: #339966;&quot;&gt;is&lt;/span&gt;&lt;br&gt; &lt;span style=&quot;color: #339966;&quot;&gt;working!&lt;/span&gt;&lt;/h1&gt;.
         /// </summary>
-        internal static string IntellectIsRunString {
+        public static string IntellectIsRunString {
             get {
                 return ResourceManager.GetString("IntellectIsRunString", resourceCulture);
             }
@@ -86,7 +86,7 @@ namespace DRAREREX.Misc {
         /// <summary>
         ///   Looks up a localized string similar to log4net configuration file &quot;{0}&quot; not found.
         /// </summary>
-        internal static string Log4NetExceptionString {
+        public static string Log4NetExceptionString {
             get {
                 return ResourceManager.GetString("Log4NetExceptionString", resourceCulture);
             }
@@ -95,7 +95,7 @@ namespace DRAREREX.Misc {
         /// <summary>
         ///   Looks up a localized string similar to Unknown event of type!.
         /// </summary>
-        internal static string UnknownEventString {
+        public static string UnknownEventString {
             get {
                 return ResourceManager.GetString("UnknownEventString", resourceCulture);
             }

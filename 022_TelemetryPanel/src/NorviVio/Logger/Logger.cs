@@ -5,7 +5,7 @@ namespace NorviVio.Logger
 	/// <summary>
 	/// One shared instance passes each line to every subscriber of ILoggerEvents.
 	/// </summary>
-	internal class Logger : DRAREREXNotification<ILoggerEvents>, ILoggerEvents
+	public class Logger : DRAREREXNotification<ILoggerEvents>, ILoggerEvents
 	{
 		private static Logger _instance = new Logger();
 

@@ -10,7 +10,7 @@ namespace NorviVio.Framework.Utility.Logging
     /// <summary>
     /// Every log level has an overload that also records an exception.
     /// </summary>
-    interface ILogger
+    public interface ILogger
     {
         void Configure(string configFile);
         void Debug(object logEntry);

@@ -18,7 +18,7 @@ namespace NorviVio.Framework.Utility.Logging
     /// from the registry; when the level is Disabled every public member returns at once and no
     /// log4net objects are created.
     /// </summary>
-    internal class Log4NetRollingFile : ILogger
+    public class Log4NetRollingFile : ILogger
     {
         private enum EDebugLevel
         {

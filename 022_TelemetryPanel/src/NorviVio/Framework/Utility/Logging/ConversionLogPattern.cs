@@ -7,7 +7,7 @@ namespace NorviVio.Framework.Utility.Logging
 	/// Holds one log4net conversion pattern per level, keyed by the level names "DEBUG", "INFO",
 	/// "WARN", "ERROR" and "FATAL"; a level with no stored pattern falls back to Default.
 	/// </summary>
-	internal class ConversionLogPattern
+	public class ConversionLogPattern
 	{
 		public string Default;
 		Dictionary<string, string> ConversionPattern = new Dictionary<string, string>();
