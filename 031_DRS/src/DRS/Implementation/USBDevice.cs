@@ -77,8 +77,7 @@ namespace DRS.Implementation
             Guid diskGUID = new Guid(0x53f56307, 0xb6bf, 0x11d0, 0x94, 0xf2, 0x00, 0xa0, 0xc9, 0x1e, 0xfb, 0x8b);
             // DIGCF_DEVICEINTERFACE | DIGCF_PRESENT
             _deviceInfoSet = Native.SetupDiGetClassDevs(ref diskGUID, 0, IntPtr.Zero, 18);
-            // ToInt32 assumes a 32-bit process. On 64-bit it can overflow instead of matching -1.
-            if (_deviceInfoSet.ToInt32() == -1) // INVALID_HANDLE_VALUE
+            if (_deviceInfoSet.ToInt64() == -1) // INVALID_HANDLE_VALUE
                 throw new System.ComponentModel.Win32Exception(Marshal.GetLastWin32Error());
             Native.SP_DEVINFO_DATA diskDevInfoData = new Native.SP_DEVINFO_DATA();
             // When the index is past the end (259), no exception is thrown and the uninitialised
