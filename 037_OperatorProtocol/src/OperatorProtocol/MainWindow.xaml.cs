@@ -225,10 +225,10 @@ namespace OperatorProtocol
         public VideoForm GetVideoForm(String cam_id)
         {
             string cam_ip_addr = GetCamIp(cam_id);
-            string next_cam_an = m_DebugForm.get_next_cam_an(cam_id);
+            string next_cam_an = m_DebugForm.GetNextCamAn(cam_id);
             if (!string.IsNullOrEmpty(next_cam_an))
             {
-                cam_ip_addr = "Next_" + m_DebugForm.get_next_ip_address();
+                cam_ip_addr = "Next_" + m_DebugForm.GetNextIpAddress(m_DebugForm.GetNextGateIdByCamId(cam_id));
             }
             if (!m_VideoForms.ContainsKey(cam_ip_addr))
             {
@@ -1144,10 +1144,10 @@ namespace OperatorProtocol
             try
             {
                 time = time - TimeSpan.FromSeconds(ArchShift);
-                string next_cam_an = m_DebugForm.get_next_cam_an(cam_id);
+                string next_cam_an = m_DebugForm.GetNextCamAn(cam_id);
                 if (string.IsNullOrEmpty(next_cam_an))
                 {
-                    VideoArchForm f = new VideoArchForm(cam_id, time);
+                    VideoArchForm f = new VideoArchForm(new string[] { cam_id }, time);
                     f.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
                     f.ShowPanel(false);
                     f.ShowDialog(new WindowWrapper(m_MyHandle));

@@ -1008,7 +1008,7 @@ namespace OperatorProtocol
             var control = focusedElement as OPItemControl;
             if (control == null && focusedElement != null)
             {
-                control = MainWindow.TryFindParent<OPItemControl>(focusedElement as DependencyObject);
+                control = MainWindow.TryFindParent(focusedElement as DependencyObject);
             }
 
             return control != null;

@@ -1,7 +1,4 @@
-using CamMonitoring;
 using DRAREREX.Misc;
-using DRAREREX.Network;
-using DRAREREX.Wpf;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

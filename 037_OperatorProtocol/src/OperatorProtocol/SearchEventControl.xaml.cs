@@ -174,7 +174,7 @@ namespace OperatorProtocol
             if (cams.Length > 0)
             {
                 if (!OPItemControl.EnterArchMonitor(cams, dtArch, cams[0]))
-                    wnd.RefreshVideo(cams, dtArch);
+                    wnd.RefreshVideo(cams[0], dtArch);
             }
         }
 

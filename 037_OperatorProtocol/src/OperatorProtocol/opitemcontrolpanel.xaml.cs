@@ -625,7 +625,7 @@ namespace OperatorProtocol
             DRAREREXRegInfo.SetValueUsingFullPath("SOFTWARE\\NorviVio\\PSIM\\OperatorProtocol\\" + DebugForm.GetIdOfSlave(),
                 "group_by", comboBoxGroup.SelectedIndex.ToString());
 
-            // The item Uid, such as "REGION", is passed on as the grouping key.
+            // The item Uid, such as "comboBoxGroup_groupByRegion", is passed on as the grouping key.
             MainWindow.me.OnChangeGrouping(item.Uid);
         }
 
