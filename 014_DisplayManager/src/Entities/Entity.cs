@@ -83,6 +83,23 @@ namespace DisplayManager.Entities
         }
 
         /// <summary>
+        /// Same length and Equals item by item in order; two nulls are equal.
+        /// </summary>
+        public static bool IsEq<T>(T[] f, T[] s)
+        {
+            if (f == null || s == null)
+                return f == s;
+            if (f.Length != s.Length)
+                return false;
+            for (int i = 0; i < f.Length; i++)
+            {
+                if (!Equals(f[i], s[i]))
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>
         /// Value equality over all six properties. GetHashCode is not overridden, so do not rely on
         /// equal entities hashing the same.
         /// </summary>

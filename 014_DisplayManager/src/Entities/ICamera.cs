@@ -1,14 +1,15 @@
 using System;
+using DisplayManager.Forms;
 
 namespace DisplayManager.Entities {
 	/// <summary>
 	/// Описатель камеры.
 	/// </summary>
-	public interface ICamera : ICloneable {
+	public interface ICamera : IBitmapReceiver {
 		/// <summary>
 		/// Гуид камеры.
 		/// </summary>
-		Guid Guid { get; }
+		Guid Guid { get; set; }
 		/// <summary>
 		/// Имя камеры.
 		/// </summary>
@@ -16,7 +17,7 @@ namespace DisplayManager.Entities {
 		/// <summary>
 		/// Идентификатор камеры.
 		/// </summary>
-		string Id { get; }
+		string Id { get; set; }
 		/// <summary>
 		/// Гуид родителя (монитора).
 		/// </summary>
@@ -34,23 +35,6 @@ namespace DisplayManager.Entities {
 		/// </summary>
 		string ParentSlave { get; set; }
 		/// <summary>
-		/// Таймштамп камеры.
-		/// </summary>
-		long Timestamp { get; }
-		/// <summary>
-		/// Проверка обновлений камеры.
-		/// </summary>
-		bool IsUpdated { get; }
-		/// <summary>
-		/// Признак был ли найден gui объект.
-		/// </summary>
-		bool GuiFound { get; }
-		/// <summary>
-		/// Получение ключа для flattenTree 
-		/// </summary>
-		/// <returns></returns>
-		string GetunKeyStr();
-		/// <summary>
 		/// Идентификатор камеры в виде числа.
 		/// </summary>
 		int GetIdAsInt();
@@ -59,5 +43,20 @@ namespace DisplayManager.Entities {
 		/// frame's attributes to decide whether the frame is for the previewed camera.
 		/// </summary>
 		MainForm.CamPicrureAttrib GetAttrib();
+		/// <summary>
+		/// The last snapshot as JPEG bytes (null until one arrives).
+		/// </summary>
+		byte[] JpegImage { get; }
+		int ReqToken { get; set; }
+		event EventHandler<ImageArgs> OnSnapshot;
+		/// <summary>
+		/// Asks the connection for a picture of this camera.
+		/// </summary>
+		void GetSnapshot(IConnection connection, UpdateImageFlag flag);
+		/// <summary>
+		/// Raises OnSnapshot with the last snapshot.
+		/// </summary>
+		void Update();
+		ICamera Clone();
 	}
 }

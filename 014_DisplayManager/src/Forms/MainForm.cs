@@ -6,8 +6,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DisplayManager;
-using DisplayManager.Common;
-using DisplayManager.Common.Base;
 using DisplayManager.Entities;
 using DisplayManager.Layout;
 using DisplayManager.Messages;
@@ -725,7 +723,7 @@ namespace DisplayManager.Forms
 		}
 
 		/// <summary>
-		/// With create true, an unknown id gets a new FakeClientForm registered under it.
+		/// With create true, an unknown id gets a new ManagerClientForm registered under it.
 		/// </summary>
 		private IClientForm getForm(string id, Boolean create = true)
 		{
@@ -735,7 +733,7 @@ namespace DisplayManager.Forms
 				if (!_clients.TryGetValue(id, out form))
 					if (create)
 					{
-						form = new FakeClientForm(this, id, LocalMachine.Localization);
+						form = new ManagerClientForm(this, id, LocalMachine.Localization);
 						_clients[id] = form;
 					}
 			}
@@ -797,7 +795,7 @@ namespace DisplayManager.Forms
 
 			form.Bounds = actualBounds;
 			form.AllowMove = message.AllowMove > 0;
-			form.CameraSortMode = message.OrderMode == 0 ? ManagerClientForm.ECameraSortMode.One : ManagerClientForm.ECameraSortMode.Two;
+			form.CameraSortMode = message.OrderMode == 0 ? ManagerClientForm.ECameraSortMode.Number : ManagerClientForm.ECameraSortMode.Name;
 
 			// Empty entries and slave ids not yet known are skipped.
 			var slavesIds = message.Slaves.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
