@@ -210,10 +210,10 @@ namespace Inc_Manager
         /// <summary>
         /// IsError writes both a Debug and an Info entry. inMessage only chooses the IN or OUT tag.
         /// </summary>
-        public void Log(Logtype logType, string message, bool inMessage = true, bool IsError = false, bool logToFile = true)
+        public void Log(Logtype logType, string message, bool inMessage = true, bool IsError = false, bool saveToHistory = true)
         {
             message = $"[{(inMessage ? "IN" : "OUT")}] -> {message}";
-            if (logToFile)
+            if (saveToHistory)
             {
                 if (IsError)
                     App.Log.Debug(message);

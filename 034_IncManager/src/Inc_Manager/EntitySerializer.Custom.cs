@@ -1,5 +1,6 @@
 using DRAREREX.Misc;
 using System;
+using OperatorProtocol;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;

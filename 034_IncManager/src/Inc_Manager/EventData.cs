@@ -1,6 +1,4 @@
 using DRAREREX.Extentions;
-using DRAREREX.WPF.UI;
-using DRAREREX.WPF.Logic;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -12,7 +12,7 @@ using System.Windows.Interop;
 using System.Windows.Media;
 using Inc_Manager.Entites;
 using inc_server.Entites;
-using inc_server.Utils;
+using static inc_server.Utils;
 using Iidk;
 using NorviVio.Monitor;
 using System.IO;

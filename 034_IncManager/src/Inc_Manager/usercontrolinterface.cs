@@ -13,7 +13,6 @@ using System.Media;
 using System.Windows.Data;
 using inc_server.Misc;
 using Inc_Manager.Entites;
-using inc_server.Misc.Devices;
 
 namespace Inc_Manager
 {

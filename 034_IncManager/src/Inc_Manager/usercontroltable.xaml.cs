@@ -13,8 +13,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-using Inc_Manager.dialogs;
-using inc_manager;
 using DRAREREX.Misc;
 using inc_server;
 using inc_server.Entites;
@@ -825,17 +823,17 @@ namespace Inc_Manager
                     // The physical modifier state is read with GetAsyncKeyState, where the high
                     // bit 0x8000 means the key is down; a required modifier that is not held
                     // cancels the action.
-                    if ((WinInterop.GetAsyncKeyState(WinInterop.VirtualKeyStates.VK_MENU) & 0x8000) == 0)
+                    if ((WinInterop.GetAsyncKeyState(WinInterop.VK_MENU) & 0x8000) == 0)
                         return;
                 }
                 if ((wMod & HOTKEYF_SHIFT) > 0)
                 {
-                    if ((WinInterop.GetAsyncKeyState(WinInterop.VirtualKeyStates.VK_SHIFT) & 0x8000) == 0)
+                    if ((WinInterop.GetAsyncKeyState(WinInterop.VK_SHIFT) & 0x8000) == 0)
                         return;
                 }
                 if ((wMod & HOTKEYF_CONTROL) > 0)
                 {
-                    if ((WinInterop.GetAsyncKeyState(WinInterop.VirtualKeyStates.VK_CONTROL) & 0x8000) == 0)
+                    if ((WinInterop.GetAsyncKeyState(WinInterop.VK_CONTROL) & 0x8000) == 0)
                         return;
                 }
                 await takeInWork(GetCurSelection());

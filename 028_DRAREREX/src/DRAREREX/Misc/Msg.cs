@@ -133,6 +133,13 @@ namespace DRAREREX.Misc
             return DateTime.MinValue;
         }
 
+        /// <summary>The time of the event from its "date" and "time" parameters (as SetParamAsDateTime writes them).</summary>
+        public DateTime getMsgDateTime()
+        {
+            DateTime.TryParseExact(GetParam("date").Trim() + " " + GetParam("time").Trim(), DateFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime date);
+            return date;
+        }
+
         public byte[] GetParamAsByteArray(string name)
         {
             try { return Convert.FromBase64String(GetParam(name)); }

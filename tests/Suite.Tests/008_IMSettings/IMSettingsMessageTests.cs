@@ -1,0 +1,69 @@
+extern alias IMSettingsPlugin;
+using System;
+using IMSettingsPlugin::IMSettings;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Suite.Tests.IMSettings
+{
+    /// <summary>
+    /// The JSON the settings dialog exchanges with its host: requests it sends through CallbackForHost and
+    /// the answers SetData routes to its lists (the dialog itself is WPF: not under Mono).
+    /// </summary>
+    public class IMSettingsMessageTests
+    {
+        static object FullObject(string objectType, string objectIds, string eventNames, string value, bool? isChecked)
+        {
+            var fullObject = Activator.CreateInstance(typeof(Message).Assembly.GetType("IMSettings.FullObject", true));
+            var type = fullObject.GetType();
+            type.GetField("objectType").SetValue(fullObject, objectType);
+            type.GetField("objectIds").SetValue(fullObject, objectIds);
+            type.GetField("eventNames").SetValue(fullObject, eventNames);
+            type.GetField("value").SetValue(fullObject, value);
+            type.GetField("isChecked").SetValue(fullObject, isChecked);
+            return fullObject;
+        }
+
+        [Fact]
+        public void ASetRequestCarriesTheTargetsAndValueAsPlainJson()
+        {
+            var request = JsonConvert.SerializeObject(new Message
+            {
+                action = "timer", paramAction = "set", body = FullObject("CAM", "1,2", "MD_START", "30", null)
+            });
+            var json = JObject.Parse(request);
+            Assert.Equal("timer", (string)json["action"]);
+            Assert.Equal("set", (string)json["paramAction"]);
+            Assert.Equal("CAM", (string)json["body"]["objectType"]);
+            Assert.Equal("1,2", (string)json["body"]["objectIds"]);
+            Assert.Equal("MD_START", (string)json["body"]["eventNames"]);
+            Assert.Equal("30", (string)json["body"]["value"]);
+            Assert.Equal(JTokenType.Null, json["body"]["isChecked"].Type);
+            Assert.Equal(JTokenType.Null, json["body"]["objectName"].Type);
+
+            Assert.Equal("{\"action\":\"objects\",\"paramAction\":\"all\",\"body\":\"\"}",
+                JsonConvert.SerializeObject(new Message { action = "objects", paramAction = "all", body = "" }));
+        }
+
+        [Fact]
+        public void AnswersGiveTheListsAndValuesTheDialogShows()
+        {
+            // SetData: the answer's body goes back to JSON text and is read as the array of its action's type.
+            var ids = JsonConvert.DeserializeObject<Message>(
+                "{\"action\":\"select_type\",\"paramAction\":\"all\",\"body\":[{\"id\":\"3\",\"name\":\"Cam 3\",\"isChecked\":true},{\"id\":\"4\"}]}");
+            var objectIds = JsonConvert.DeserializeObject<ObjectId[]>(Convert.ToString(ids.body));
+            Assert.Equal(new[] { "3", "4" }, Array.ConvertAll(objectIds, o => o.id));
+            Assert.True(objectIds[0].isChecked);
+            Assert.False(objectIds[1].isChecked);
+
+            var logic = JsonConvert.DeserializeObject<Message>("{\"action\":\"control_logic\",\"paramAction\":\"get\",\"body\":[{\"logicName\":\"Alarm\"}]}");
+            Assert.Equal("Alarm", JsonConvert.DeserializeObject<Logic[]>(Convert.ToString(logic.body))[0].ToString());
+
+            var timer = JsonConvert.DeserializeObject<Message>("{\"action\":\"timer\",\"paramAction\":\"get\",\"body\":[{\"timerValue\":\"45\"}]}");
+            Assert.Equal("45", JsonConvert.DeserializeObject<Timer[]>(Convert.ToString(timer.body))[0].ToString());
+            Assert.Empty(JsonConvert.DeserializeObject<Autoescalation[]>(Convert.ToString(
+                JsonConvert.DeserializeObject<Message>("{\"action\":\"autoescalation\",\"paramAction\":\"get\",\"body\":[]}").body)));
+        }
+    }
+}
