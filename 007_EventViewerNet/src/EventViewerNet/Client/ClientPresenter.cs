@@ -14,6 +14,7 @@ using EventViewerNet.Monitor;
 using EventViewerNet.Report;
 
 using DRAREREX.Misc;
+using OperatorProtocol;
 
 using Microsoft.Win32;
 
@@ -142,8 +143,7 @@ namespace EventViewerNet.Client
 				}
 				else
 				{
-					WindowVideo vw = new WindowVideo(this, new[]{ camID}, dt);
-					vw.ShowDialog();
+					ShowVideoWindow(camID, dt);
 				}
 
 				bResult = true;
@@ -152,6 +152,16 @@ namespace EventViewerNet.Client
 			{
 				CSU.Call(this, OnLog, "Failed to show video form.");
 			}
+		}
+
+		/// <summary>
+		/// The WPF video window, in a method of its own: where WPF is missing (Mono) only this call fails, not the
+		/// SHOW_VIDEO notice and the monitor window above.
+		/// </summary>
+		private void ShowVideoWindow(string camID, DateTime dt)
+		{
+			WindowVideo vw = new WindowVideo(this, new[]{ camID}, dt);
+			vw.ShowDialog();
 		}
 
 		private void View_OnShowReport(object sender, EventArgs e)
