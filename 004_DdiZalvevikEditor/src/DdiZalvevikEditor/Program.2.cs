@@ -6,7 +6,6 @@ using NorviVio.AppSetting;
 using NorviVio.Dumps;
 using NorviVio.LocalizationForm;
 using NorviVio.Framework.Utility.Logging;
-using NorviVio.Properties;
 using ZALVEVIK;
 using DDI;
 using DRAREREX.Misc;

@@ -174,6 +174,8 @@ namespace DdiZalvevikEditor
             dataZALVEVIK.Fields.RowChanged += fieldsDataTable_DDIElementChanged;
             dataZALVEVIK.Fields.RowDeleted += fieldsDataTable_DDIElementChanged;
 
+            ModelBinding = new ZALVEVIKDataBinding(dataZALVEVIK);
+
 
 		}
 
@@ -185,7 +187,8 @@ namespace DdiZalvevikEditor
 
         void fieldsDataTable_DDIElementChanged(object sender, DataRowChangeEventArgs e)
         {
-            CSU.Call(this, TableModified, e);
+            // The table is passed on as sender: the presenter refreshes the field code for changes of the Fields table.
+            CSU.Call(sender, TableModified, e);
         }
 
     }

@@ -1,11 +1,12 @@
+extern alias EventViewerNet;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using DRAREREX.Misc;
-using EventViewerNet.Client;
-using EventViewerNet.Common;
-using EventViewerNet.Report;
+using EventViewerNet::EventViewerNet.Client;
+using EventViewerNet::EventViewerNet.Common;
+using EventViewerNet::EventViewerNet.Report;
 using Xunit;
 
 namespace Suite.Tests.EventViewer
