@@ -13,6 +13,7 @@ using LivePlayer.FileProgress;
 using NorviVio.LocalizationForm;
 using LivePlayer.CustomControls;
 using Win32Api;
+using DisplayManager;
 
 namespace LivePlayer
 {

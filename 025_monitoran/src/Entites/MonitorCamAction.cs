@@ -1,0 +1,4 @@
+namespace monitor_an.Entites
+{
+    public enum MonitorCamAction { add, remove, removeAll }
+}

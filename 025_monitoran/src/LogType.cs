@@ -1,0 +1,4 @@
+namespace monitor_an
+{
+    public enum LogType { Info, Warning, Error };
+}
