@@ -39,9 +39,9 @@ namespace DRAREREX.Intellect.Reporting
                 return;
             }
 
-            // The directory comes from the entry assembly's CodeBase, plus LocalizationFolder when
+            // The directory comes from the entry assembly's file, plus LocalizationFolder when
             // that is set. With the defaults this is the Localization subfolder.
-            string dir = Path.GetDirectoryName(Assembly.GetEntryAssembly().GetName().CodeBase);
+            string dir = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
             string locFolder = Settings.Default.LocalizationFolder;
             if (!String.IsNullOrEmpty(locFolder))
             {

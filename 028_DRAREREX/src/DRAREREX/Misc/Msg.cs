@@ -33,6 +33,10 @@ namespace DRAREREX.Misc
                 ParseParams(head[3]);
         }
 
+        public Msg(string type, string id) : this(type, id, string.Empty)
+        {
+        }
+
         public Msg(string type, string id, string action)
         {
             SourceType = type ?? string.Empty;
