@@ -1,4 +1,3 @@
-using Norvivio.NxMessages;
 using Norvivio.Bl.Events;
 using Google.Protobuf;
 using Iidk;

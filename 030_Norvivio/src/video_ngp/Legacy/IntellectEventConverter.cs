@@ -490,7 +490,7 @@ namespace video_ngp.Legacy
                 if (camera != null)
                 {
                     // Disarm maps to DISARM; every other state maps to ARM.
-                    var msg = new Msg("CAM", camera.Id, evt.State == CameraArmStateEvent.Types.EState.Disarm ? "DISARM" : "ARM");
+                    var msg = new Msg("CAM", camera.Id, evt.State == CameraArmStateEvent.Types.ECameraArmState.CsDisarm ? "DISARM" : "ARM");
                     setDateTime(msg, timestamp);
                     return msg;
                 }

@@ -10,7 +10,16 @@ namespace DRAREREX.BusinessLayer.Contracts
         /// <summary>
         /// The channel is built once here; changing NodeName afterwards does not reconnect.
         /// </summary>
-        public GrpcConnection(string nodeName) { NodeName = nodeName; m_channel = createChannel(nodeName); }
+        public GrpcConnection(string nodeName) : this(nodeName, 50051) { }
+        public GrpcConnection(string nodeName, int port) { NodeName = nodeName; m_channel = createChannel(nodeName, port); }
+
+        /// <summary>
+        /// The root the server certificate must chain to: the embedded ANON_CERT unless the setting NgpRootCertificate
+        /// (app.config) names a PEM file.
+        /// </summary>
+        public static string RootCertificate { get; set; } =
+            string.IsNullOrEmpty(System.Configuration.ConfigurationManager.AppSettings["NgpRootCertificate"]) ? ANON_CERT
+                : System.IO.File.ReadAllText(System.Configuration.ConfigurationManager.AppSettings["NgpRootCertificate"]);
         public Metadata.Entry AuthToken { get; set; }
 
         #region GrpcConnection
@@ -61,11 +70,11 @@ l2hHTkJd4NqIUHblMQ==
 -----END CERTIFICATE-----
 ";
 
-        private Channel createChannel(string nodeName)
+        private Channel createChannel(string nodeName, int port)
         {
-            // The embedded PEM is the only root trusted, so a server whose certificate does not
+            // RootCertificate (the embedded PEM unless set) is the only root trusted, so a server whose certificate does not
             // chain to it fails the handshake.
-            var channelCreds = new SslCredentials(ANON_CERT);
+            var channelCreds = new SslCredentials(RootCertificate);
             // The interceptor reads AuthToken on every call, so setting or clearing the token
             // later affects calls made after that change without rebuilding the channel. A null
             // token sends the call with no extra metadata.
@@ -76,10 +85,10 @@ l2hHTkJd4NqIUHblMQ==
             };
             var compositeCreds = ChannelCredentials.Create(channelCreds, CallCredentials.FromInterceptor(interceptor));
 
-            // Port 50051 is fixed, so nodeName should be a host only. The name override makes TLS
+            // Port 50051 unless given, so nodeName should be a host only. The name override makes TLS
             // check the server certificate against "Anonymous" rather than the host name, which
             // must match the pinned certificate's subject.
-            return new Channel(nodeName, 50051, compositeCreds, new[] { new ChannelOption("grpc.ssl_target_name_override", "Anonymous") });
+            return new Channel(nodeName, port, compositeCreds, new[] { new ChannelOption("grpc.ssl_target_name_override", "Anonymous") });
         }
     }
 }

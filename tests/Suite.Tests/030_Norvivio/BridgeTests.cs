@@ -1,0 +1,182 @@
+extern alias video_ngp;
+using System;
+using System.IO;
+using System.Linq;
+using video_ngp::DRAREREX.BusinessLayer.Contracts;
+using Google.Protobuf;
+using Google.Protobuf.WellKnownTypes;
+using video_ngp::next_gate.Entites;
+using video_ngp::next_gate.Legacy;
+using video_ngp::next_gate.Next;
+using Norvivio.Bl.Events;
+using video_ngp::video_ngp.Legacy;
+using Xunit;
+
+namespace Suite.Tests.Norvivio
+{
+    /// <summary>
+    /// video_ngp: platform events become core messages, the platform's cameras are synced into the core, and the platform
+    /// calls go through the gRPC stand-in (stubs/NgpServer).
+    /// </summary>
+    [Collection("Norvivio")]
+    public class BridgeTests
+    {
+        const string Ap = "hosts/NODE1/DeviceIpint.1/SourceEndpoint.video:0:0";
+        static readonly DateTime Start = new DateTime(2024, 1, 1, 10, 0, 0);
+
+        public BridgeTests()
+        {
+            // Logic.Localization would show a message box for the product.config a test host lacks
+            typeof(video_ngp::video_ngp.Logic).GetField("_localization", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                .SetValue(null, new video_ngp::video_ngp.Localization { Macro = "Macro", Specified = "specified", AepCompleted = "completed" });
+            NextPlatform.Instance.Cameras = new[] { new Camera(new global::Norvivio.Bl.Domain.Camera { AccessPoint = Ap }) { Id = "Ngp.NODE1.1" } };
+        }
+
+        static Event ev(EEventType type, IMessage body) => new Event { EventType = type, Body = Any.Pack(body), Localization = new Localization { Text = "info" } };
+
+        static DrarerexMsg convert(EEventType type, IMessage body) => new DrarerexMsg(IntellectEventConverter.Instance.ConvertEvent(ev(type, body), Start));
+
+        class DrarerexMsg
+        {
+            public readonly global::DRAREREX.Misc.Msg Msg;
+            public DrarerexMsg(global::DRAREREX.Misc.Msg msg) { Msg = msg; }
+            public string Head => $"{Msg.SourceType}|{Msg.SourceId}|{Msg.Action}";
+        }
+
+        [Fact]
+        public void PlatformEventsBecomeCoreMessages()
+        {
+            var origin = new ComponentRef { AccessPoint = Ap, FriendlyName = "Gate" };
+            var motion = convert(EEventType.EtDetectorEvent, new DetectorEvent { Timestamp = "20240101T100001.5", State = DetectorEvent.Types.AlertState.Began, EventType = "MotionDetected", OriginExt = origin });
+            Assert.Equal("CAM|Ngp.NODE1.1|MD_START", motion.Head);
+            Assert.Equal("info", motion.Msg.GetParam("param0"));
+
+            var plate = new DetectorEvent { Timestamp = "20240101T100002.0", EventType = "plateRecognized", OriginExt = origin };
+            plate.Details.Add(new DetectorEvent.Types.Details { AutoRecognitionResult = new DetectorEvent.Types.AutoRecognitionResult
+            {
+                Direction = DetectorEvent.Types.AutoRecognitionResult.Types.EDirection.Incoming,
+                Hypotheses = { new DetectorEvent.Types.AutoRecognitionHypotheses { PlateFull = "AB123", Country = "NL", OcrQuality = 87, PlateRectangle = new global::Norvivio.Bl.Primitive.Rectangle { X = 0.5 } } }
+            } });
+            var p = convert(EEventType.EtDetectorEvent, plate).Msg;
+            Assert.Equal(("CUSTOM_EVENT", "QUIxMjM=", "1", "87"), (p.Action, p.GetParam("Plate"), p.GetParam("Direction"), p.GetParam("OCRQuality")));
+
+            var lost = convert(EEventType.EtIpDeviceStateChangedEvent, new IpDeviceStateChangedEvent { Timestamp = "20240101T100003.0", State = IpDeviceStateChangedEvent.Types.State.IpdsSignalLost, ObjectIdExt = new ComponentRef { AccessPoint = "hosts/NODE1/DeviceIpint.1" } });
+            Assert.Equal("CAM|Ngp.NODE1.1|SIGNAL_LOST", lost.Head);
+
+            var disarm = convert(EEventType.EtCameraArmStateEvent, new CameraArmStateEvent { Timestamp = "20240101T100004.0", State = CameraArmStateEvent.Types.ECameraArmState.CsDisarm, Camera = new ComponentRef { AccessPoint = Ap } });
+            Assert.Equal("CAM|Ngp.NODE1.1|DISARM", disarm.Head);
+
+            var macro = convert(EEventType.EtMacroEvent, new MacroEvent { Timestamp = "20240101T100005.0", Macro = new MacroRef { Guid = "m1", FriendlyName = "Alarm" }, Phase = MacroEvent.Types.EActionExecutionPhase.AepCompleted });
+            Assert.Equal("MACRO|m1|RUN", macro.Head);
+            Assert.Equal("Macro \"Alarm\". completed", macro.Msg.GetParam("param0"));
+            Assert.Equal("1", macro.Msg.GetParam("from_ngp"));
+        }
+
+        [Fact]
+        public void EventsNotNewerThanTheSubscriptionOrOfUnknownCamerasAreNotRelayed()
+        {
+            var old = convert(EEventType.EtDetectorEvent, new DetectorEvent { Timestamp = "20240101T100000.0", State = DetectorEvent.Types.AlertState.Began, EventType = "MotionDetected", OriginExt = new ComponentRef { AccessPoint = Ap } });
+            Assert.Equal("", old.Msg.SourceId);
+            var other = convert(EEventType.EtDetectorEvent, new DetectorEvent { Timestamp = "20240101T100001.0", State = DetectorEvent.Types.AlertState.Began, EventType = "MotionDetected", OriginExt = new ComponentRef { AccessPoint = "hosts/NODE1/DeviceIpint.7/SourceEndpoint.video:0:0" } });
+            Assert.Equal("", other.Msg.Action);
+            Assert.Null(IntellectEventConverter.Instance.ConvertEvent(ev(EEventType.EtDetectorEvent, new MacroEvent()), Start));
+        }
+
+        [Fact]
+        public void FaceHalvesJoinIntoOneCaptureInEitherOrder()
+        {
+            NextPlatform.Instance.Firservers = new[] { new Firserver { Id = "F1", IpAddress = "127.0.0.1" } };
+            NextPlatform.Instance.SetCamFaceCaptures(new[] { new CamFaceCapture { Id = "FC1", ParentId = "Ngp.NODE1.1", FirserverId = "F1" } });
+            FaceDetectorData got = null;
+            global::DRAREREX.Misc.ContainingEventHandler<FaceDetectorData> h = (o, e) => got = e.Data;
+            IntellectEventConverter.Instance.OnFaceDetectorData += h;
+            try
+            {
+                DetectorEvent half(DetectorEvent.Types.AlertState state, DetectorEvent.Types.Details d) => new DetectorEvent
+                {
+                    Timestamp = "20240101T100001.0", State = state, EventType = "faceAppeared", OriginExt = new ComponentRef { AccessPoint = Ap },
+                    DetectorExt = new ComponentRef { FriendlyName = "Faces" }, DetectorsGroup = { EDetectorsGroup.DgFaceDetector }, Details = { d }
+                };
+                var image = half(DetectorEvent.Types.AlertState.Unspecified, new DetectorEvent.Types.Details { ByteVector = new DetectorEvent.Types.ByteVector { Guid = "{g7}", ImageData = ByteString.CopyFrom(1, 2) } });
+                Assert.Equal("", convert(EEventType.EtDetectorEvent, image).Msg.Action);
+                Assert.Null(got);
+
+                var spec = half(DetectorEvent.Types.AlertState.Specified, new DetectorEvent.Types.Details { ByteVector = new DetectorEvent.Types.ByteVector { Guid = "g7", Data = ByteString.CopyFrom(9) } });
+                spec.Details.Add(new DetectorEvent.Types.Details { FaceRecognitionResult = new DetectorEvent.Types.FaceRecognitionResult
+                {
+                    Age = 30, Gender = DetectorEvent.Types.FaceRecognitionResult.Types.EGender.Female, Temperature = new global::Norvivio.Bl.Primitive.Temperature { Value = 36.6 },
+                    EvasionType = DetectorEvent.Types.FaceRecognitionResult.Types.EEvasionType.FullMask
+                } });
+                var msg = convert(EEventType.EtDetectorEvent, spec);
+                Assert.Equal("CAM|Ngp.NODE1.1|CUSTOM_EVENT", msg.Head);
+                Assert.Equal(("g7", "FC1", 2, EEvasion.FULL_FACE_MASK, 2, 1), (got.Id, got.CamFaceCaptureId, got.Attributes.Gender, got.Attributes.Evasion, got.Image.Length, got.Fir.Length));
+            }
+            finally
+            {
+                IntellectEventConverter.Instance.OnFaceDetectorData -= h;
+            }
+        }
+
+        static Camera cam(string ap, string id, string parent) => new Camera(new global::Norvivio.Bl.Domain.Camera { AccessPoint = ap }) { Id = id, Name = "Cam " + id, ParentId = parent, Enabled = true };
+
+        [Fact]
+        public void SyncDeletesCamerasGoneFromReachableNodesOnly()
+        {
+            var me = Environment.MachineName;
+            var exist = new[]
+            {
+                cam("hosts/N1/DeviceIpint.1/SourceEndpoint.video:0:0", "Ngp.N1.1", me),
+                cam("hosts/N1/DeviceIpint.2/SourceEndpoint.video:0:0", "Ngp.N1.2", me),
+                cam("hosts/N2/DeviceIpint.3/SourceEndpoint.video:0:0", "Ngp.N2.3", me),
+                cam("hosts/N3/DeviceIpint.4/SourceEndpoint.video:0:0", "Ngp.N3.4", me)
+            };
+            foreach (var c in exist) c.GrabberId = c.Id;
+            var nodes = new[] { new ClusterNode { NodeName = "N1", IsReachable = true }, new ClusterNode { NodeName = "N2", IsReachable = false } };
+            var packets = LegacyPlatform.Instance.SyncCameras(new[] { cam("hosts/N1/DeviceIpint.1/SourceEndpoint.video:0:0", "1", "N1") }, exist, nodes);
+
+            var deleted = packets.Where(p => p.Contains("DELETE_OBJECT|objtype<CAM>")).ToArray();
+            Assert.Equal(2, deleted.Length);
+            Assert.Contains(deleted, p => p.Contains("objid<Ngp.N1.2>"));   // gone from a reachable node
+            Assert.Contains(deleted, p => p.Contains("objid<Ngp.N3.4>"));   // node no longer in the cluster
+            var update = packets.Single(p => p.Contains("objtype<CAM>,flags<0>,objid<Ngp.N1.1>"));
+            Assert.Contains("guid<{" + video_ngp::video_ngp.Utils.GuidId("Ngp.N1.1") + "}>", update);
+            Assert.Equal(video_ngp::video_ngp.Utils.GuidId("Ngp.N1.1"), video_ngp::video_ngp.Utils.GuidId("Ngp.N1.1"));
+        }
+
+        [Fact]
+        public void PlatformCallsReachTheServerSignedIn()
+        {
+            var dir = AppDomain.CurrentDomain.BaseDirectory;
+            GrpcConnection.RootCertificate = File.ReadAllText(Path.Combine(dir, "certs", "ca.pem"));
+            var data = NgpServer.Data.Load("{ \"users\": { \"root\": \"pw\" }, \"cameras\": [ { \"accessPoint\": \"" + Ap + "\", \"displayId\": \"1\", \"displayName\": \"Gate\" } ]," +
+                " \"nodes\": [ { \"nodeName\": \"NODE1\", \"status\": \"HOST_STOPPED\" } ], \"macros\": [ { \"guid\": \"m1\", \"name\": \"Alarm\" } ] }");
+            var server = NgpServer.Program.Start(23301, data, out int port);
+            try
+            {
+                var info = NextPlatform.Instance.ResolveConnectionInfo("127.0.0.1", port, false, "root", "pw", "", "", "").Result;
+                var cams = NextPlatform.Instance.GetCameras(info).Result;
+                Assert.Equal(("1", "Gate 1", "NODE1"), (cams[0].Id, cams[0].Name, cams[0].ParentId));
+                Assert.False(NextPlatform.Instance.GetClusterNodes(info).Result.Single().IsReachable);
+                var batch = NextPlatform.Instance.GetBatchMacrosAsync(info, new[] { "m1", "m9" }).Result;
+                Assert.Equal(("m1", "m9"), (batch.Macros.Single().Id, batch.NotFoundMacros.Single().Id));
+
+                var wrong = NextPlatform.Instance.ResolveConnectionInfo("127.0.0.1", port, false, "root", "bad", "", "", "").Result;
+                Assert.ThrowsAny<Exception>(() => NextPlatform.Instance.GetCameras(wrong).Result);
+                var cloud = Assert.IsType<NextPlatform.ConnectionException>(Record.Exception(() => { NextPlatform.Instance.ResolveConnectionInfo("x", 1, true, "", "", "", "", ""); }));
+                Assert.Equal(System.Net.HttpStatusCode.NotImplemented, cloud.HttpStatusCode);
+            }
+            finally
+            {
+                server.ShutdownAsync().Wait();
+            }
+        }
+
+        [Fact]
+        public void AccessPointsGiveNodeAndCameraId()
+        {
+            Assert.Equal("NODE1", NextPlatform.GetHostName(Ap));
+            Assert.Equal("1", NextPlatform.GetCameraID(Ap));
+            Assert.Equal(new[] { "CORE||DELETE_OBJECT|objtype<CAM>,objid<Ngp.NODE1.1>", "CORE||DELETE_OBJECT|objtype<GRABBER>,objid<Ngp.NODE1.1>" }, LegacyPlatform.Instance.RemoveCamera(new[] { Ap }));
+        }
+    }
+}
