@@ -10,6 +10,7 @@ using Iidk;
 using DRAREREX.Misc;
 using WsApi.Connection;
 using NorviVio.Framework.Utility.Logging;
+using Client = WsApi.Connection.Client;
 
 namespace VIDEO_INTELLECT_CLIENT
 {

@@ -85,7 +85,7 @@ namespace Tweaki.VideoGrabber
             bool handleChannelsOutOfOrder = false;
             // Channels are expected to start at 0, so a first channel other than 0, e.g. 1, counts
             // as out of order at once. A grabber with no channels starts at 0 and ends with
-            // NoiPinnacleError.
+            // Passed.
             uint prevChannelID = grabbers.Any() ? grabbers.First().ChannelID : 0;
 
             if (prevChannelID == 0)
@@ -112,10 +112,10 @@ namespace Tweaki.VideoGrabber
                 handleChannelsOutOfOrder = true;
             }
             
-            // An unknown channel state or an out-of-order channel list gives AttachHimalaya.
-            // Otherwise the state is NoiPinnacleError.
+            // An unknown channel state or an out-of-order channel list gives Failed.
+            // Otherwise the state is Passed.
             View.SetState(grabberAttached || handleChannelsOutOfOrder ?
-                GrabberState.AttachHimalaya : GrabberState.NoiPinnacleError);
+                GrabberState.Failed : GrabberState.Passed);
         }
         
         #endregion

@@ -45,11 +45,22 @@ namespace Tweaki.VideoGrabber
 
             _stateColumnName = model.GrabberTestResult.Channels.StateColumn.ColumnName;
 
+            // The columns are set up once the grid has generated them from the Channels table:
+            // under Mono a relation of an empty parent list yields them only after a test fills it.
+            dataChannels.DataBindingComplete += (sender, e) => setupChannelColumns(model);
+        }
+
+        private void setupChannelColumns(IVideoGrabberPageModel model)
+        {
             // These columns are generated from the bound Channels table, so this lookup must come
             // after the grid's DataSource is set.
+            var columnChanelId = dataChannels.Columns[model.GrabberTestResult.Channels.ChannelIDColumn.ColumnName];
+            if (columnChanelId == null)
+            {
+                return;
+            }
             var columnIcon = dataChannels.Columns[ICON_COLUMN_NAME];
             var columnGrabberId = dataChannels.Columns[model.GrabberTestResult.Channels.GrabberIDColumn.ColumnName];
-            var columnChanelId = dataChannels.Columns[model.GrabberTestResult.Channels.ChannelIDColumn.ColumnName];
             var columnState = dataChannels.Columns[_stateColumnName];
 
             columnIcon.HeaderText = string.Empty;

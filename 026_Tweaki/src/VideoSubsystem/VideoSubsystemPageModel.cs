@@ -67,7 +67,7 @@ namespace Tweaki.VideoSubsystem
 			DRAREREXRegInfo.SetValue("PriorityClass", ((int)ProcessPriority).ToString(), false
 				, ((int)Priority.BelowNormal).ToString());
 			DRAREREXRegInfo.SetValue("Video", "onevideoout", ((int)UseVideoAnalogOut).ToString(), true
-				, ((int)VideoAnalogOut.None).ToString());
+				, ((int)VideoAnalogOut.All).ToString());
 			// Every usecompression.N value is removed before rewriting, so cameras deleted from
 			// the table lose their entry. A null name list skips the removal.
 			IEnumerable<string> valueNames = RegistryHelper.GetValueNames("Video");
@@ -104,7 +104,7 @@ namespace Tweaki.VideoSubsystem
 			ProcessPriority = Enum.TryParse(processPriority, true, out processPriorityValue) ? processPriorityValue : Priority.BelowNormal;
 			string analogPrefs = DRAREREXRegInfo.GetValue("Video", "onevideoout", VideoAnalogOut.All.ToString());
 			VideoAnalogOut analogUsed;
-			UseVideoAnalogOut = Enum.TryParse(analogPrefs, true, out analogUsed) ? analogUsed : VideoAnalogOut.None;
+			UseVideoAnalogOut = Enum.TryParse(analogPrefs, true, out analogUsed) ? analogUsed : VideoAnalogOut.All;
 			// The table is rebuilt from the registry, so rows added but not saved are dropped.
 			CompressionTable.Clear();
 			IEnumerable<string> compressedKeys = RegistryHelper.GetValueNames("Video");

@@ -9,7 +9,6 @@ using Microsoft.Win32;
 using Tweaki.Helpers;
 using Tweaki.MVP;
 using System.Runtime.CompilerServices;
-using Tweaki.PSIM.Intellect.Languages;
 using Tweaki.Properties;
 
 namespace Tweaki.PSIM.Main
@@ -173,7 +172,7 @@ namespace Tweaki.PSIM.Main
 
             // Свойства, привязанные к регистру.
             _registryBinding.Bind<string>(() => CoreIPAddress, "Core IP Address");
-            _registryBinding.Bind<string>(() => KeyboardPrefix, "Keyb", "Prefix");
+            _registryBinding.Bind<string>(() => KeyboardPrefix, "Keyb", "Prefix", string.Empty);
 
             _registryBinding.Bind<int>(() => DebugTime, "Debug", "DebugTime", 48.ToString(), createWhenDefaultValue: true);
             _registryBinding.Bind<int>(() => DebugSize, "Debug", "DebugSize", 1.ToString(), createWhenDefaultValue: true);

@@ -7,8 +7,6 @@ using DRAREREX.Misc;
 using Tweaki.Controls;
 using Tweaki.Helpers;
 using Tweaki.MVP;
-using Tweaki.PSIM.Properties;
-using Tweaki.PSIM.Resources;
 
 
 namespace Tweaki.PSIM.Main

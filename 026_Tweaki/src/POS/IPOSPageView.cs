@@ -1,0 +1,8 @@
+using Tweaki.MVP;
+
+namespace Tweaki.POS
+{
+    public interface IPOSPageView : IPageView<IPOSPageModel>, IOpensFolder, IShowsError
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Tweaki.MVP;
+
+namespace Tweaki.PSIM.Photo
+{
+    public interface IPhotoPageView : IPageView<IPhotoPageModel>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Tweaki.MVP;
+
+namespace Tweaki.Telemetry
+{
+    public interface ITelemetryPageView : IPageView<ITelemetryPageModel>
+    {
+    }
+}

@@ -1,0 +1,217 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DRAREREX.Misc;
+using Microsoft.Win32;
+using Tweaki;
+using Tweaki.MVP;
+using Tweaki.POS;
+using Tweaki.PSIM.Photo;
+using Tweaki.Telemetry;
+using Tweaki.VideoGrabber;
+using Xunit;
+
+namespace Suite.Tests.Tweaki
+{
+    /// <summary>
+    /// Registry keys under the product key that these tests write are removed afterwards. The code
+    /// paths taken do not log (Program.Log needs the program's own entry assembly).
+    /// </summary>
+    [Collection("Tweaki")]
+    public class TweakiTests : IDisposable
+    {
+        public void Dispose()
+        {
+            foreach (string sub in new[] { "POS", "Telemetry" })
+                Registry.LocalMachine.DeleteSubKeyTree(Path.Combine(DRAREREXRegInfo.DRAREREXRegKey, sub), false);
+            using (var key = Registry.LocalMachine.OpenSubKey(DRAREREXRegInfo.DRAREREXRegKey, true))
+                key?.DeleteValue("PhotoCores", false);
+        }
+
+        private static T find<T>(Control parent) where T : Control
+        {
+            return parent.Controls.OfType<T>().FirstOrDefault()
+                ?? parent.Controls.Cast<Control>().Select(find<T>).FirstOrDefault(c => c != null);
+        }
+
+        private static MainForm startShell(out POSPageModel pos, out TelemetryPageModel telemetry)
+        {
+            var view = new MainForm();
+            var presenter = new TweakiPresenter(view, new TweakiPagePresentersAggregator());
+            pos = new POSPageModel();
+            telemetry = new TelemetryPageModel();
+            presenter.AddPages(new IPagePresenter[]
+            {
+                new POSPagePresenter { View = new POSPageView { Name = "PAGE_POS" }, Model = pos },
+                new TelemetryPagePresenter { View = new TelemetryPageView { Name = "PAGE_TELEMETRY" }, Model = telemetry },
+            });
+            view.Show();
+            Application.DoEvents();
+            return view;
+        }
+
+        private static void selectPage(MainForm view, string name)
+        {
+            var tree = find<TreeView>(view);
+            tree.SelectedNode = tree.Nodes.Find(name, true)[0];
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void ShellLoadsPagesAndSaveAllKeepsChangesForTheNextStart()
+        {
+            POSPageModel pos;
+            TelemetryPageModel telemetry;
+            using (var view = startShell(out pos, out telemetry))
+            {
+                selectPage(view, "PAGE_POS");           // the shell opened the first page already
+                selectPage(view, "PAGE_TELEMETRY");
+                Assert.Equal(250, telemetry.DelayCommands); // defaults when the registry has nothing
+                Assert.False(pos.IsCaptureDataToFile);
+
+                pos.IsCaptureDataToFile = true;
+                telemetry.DelayCommands = 400;
+                Assert.True(pos.IsDirty && telemetry.IsDirty);
+                ((Button)view.Controls.Find("btnSaveAll", true)[0]).PerformClick();
+                Assert.False(pos.IsDirty || telemetry.IsDirty);
+            }
+            Assert.Equal("1", DRAREREXRegInfo.GetValue("POS", "Capture", null));
+
+            using (var view = startShell(out pos, out telemetry))
+            {
+                selectPage(view, "PAGE_TELEMETRY");
+                Assert.Equal(400, telemetry.DelayCommands);
+                selectPage(view, "PAGE_POS");
+                Assert.True(pos.IsCaptureDataToFile);
+                Assert.False(pos.IsDirty);
+            }
+        }
+
+        [Fact]
+        public void RegistryBindingStoresBoolsAsFlagsAndDropsDefaultsUnlessAskedToKeepThem()
+        {
+            var pos = new POSPageModel();   // POS binds with defaultSave: true
+            pos.Load();
+            pos.Save();
+            Assert.Equal("0", DRAREREXRegInfo.GetValue("POS", "Develop", null));
+
+            DRAREREXRegInfo.SetValue("Telemetry", "Delay", "not a number");
+            var telemetry = new TelemetryPageModel();   // Telemetry binds without it
+            telemetry.Load();
+            Assert.Equal(250, telemetry.DelayCommands);  // unreadable value reads as the default
+            telemetry.DelayPriority = 1000;
+            telemetry.Save();
+            Assert.Null(DRAREREXRegInfo.GetValue("Telemetry", "Delay", null));   // equal to default: removed
+            Assert.Equal("1000", DRAREREXRegInfo.GetValue("Telemetry", "PriorityDelay", null));
+        }
+
+        [Fact]
+        public void PhotoCoresRefuseInvalidHostNamesAndSaveAsCommaList()
+        {
+            DRAREREXRegInfo.SetValue("PhotoCores", "core1,,core2.local");
+            var photo = new PhotoPageModel();
+            photo.Load();
+            Assert.Equal(new[] { "core1", "core2.local" }, photo.PhotoTable.Select(r => r.DNS));
+            Assert.Throws<global::Tweaki.PSIM.DNS.HostDataException>(() => photo.PhotoTable.AddSlavesRow("a,b"));
+
+            photo.PhotoTable.AddSlavesRow("core3");
+            photo.Save();
+            Assert.Equal("core1,core2.local,core3", DRAREREXRegInfo.GetValue("PhotoCores", null));
+        }
+
+        private class GrabberView : IVideoGrabberPageView
+        {
+            public event EventHandler GrabberTestAction;
+            public event ContainingEventHandler<int> GrabberSelectedAction;
+            public GrabberState State;
+            public void SetState(GrabberState state) { State = state; }
+            public void BindToModel(IVideoGrabberPageModel model) { }
+            public void Show() { }
+            public void Hide() { }
+            public string Name { get; set; }
+            public string ParentName { get; set; }
+            public void Test() { GrabberTestAction(this, EventArgs.Empty); }
+            public void Select(int id) { GrabberSelectedAction(this, new ContainingEventArgs<int>(id)); }
+        }
+
+        [Fact]
+        public void GrabberTestReadsTheScannerReportAndRatesEachBoard()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "tweaki_grabber_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string cwd = Environment.CurrentDirectory;
+            string boards = Path.Combine(dir, "boards.txt");
+            File.WriteAllLines(boards, new[] { "Board A|yes,no,yes", "Board B|yes,maybe" });
+            string reader = Path.Combine(Path.GetDirectoryName(typeof(TweakiTests).Assembly.Location), "codereader.exe");
+            File.Copy(reader, Path.Combine(dir, "codereader.exe"));
+            Environment.SetEnvironmentVariable("CODEREADER_BOARDS", boards);
+            try
+            {
+                Environment.CurrentDirectory = dir;
+                var model = new VideoGrabberPageModel();
+                var view = new GrabberView();
+                var presenter = new VideoGrabberPagePresenter { Model = model, View = view };
+                presenter.Bind();
+
+                view.Test();
+                Assert.Equal(new[] { "Board A", "Board B" }, model.GrabberTestResult.Grabbers.Select(g => g.Name));
+                var a = model.GrabberTestResult.Channels.Where(c => c.GrabberID == 0).ToList();
+                Assert.Equal(new uint[] { 0, 1, 2 }, a.Select(c => c.ChannelID));
+                Assert.Equal("failGrabberReadyText", a[1].State);   // MSG_GRABBER_DETACH
+                Assert.Equal(GrabberState.Passed, view.State);
+                Assert.False(File.Exists(Path.Combine(dir, "codes.txt")));
+
+                view.Select(1);   // an input in an unknown state fails the board
+                Assert.Equal(GrabberState.Failed, view.State);
+
+                File.WriteAllText(boards, "");
+                view.Test();
+                Assert.Equal(GrabberState.NoGrabbers, view.State);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+                Environment.SetEnvironmentVariable("CODEREADER_BOARDS", null);
+                Directory.Delete(dir, true);
+            }
+        }
+    
+
+        private class ShellView : ITweakiView
+        {
+            public event ContainingEventHandler<string> SelectedPageChangedAction;
+            public event EventHandler CloseAction;
+            public event EventHandler SaveAllAction;
+            public bool IsCloseAllowed { get; set; }
+            public ViewDialogResult Answer;
+            public int Asked;
+            public ViewDialogResult AskSaveDirty() { Asked++; return Answer; }
+            public void UpdateSelectedPageName() { }
+            public void AddPage(IPageView pageView) { }
+            public void AddPages(System.Collections.Generic.IEnumerable<IPageView> pageViews) { }
+            public IPageView GetPage(string name) { return null; }
+            public void Close() { IsCloseAllowed = true; CloseAction(this, EventArgs.Empty); }
+        }
+
+        [Theory]
+        [InlineData(ViewDialogResult.Cancel, false, true)]
+        [InlineData(ViewDialogResult.No, true, true)]
+        [InlineData(ViewDialogResult.Yes, true, false)]
+        public void ClosingWithUnsavedChangesAsksAndFollowsTheAnswer(ViewDialogResult answer, bool closes, bool stillDirty)
+        {
+            var view = new ShellView { Answer = answer };
+            var presenter = new TweakiPresenter(view, new TweakiPagePresentersAggregator());
+            var pos = new POSPageModel();
+            presenter.AddPage(new POSPagePresenter { View = new POSPageView { Name = "PAGE_POS" }, Model = pos });
+            view.Close();
+            Assert.Equal(0, view.Asked);   // nothing changed: no question
+            pos.Load();
+            pos.IsUseUtf8 = true;
+            view.Close();
+            Assert.Equal(1, view.Asked);
+            Assert.Equal(closes, view.IsCloseAllowed);
+            Assert.Equal(stillDirty, pos.IsDirty);
+        }
+    }
+}
