@@ -61,7 +61,8 @@ namespace Figures
             };
             // Handlers run first and may replace e.Point; CorrectPoint then applies this figure's
             // own limits.
-            OnCorrectPoint(this, e);
+            if (OnCorrectPoint != null)
+                OnCorrectPoint(this, e);
             point = e.Point;
 
             point = CorrectPoint(point);
@@ -99,7 +100,7 @@ namespace Figures
         
         protected virtual void modifyDependFigures()
         {
-            OnFigureChange(this, new EventArgs());
+            CSU.Call(this, OnFigureChange, new EventArgs());
         }
 
         public void MoveTo(Vertex point)
@@ -151,7 +152,7 @@ namespace Figures
         /// <param name="e"></param>
         public static void FigureChange_Invoke(Object senderFigure, EventArgs e)
         {
-            OnFigureChange(senderFigure, e);
+            CSU.Call(senderFigure, OnFigureChange, e);
         }
         
         /// <summary>

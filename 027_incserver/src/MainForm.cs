@@ -214,6 +214,7 @@ namespace inc_server
                 {
                     MaxBufferSize = int.MaxValue,
                     MaxReceivedMessageSize = int.MaxValue,
+                    ContentTypeMapper = new RawContentTypeMapper(),
                 };
                 _webServiceHost.AddServiceEndpoint(typeof(IRestService), webBinding, "");
 

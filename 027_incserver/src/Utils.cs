@@ -7,7 +7,7 @@ using Newtonsoft.Json;
 
 namespace inc_server
 {
-  public class Utils
+  public static class Utils
   {
     public static Guid GuidFromString( string input )
     {
@@ -125,7 +125,7 @@ namespace inc_server
       }
     }
 
-    public static Stream ToStream<T>(T value)
+    public static Stream ToStream<T>(this T value)
     {
       // Dates are written to the millisecond with no offset suffix. The returned stream starts at
       // position 0.

@@ -132,9 +132,10 @@ def main():
             for rel, _, _ in existing.get(key, []):
                 left_out[rel] = 'descriptor class: built from proto/ instead (generated/%s)' % path_of(key)
             continue
-        match = [rel for rel, kk, s in existing.get(key, []) if s == sig]
+        match = [(rel, s) for rel, kk, s in existing.get(key, []) if same(s, sig)]
         if match:
-            keep[key] = match[0]
+            # of two copies, the older is a .2/.3 file or one made by an older gRPC plugin
+            keep[key] = sorted(match, key=lambda m: (re.search(r'\.\d\.cs$', m[0]) is not None, ('class __Helper_MessageCache' in sig) != ('class __Helper_MessageCache' in m[1])))[0][0]
     # a file is built only when every type in it is kept (or is not generated at all and not an older copy)
     changed = True
     while changed:
@@ -182,6 +183,15 @@ def main():
     shutil.rmtree(old, ignore_errors=True)
     shutil.rmtree(tmp, ignore_errors=True)
     print('generated types written: %d, first-commit types kept: %d, files left out: %d' % (len(gen) - len(keep), len(keep), len(left_out)))
+
+
+def same(s, sig):
+    """the first commit's type is the generated one: equal signatures, where a first-commit copy that sets an enum field
+    to 0 (not to the enum's zero value by name) or was made by an older gRPC plugin (no __Helper_MessageCache) still counts"""
+    def cut(x, drop_defaults):
+        return {e for e in x if e != 'class __Helper_MessageCache' and not (drop_defaults and e.startswith('default '))}
+    nodef = not any(e.startswith('default ') for e in s)
+    return cut(s, nodef) == cut(sig, nodef)
 
 
 def path_of(key):

@@ -38,6 +38,19 @@ namespace Iidk
                 ?? "Data Source=localhost;Initial Catalog=" + database + ";Integrated Security=True";
         }
 
+        /// <summary>A core connection string (OLE DB form, e.g. "Provider=SQLOLEDB.1;...") made fit for SqlConnection:
+        /// the keys SqlConnection does not know (Provider, ...) are left out, the rest are kept.</summary>
+        public static string RemoveUnsupportedValues(string connectionString)
+        {
+            var source = new System.Data.Common.DbConnectionStringBuilder { ConnectionString = connectionString };
+            var known = new System.Data.SqlClient.SqlConnectionStringBuilder();
+            var result = new System.Data.Common.DbConnectionStringBuilder();
+            foreach (string key in source.Keys)
+                if (known.ContainsKey(key))
+                    result[key] = source[key];
+            return result.ConnectionString;
+        }
+
         /// <summary>When on, each line a program sends is also passed on to every other connected program.</summary>
         public void ForwardActivate(bool forward) { _forward = forward; }
 

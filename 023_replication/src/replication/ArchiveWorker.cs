@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Collections;
 using replication.interfaces;
-using SmartCopy;
 using log4net;
-using replication.Exceptions;
 
 namespace replication
 {
@@ -140,7 +138,7 @@ namespace replication
             }            
             string[] filesSaved = SaveDatabase(time, videoPart.DestDirectory, stationName, hour);
             long bytesToCopy = SpaceCalculator.CalculateVideoPairs(videoPart, SpaceCalculator.GetClasterSize(LogicalDiskName));
-            long drivelAvailableSpace = new DriveInfo(LogicalDiskName).AvailableFreeSpace;
+            long drivelAvailableSpace = new DriveInfo(DrivePath.Local(LogicalDiskName + @":\")).AvailableFreeSpace;
             if (bytesToCopy > drivelAvailableSpace)
             {
                 Delete1Hour(hour, filesSaved);
@@ -173,7 +171,7 @@ namespace replication
         }
         private string[] saveOneTable(string tableName, IIntellectProtocolFinder finder, DateTime startTime, string directoryName, string stationName, Log.Hour hour)
         {
-            string BasePath = String.Format(@"{0}:\PSIMBackup\{1}\", LogicalDiskName,stationName);
+            string BasePath = DrivePath.Local(String.Format(@"{0}:\PSIMBackup\{1}\", LogicalDiskName,stationName));
             Directory.CreateDirectory(BasePath);
             Log.DBFile personal = new Log.DBFile();
             personal.name =  String.Format("{0}.{1}.xml",tableName, directoryName);
@@ -244,7 +242,7 @@ namespace replication
                     return false;
                 }
                 m_log.Log("Job CheckSumm = OK");
-                if(CalculateSize(job, BasePath) >= new DriveInfo(destDrive).AvailableFreeSpace)
+                if(CalculateSize(job, BasePath) >= new DriveInfo(DrivePath.Local(destDrive + @":\")).AvailableFreeSpace)
                 {
                     throw new OutOfDiskSpaceException();
                 }
@@ -266,7 +264,7 @@ namespace replication
             {
                 foreach(Log.VideoFile file in hour.VideoFileCollection)
                 {
-                    string FullPath = BasePath + job.StationName + @"\VIDEO\" + hour.name + @"\" + file.name;
+                    string FullPath = DrivePath.Local(BasePath + job.StationName + @"\VIDEO\" + hour.name + @"\" + file.name);
                     if (!File.Exists(FullPath))
                     {
                         string error = Resources.ErrorCaption + "! " + string.Format(Resources.FileNotExist, FullPath);
@@ -284,7 +282,7 @@ namespace replication
                 }
                 foreach (Log.DBFile file in hour.DBFileCollection)
                 {
-                    string FullPath = BasePath + job.StationName + @"\" + file.name;
+                    string FullPath = DrivePath.Local(BasePath + job.StationName + @"\" + file.name);
                     if (!File.Exists(FullPath))
                     {
                         string error = Resources.ErrorCaption + "! " + string.Format(Resources.FileNotExist , FullPath);
@@ -311,12 +309,12 @@ namespace replication
             {
                 foreach (Log.VideoFile file in hour.VideoFileCollection)
                 {
-                    string FullPath = BasePath + job.StationName + @"\VIDEO\" + hour.name + @"\" + file.name;
+                    string FullPath = DrivePath.Local(BasePath + job.StationName + @"\VIDEO\" + hour.name + @"\" + file.name);
                     retSize += new FileInfo(FullPath).Length;
                 }
                 foreach (Log.DBFile file in hour.DBFileCollection)
                 {
-                    string FullPath = BasePath + job.StationName + @"\" + file.name;
+                    string FullPath = DrivePath.Local(BasePath + job.StationName + @"\" + file.name);
                     retSize += new FileInfo(FullPath).Length;
                 }
             }
@@ -327,7 +325,7 @@ namespace replication
         {
             foreach (Log.Hour hour in job.HourCollection)
             {
-                String DestPath = CombineInside(String.Format(@"{0}:\{1}", destDrive, "VIDEO"), hour.name);
+                String DestPath = CombineInside(DrivePath.Local(String.Format(@"{0}:\{1}", destDrive, "VIDEO")), hour.name);
                 if (!Directory.Exists(DestPath))
                 {
                     Directory.CreateDirectory(DestPath);
@@ -335,7 +333,7 @@ namespace replication
                 toIndexing.Add(hour.name);
                 foreach (Log.VideoFile file in hour.VideoFileCollection)
                 {
-                    string sourceFileName = String.Format(@"{0}{1}\{2}\{3}\{4}", BasePath, job.StationName.ToUpper(), "VIDEO", hour.name, file.name);
+                    string sourceFileName = DrivePath.Local(String.Format(@"{0}{1}\{2}\{3}\{4}", BasePath, job.StationName, "VIDEO", hour.name, file.name));
                     string destFilename = CombineInside(DestPath, file.name);
                     m_copy.FileCopy(sourceFileName, destFilename);
                     try
@@ -381,8 +379,8 @@ namespace replication
                     ;
                 foreach (KeyValuePair<String, String> toRestore in pairs)
                 {
-                    string DatabaseFullPath = BasePath + job.StationName + @"\" + toRestore.Key;
-                    string schemeFullPath = BasePath + job.StationName + @"\" + toRestore.Value;
+                    string DatabaseFullPath = DrivePath.Local(BasePath + job.StationName + @"\" + toRestore.Key);
+                    string schemeFullPath = DrivePath.Local(BasePath + job.StationName + @"\" + toRestore.Value);
                     using (Stream pFile = new FileStream(DatabaseFullPath, FileMode.Open, FileAccess.Read))
                     {
                         using (Stream sFile = new FileStream(schemeFullPath, FileMode.Open, FileAccess.Read))

@@ -45,9 +45,9 @@ namespace replication
                 this.button1.Visible = false;
             }
 
-            // Logs go to the drive the program started from, for example D:\PSIMBackup\. This
-            // needs StartupPath to begin with a drive letter.
-            String strPath = "" + Application.StartupPath[0] + ":\\PSIMBackup\\";
+            // Logs go to the drive the program started from, for example D:\PSIMBackup\ (see
+            // DrivePath for where that drive is on a machine without drive letters).
+            String strPath = DrivePath.Local("" + Application.StartupPath[0] + ":\\PSIMBackup\\");
             m_main = new Main(this, new ConfigLoader(string.Empty, this), new Logger(strPath + "replicator", strPath + "work_result.xml"));
             _worker.DoWork += backgroundWorker1_DoWork;
             _worker.RunWorkerCompleted += backLoader_Complete;

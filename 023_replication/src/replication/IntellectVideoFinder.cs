@@ -92,7 +92,7 @@ namespace replication
                 vp.DestDirectory = vp.SrcDirectory[0];
                 // The destination is the path relative to the VIDEO folder, i.e. just the hour
                 // folder name of the first source.
-                vp.DestDirectory = vp.DestDirectory.Replace(Path.GetPathRoot(vp.DestDirectory) + "VIDEO\\", "");
+                vp.DestDirectory = vp.DestDirectory.Replace(Path.GetPathRoot(vp.DestDirectory) + "VIDEO" + Path.DirectorySeparatorChar, "");
             }
             return vp;
         }

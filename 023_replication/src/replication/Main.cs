@@ -161,7 +161,7 @@ namespace replication
         void UnPack(string m_driveToUnpack) {
             // The archive folder is on the drive the tool runs from, e.g. started from E:\tool it
             // is E:\PSIMBackup\.
-            string strLogDir = Application.StartupPath[0] + @":\" + Constants.ARCHIVE_PATH + @"\";
+            string strLogDir = DrivePath.Local(Application.StartupPath[0] + @":\" + Constants.ARCHIVE_PATH + @"\");
             #region загрузка лог файла из успешной работы задачи
             Log.JobList log = null;
             try {

@@ -21,14 +21,14 @@ namespace replication
         public bool Copy( VideoPart part , string destDrive, string StationId, Log.Hour hour, IGui gui) {
 
             // A bare drive letter such as "E" becomes "E:\".
-            if (destDrive.Length - 2 < 0 || destDrive[destDrive.Length - 2] != Path.VolumeSeparatorChar)
-                destDrive = destDrive + Path.VolumeSeparatorChar;
+            if (destDrive.Length - 2 < 0 || destDrive[destDrive.Length - 2] != ':')
+                destDrive = destDrive + ':';
 
-            if (destDrive.Length - 1 < 0 || destDrive[destDrive.Length - 1] != Path.DirectorySeparatorChar)
-                destDrive = destDrive + Path.DirectorySeparatorChar;
+            if (destDrive.Length - 1 < 0 || destDrive[destDrive.Length - 1] != '\\')
+                destDrive = destDrive + '\\';
 
             // E.g. E:\PSIMBackup\<station>\VIDEO\<DestDirectory>.
-            string strPathOut = string.Format(@"{0}{1}\{2}\{3}\{4}", destDrive, Constants.ARCHIVE_PATH, StationId, Constants.VIDEO_FOLDER, part.DestDirectory);
+            string strPathOut = DrivePath.Local(string.Format(@"{0}{1}\{2}\{3}\{4}", destDrive, Constants.ARCHIVE_PATH, StationId, Constants.VIDEO_FOLDER, part.DestDirectory));
             // A failure to create the folder is ignored here and shows up later as a copy failure.
             try {
                 if (!Directory.Exists(strPathOut))
@@ -49,7 +49,7 @@ namespace replication
                 }
                 // Files are renamed to their position in hex plus the original extension, e.g. the
                 // 11th ".dat" file becomes "A.dat".
-                string DestFile = string.Format(@"{0}\{1:X}{2}", strPathOut, counter++, Path.GetExtension(port));
+                string DestFile = DrivePath.Local(string.Format(@"{0}\{1:X}{2}", strPathOut, counter++, Path.GetExtension(port)));
                 try
                 {
                     FileCopy(port, DestFile);

@@ -21,7 +21,7 @@ namespace replication
         {
 
             uint lpSectorsPerCluster, lpBytesPerSector, lpNumberOfFreeClusters, lpTotalNumberOfClusters;
-            GetDiskFreeSpace(driveName + ":", out lpSectorsPerCluster, out lpBytesPerSector, out lpNumberOfFreeClusters, out lpTotalNumberOfClusters);
+            GetDiskFreeSpace(DrivePath.Local(driveName + ":"), out lpSectorsPerCluster, out lpBytesPerSector, out lpNumberOfFreeClusters, out lpTotalNumberOfClusters);
             GetLastError();
 
             long luster_size = lpBytesPerSector * lpSectorsPerCluster;

@@ -40,13 +40,13 @@ namespace replication
         {
             // Hour folders are named like "05-03-21 14" for 5 March 2021, 14:00; GetTimeByName
             // parses this same form.
-            return rootDir + "\\" + time.ToString("dd-MM-yy HH");
+            return DrivePath.Local(rootDir + "\\" + time.ToString("dd-MM-yy HH"));
         }
 
         public string BuildQueredFileName(DateTime time, string rootDir)
         {
             // Index names drop the separators, e.g. "05032114.idx" for the same hour.
-            return rootDir + "\\INDEX\\" + time.ToString("ddMMyyHH") + ".idx";
+            return DrivePath.Local(rootDir + "\\INDEX\\" + time.ToString("ddMMyyHH") + ".idx");
         }
 
         public string GetVideoFolderFullPath(string drive_name)
@@ -76,8 +76,8 @@ namespace replication
             if (driveName.Length == 0 ||
                 hourName.Length < 11)
                 throw new Exception("wrong drive name");
-            string sourceFolder = driveName[0] + ":\\VIDEO\\" + hourName + "\\";
-            string descrFolder = driveName[0] + ":\\VIDEO\\INDEX\\";
+            string sourceFolder = DrivePath.Local(driveName[0] + ":\\VIDEO\\" + hourName + "\\");
+            string descrFolder = DrivePath.Local(driveName[0] + ":\\VIDEO\\INDEX\\");
             if (!Directory.Exists(descrFolder))
                 Directory.CreateDirectory(descrFolder);
             // Picks day, month, year and hour out of "dd-MM-yy HH" by fixed offsets, turning

@@ -186,8 +186,8 @@ namespace inc_server.Logic
 
     public Task<Stream> UpdateStatus(Stream stream)
     {
-      var pr = Utils.FromStream<UpdateStatusParams>(stream);
-      StorageServer.Instance.UpdateStatus(pr);
+      var pr = Utils.FromStream<UpdateEventParams>(stream);
+      StorageServer.Instance.UpdateEvent(pr);
       return Task.FromResult(new { status = "OK" }.ToStream());
     }
 

@@ -451,7 +451,7 @@ namespace inc_server.Logic
             }
         }
 
-        public void Update(EventData[] eventDatas, UpdateParams updateParams)
+        public void Update(EventData[] eventDatas, UpdateParams updateParams = null)
         {
             TimeSpan waitDuration;
             var start = DateTime.UtcNow;

@@ -7,7 +7,7 @@ using DRAREREX.Misc;
 
 namespace inc_server.Misc
 {
-  public class EntitySerializer
+  public static class EntitySerializer
   {
     /// <summary>
     /// Only &lt; and &gt; are escaped, not '&amp;'. Text that already holds "&amp;gt;" comes back
@@ -94,7 +94,7 @@ namespace inc_server.Misc
     /// Writes the key layout that both readers expect. Indexes run from 0 in dictionary enumeration
     /// order.
     /// </summary>
-    public static Msg CrtlLogicToMsg(Dictionary<string, CtrlLogic> crtlLogic)
+    public static Msg CrtlLogicToMsg(this Dictionary<string, CtrlLogic> crtlLogic)
     {
       var msg = new Msg("");
       string text = "CTRLS.control_id.count";
@@ -120,7 +120,7 @@ namespace inc_server.Misc
     /// Flat variant keyed by control_id only. Unlike the grouped reader, a later duplicate replaces
     /// the earlier one.
     /// </summary>
-    public static Dictionary<string, CtrlLogic> CrtlLogicFromMsg(Msg msg)
+    public static Dictionary<string, CtrlLogic> CrtlLogicFromMsg(this Msg msg)
     {
       var logics = new Dictionary<string, CtrlLogic>();
       int objCnt = msg.GetParamAsInt32("CTRLS.control_id.count");
@@ -182,7 +182,7 @@ namespace inc_server.Misc
     /// </summary>
     /// <param name="msgs">Исходный массив</param>
     /// <returns>Результат</returns>
-    public static string[] MsgsToBase64StringArray(Msg[] msgs)
+    public static string[] MsgsToBase64StringArray(this Msg[] msgs)
     {
       if (msgs == null)
         return new string[] { };
@@ -194,7 +194,7 @@ namespace inc_server.Misc
     /// </summary>
     /// <param name="msgs">Исходный массив</param>
     /// <returns>Результат</returns>
-    public static Msg[] MsgsFromBase64StringArray(string[] msgs)
+    public static Msg[] MsgsFromBase64StringArray(this string[] msgs)
     {
       if (msgs == null)
         return new Msg[] { };

@@ -51,7 +51,7 @@ public static class MapServiceReflection {
                 "GAEgASgBEjAKCWRpcmVjdGlvbhgCIAEoCzIdLmF4eG9uc29mdC5ibC5wcmlt",
                 "aXRpdmUuUG9pbnQigAIKF0ltbWVyc2lvbk1vZGVQb2ludHNMaW5rEjIKC3Zp",
                 "ZGVvX3BvaW50GAEgASgLMh0uYXh4b25zb2Z0LmJsLnByaW1pdGl2ZS5Qb2lu",
-                "zalveVik/Chh2aWRlb19tb25pdG9yX3ZpZXdfcG9pbnQYAiABKAsyHS5heHhvbnNv",
+                "dBI/Chh2aWRlb19tb25pdG9yX3ZpZXdfcG9pbnQYAiABKAsyHS5heHhvbnNv",
                 "ZnQuYmwucHJpbWl0aXZlLlBvaW50EjAKCW1hcF9wb2ludBgDIAEoCzIdLmF4",
                 "eG9uc29mdC5ibC5wcmltaXRpdmUuUG9pbnQSPgoVbWFwX3JlbGF0aXZlX3Bv",
                 "c2l0aW9uGAQgASgLMh8uYXh4b25zb2Z0LmJsLnByaW1pdGl2ZS5Qb2ludDNk",

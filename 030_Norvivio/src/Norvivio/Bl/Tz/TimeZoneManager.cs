@@ -29,7 +29,7 @@ namespace Norvivio.Bl.Tz {
       if (message is global::Google.Protobuf.IBufferMessage)
       {
         context.SetPayloadLength(message.CalculateSize());
-        message.WriteTo(context.GetBufferWriter());
+        global::Google.Protobuf.MessageExtensions.WriteTo(message, context.GetBufferWriter());
         context.Complete();
         return;
       }

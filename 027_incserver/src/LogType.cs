@@ -1,0 +1,7 @@
+namespace inc_server
+{
+    public enum LogType
+    {
+        Info
+    }
+}
