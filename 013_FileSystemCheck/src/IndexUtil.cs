@@ -6,7 +6,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 
-namespace FileSystemCheck
+namespace IndexUtil
 {
     /// <summary>
     /// Reads the recorder's hour index and per-hour index files from a drive and checks them
@@ -60,12 +60,12 @@ namespace FileSystemCheck
 
         public static string VideoFolderFormat(string drive)
         {
-            return drive + "VIDEO\\";
+            return Path.Combine(drive, "VIDEO") + Path.DirectorySeparatorChar;
         }
 
         public static string LostFolderFormat(string drive)
         {
-            return VideoFolderFormat(drive) + @"LOST\";
+            return VideoFolderFormat(drive) + "LOST" + Path.DirectorySeparatorChar;
         }
 
         /// <summary>
@@ -96,10 +96,12 @@ namespace FileSystemCheck
                 EIndexVersion version = (EIndexVersion)int_version;
                 if (version == EIndexVersion.INDEX_VERSION_1 || version == EIndexVersion.INDEX_VERSION_2 || version == EIndexVersion.INDEX_VERSION_3)
                 {
-                    var dbBuffer = new byte[(int)GetSize(version)];
+                    // The record is read into a buffer of the full DirEntry size, which BufferToStruct
+                    // copies from; a version 1 record leaves the millisecond fields zero.
+                    var dbBuffer = new byte[Marshal.SizeOf(typeof(DirEntry))];
                     // A short final read still yields a record, with leftover bytes from the
                     // previous record in the tail of the buffer.
-                    while (reader.Read(dbBuffer, 0, dbBuffer.Count()) > 0)
+                    while (reader.Read(dbBuffer, 0, (int)GetSize(version)) > 0)
                     {
                         var info = new DirEntryInfo();
                         info.m_dirEntry = BufferToStruct<DirEntry>(dbBuffer);
@@ -178,7 +180,7 @@ namespace FileSystemCheck
                 get
                 {
                     string root = VideoFolderFormat(m_drive);
-                    string index = @"index\";
+                    string index = "index" + Path.DirectorySeparatorChar;
                     // Several channels in the same hour share one index file, e.g. hour 438000
                     // maps to a name like "ddMMyyHH.idx" in local time.
                     string filename = UNIX_EPOCH.AddHours(m_hourEntry.m_hour).ToLocalTime().ToString("ddMMyyHH") + ".idx";
@@ -266,7 +268,7 @@ namespace FileSystemCheck
                 string dwFile = String.Format("{0:X0}", m_dirEntry.m_dwFile);
                 // Folder is taken from the record's own start time, so a record may point into a
                 // different hour folder than the entry that lists it.
-                return rootPath + "VIDEO\\" + m_dirEntry.StartTime.ToString("dd-MM-yy HH") + "\\" + dwFile + "._" + chan;
+                return VideoFolderFormat(rootPath) + m_dirEntry.StartTime.ToString("dd-MM-yy HH") + Path.DirectorySeparatorChar + dwFile + "._" + chan;
             }
         }
 
@@ -286,7 +288,7 @@ namespace FileSystemCheck
         {
             Index index = new Index();
 
-            string rootNavigationPath = drive + @"VIDEO\index";
+            string rootNavigationPath = Path.Combine(drive, "VIDEO", "index");
 
             // Set of files read from the hour folders on the drive.
             // If a directory entry from index is not on this set -  we don't have the file.
@@ -299,7 +301,7 @@ namespace FileSystemCheck
             // those are moved when moveJunkFiles is set.
             Dictionary<string, bool> dictAllFilesOnDrive = new Dictionary<string, bool>(StringComparer.OrdinalIgnoreCase);
 
-            using (var fs = new MemoryStream(File.ReadAllBytes(rootNavigationPath + @"\fastIndex.index")))
+            using (var fs = new MemoryStream(File.ReadAllBytes(Path.Combine(rootNavigationPath, "fastIndex.index"))))
             {
                 var indexHeaderBuffer = new byte[Marshal.SizeOf(typeof(FastIndexHeader))];
                 fs.Read(indexHeaderBuffer, 0, indexHeaderBuffer.Count());

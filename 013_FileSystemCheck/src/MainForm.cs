@@ -1,4 +1,5 @@
 using IndexUtil;
+using static IndexUtil.IndexUtil;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -22,16 +23,19 @@ namespace FileSystemCheck
         {
             InitializeComponent();
             AutoMode = autoMode;
+            // No taskbar entry for an unattended run. This is set before the window exists:
+            // setting it later recreates the handle, and Mono then runs Load again with no handle.
+            if (AutoMode)
+                ShowInTaskbar = false;
         }
 
         protected override void OnLoad(EventArgs e)
         {
-            // Zero opacity and no taskbar entry keep the window out of sight during an unattended
-            // run.
+            // Zero opacity keeps the window out of sight during an unattended run; the taskbar
+            // entry is dropped in the constructor.
             if (AutoMode)
             {
                 this.Visible = false;
-                ShowInTaskbar = false;
                 Opacity = 0;
             }
             base.OnLoad(e);
@@ -47,6 +51,7 @@ namespace FileSystemCheck
             public DateTime Timestamp { get; set; }
             public TimeSpan Duration { get; set; }
             public Dictionary<uint, List<HourEntryInfo>> Cameras { get; set; } = new Dictionary<uint, List<HourEntryInfo>>();
+            [JsonProperty(ItemConverterType = typeof(DriveInfoJsonConverter))]
             public DriveInfo[] DriveInfos { get; set; } = new DriveInfo[0];
             public string MachineName { get; set; }
         }
@@ -71,8 +76,8 @@ namespace FileSystemCheck
                 foreach (var drive in drives)
                 {
                     // A drive is listed only when it has both the video folder and the index file.
-                    var indexPath = drive.Name + "\\video\\index\\fastIndex.index";
-                    var camPath = drive.Name + "\\video";
+                    var indexPath = Path.Combine(drive.Name, "VIDEO", "index", "fastIndex.index");
+                    var camPath = Path.Combine(drive.Name, "VIDEO");
                     if (!Directory.Exists(camPath) || !File.Exists(indexPath))
                         continue;
                     // Found drives start checked, so an unattended run covers all of them.
