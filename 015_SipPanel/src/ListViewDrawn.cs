@@ -42,7 +42,8 @@ namespace SipPanel
         }
         private void listView_DrawColumnHeader(object sender, DrawListViewColumnHeaderEventArgs e)
         {
-            using (Graphics gr = e.Graphics)
+            // The event's Graphics belongs to the list (Mono paints every column with the same one), so it is not disposed here.
+            Graphics gr = e.Graphics;
             {
                 using (SolidBrush sbColumnLines = new SolidBrush(FontColorDefault)) {
                     // One-pixel underline along the bottom of the header cell. The caption below
@@ -210,7 +211,7 @@ namespace SipPanel
             // Only the first selected item counts as selected. MultiSelect is off, so there is at
             // most one.
             bool isSelected = (this.SelectedItems.Count > 0 && e.ItemIndex == this.SelectedItems[0].Index);
-            using (Graphics gr = e.Graphics)
+            Graphics gr = e.Graphics;
             {
                 listView_DrawItem(gr, e.Bounds, e.Item, e.Item.Text, isSelected);
             }
@@ -220,7 +221,7 @@ namespace SipPanel
             // In Details view each cell, including the first, is painted here on top of what the
             // row handler drew.
             bool isSelected = (this.SelectedItems.Count > 0 && e.ItemIndex == this.SelectedItems[0].Index);
-            using (Graphics gr = e.Graphics)
+            Graphics gr = e.Graphics;
             {
                 listView_DrawItem(gr, e.Bounds, e.Item, e.SubItem.Text, isSelected);
             }

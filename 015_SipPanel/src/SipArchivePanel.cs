@@ -69,6 +69,8 @@ namespace SipPanel
             // The call panel stays disabled until a list row is selected.
             m_callPanel.Enabled = false;
             m_lastSort = LastSort.none;
+            tableLayoutPanel2.Controls.Add(m_callPanel, 9, 0);
+            tableLayoutPanel2.Controls.Add(m_closePanel, 10, 0);
 
             update.UpdateImages();
             play.UpdateImages();
@@ -456,6 +458,7 @@ namespace SipPanel
             if (listViewArhive.SelectedItems.Count > 0)
             {
                 ListViewItem item = listViewArhive.SelectedItems[0];
+                m_sendCall(((ArchRecord)item.Tag).deviceId, isVideo);
             }
         }
 

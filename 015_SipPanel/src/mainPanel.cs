@@ -1300,7 +1300,7 @@ namespace SipPanel
                 {
                     int index = i + 1;
                     req.SetParam(string.Format("AUDIO.mic_id.{0}", index), dev.microphones[i]);
-                    req.SetParamInt("AUDIO.mic_id.count", index);
+                    req.SetParamInt("AUDIO.mic_id.count", index + 1);
                 }
                 SendEventStr(Msg.ConvertReactToCoreEvent(req).ToString());
             }
