@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Telemetry.Mdl.Common;
-using NorviVio.ServerInstallWizard;
 using NorviVio.UI.Controls;
 using System.Runtime.InteropServices;
 using System.Linq;
@@ -179,6 +178,9 @@ namespace Telemetry.Mdl.UI
                     foreach (Preset el in value)
                     {
                         DataGridViewRow row = dataGridViewPresets.Rows[dataGridViewPresets.Rows.Add()];
+                        // Mono makes the new row current and opens its check box for editing (EditOnEnter); that edit
+                        // would be committed over the value set below when the next row is added.
+                        dataGridViewPresets.CurrentCell = null;
 
                         row.Cells[COLUMN_NUMBER].Value = el.Number;
                         row.Cells[COLUMN_NAME].Value = el.Name;
@@ -475,6 +477,9 @@ namespace Telemetry.Mdl.UI
             this.ParamName.ReadOnly = true;
 
             // dataGridViewSpeedLimit
+            // The limits are a fixed list (SpeedLimit has no parameterless constructor); without the
+            // new-row line Mono can also size the AllCells columns as they are added.
+            this.dataGridViewSpeedLimit.AllowUserToAddRows = false;
             this.dataGridViewSpeedLimit.BackgroundColor = Color.FromArgb(80, 80, 80);
             this.dataGridViewSpeedLimit.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridViewSpeedLimit.Columns.AddRange(new DataGridViewColumn[] {

@@ -220,7 +220,7 @@ namespace IntegrationHTTPClient
 
         private static void ScrollToBottom(TextBox textBox)
         {
-            SendMessage(textBox.Handle, WM_VSCROLL, SB_PAGEBOTTOM, IntPtr.Zero);
+            SendMessage(textBox.Handle, WM_VSCROLL, (IntPtr)SB_PAGEBOTTOM, IntPtr.Zero);
         }
 
         /// <summary>
@@ -298,6 +298,8 @@ namespace IntegrationHTTPClient
         {
             MainForm.Log(Logtype.FromServer, "Connecting to core ...");
             _coreClient.Connect();
+            VideoRunObserver.Service.OnStartProcess += Service_OnStartProcess;
+            VideoRunObserver.Service.OnFinishProcess += Service_OnFinishProcess;
             VideoRunObserver.Service.FindProcess();
         }
 

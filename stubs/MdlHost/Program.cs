@@ -33,6 +33,13 @@ namespace MdlHost
         /// <summary>Loads the assembly and creates its plug-in class (the named one, or the first that implements IMdlPlugin).</summary>
         public static IMdlPlugin Load(string path, string typeName)
         {
+            string dir = Path.GetDirectoryName(Path.GetFullPath(path));
+            // The plug-in's own references (and types named by text, as in its resources) are found next to it.
+            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
+            {
+                string file = Path.Combine(dir, new AssemblyName(e.Name).Name + ".dll");
+                return File.Exists(file) ? Assembly.LoadFrom(file) : null;
+            };
             var asm = Assembly.LoadFrom(Path.GetFullPath(path));
             var type = typeName != null
                 ? asm.GetType(typeName, true)

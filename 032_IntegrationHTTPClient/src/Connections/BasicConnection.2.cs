@@ -2,11 +2,6 @@ using System;
 
 namespace IntegrationHTTPClient.Connections
 {
-    public enum ConnectionStatus
-    {
-        Connected,
-        Disconnected
-    }
     /// <summary>
     /// Source of connected and disconnected notifications with the current Status.
     /// </summary>

@@ -95,7 +95,7 @@ namespace IntegrationHTTPClient.ObleTra
 
         /// <summary>
         /// Loops while the status is InWork, so it returns a request, or null once cancelled or
-        /// aborted, in which case any taken request is dropped.
+        /// aborted; a request taken but not handed out goes back to the head of the queue.
         /// </summary>
         public AlarmRequest Get()
         {
@@ -104,9 +104,14 @@ namespace IntegrationHTTPClient.ObleTra
             do
             {
                 request = GetNext();
-                // A dequeued message during lost connection is not returned; the loop keeps taking
-                // the next one.
+                // A message dequeued during lost connection is not returned; it is put back, so it
+                // is the first one taken after the reconnect.
                 status = CanTryGetMessageAgain(request);
+                if (status != Status.GotMessage)
+                {
+                    ReturnMessage(request);
+                    request = null;
+                }
                 LastStatus = status;
             } while (status == Status.InWork);
             return request;

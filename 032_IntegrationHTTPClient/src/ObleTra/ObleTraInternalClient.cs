@@ -144,7 +144,10 @@ namespace IntegrationHTTPClient.ObleTra
                         _changeStatusTask = Task.Delay(TimeSpan.FromSeconds(double.Parse(DRAREREXRegInfo.GetValue("SetDisconnectedStatusDelay", "5"))), _changeStatusTaskCalnellationToken.Token).ContinueWith(
                             (task, sender) =>
                         {
-                            Status = status;
+                            // The continuation also runs after the delay is cancelled by a disconnect;
+                            // a cancelled change is not applied.
+                            if (!task.IsCanceled)
+                                Status = status;
                         }, 
                         _changeStatusTaskCalnellationToken);
                     }

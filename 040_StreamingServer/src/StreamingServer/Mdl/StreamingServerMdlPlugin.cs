@@ -210,11 +210,11 @@ namespace StreamingServer.Mdl
                 {
                     MessageBox.Show(Resource.DataError);
 
-                    var camListItems = _mdlPanelUI.camListItemBindingSource.DataSource as BindingList<CamListItem>;
-                    if (camListItems != null)
+                    var editedItems = _mdlPanelUI.camListItemBindingSource.DataSource as BindingList<CamListItem>;
+                    if (editedItems != null)
                     {
                         // On a rejected edit the cell is restored from the item's stored port.
-                        _mdlPanelUI.dataGridView1.CurrentCell.Value = camListItems[_mdlPanelUI.dataGridView1.CurrentCell.RowIndex].Port;
+                        _mdlPanelUI.dataGridView1.CurrentCell.Value = editedItems[_mdlPanelUI.dataGridView1.CurrentCell.RowIndex].Port;
                     }
 
                     _mdlPanelUI.dataGridView1.Focus();
