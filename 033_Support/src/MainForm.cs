@@ -2064,7 +2064,7 @@ namespace Support
                 // The list is sorted before the header is inserted, so the header stays first.
                 // Each line starts with the file name, so the order follows the file name.
                 out_list.Sort();
-                out_list.Insert(0, "File;Version;Product;Full path;MD5;Size;Modified;Created");
+                out_list.Insert(0, "File;Version;Product;Full path;MD5;Size;Created;Modified");
 
                 using (FileStream fs = new FileStream(SupportPath + "modules_version.csv", FileMode.OpenOrCreate))
                 {
