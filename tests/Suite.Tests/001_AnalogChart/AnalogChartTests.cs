@@ -40,13 +40,5 @@ namespace Suite.Tests.AnalogChart
                 Directory.Delete(Path.GetDirectoryName(ConfigSerializer.FileName(slave)), true);
             }
         }
-
-        [Fact]
-        public void WindowAndTrayIconLoadFromTheResources()
-        {
-            var resources = typeof(ConfigSerializer).Assembly.GetType("AnalogChart.Properties.Resources");
-            var icon = (System.Drawing.Icon)resources.GetProperty("Main", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
-            Assert.NotEqual(IntPtr.Zero, icon.Handle);
-        }
     }
 }

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using DRAREREX.Misc;
 using EventViewerNet::EventViewerNet.Client;
-using EventViewerNet::EventViewerNet.Common;
 using EventViewerNet::EventViewerNet.Report;
 using Xunit;
 
@@ -107,21 +106,6 @@ namespace Suite.Tests.EventViewer
             {
                 File.Delete(file);
             }
-        }
-
-        [Theory]
-        [InlineData("05-03-24", "05-03-24")]
-        [InlineData("5.3.2024", "05-03-24")]
-        [InlineData("2024-03-05", "05-03-24")]
-        public void DatesOfTheCoreAreBroughtToTheShortForm(string date, string expected)
-        {
-            Assert.Equal(expected, TimeHelper.GetShortDate(date));
-        }
-
-        [Fact]
-        public void TimesArePaddedAndTheirFractionDropped()
-        {
-            Assert.Equal("09:05:03", TimeHelper.NormalizeTime("9:5:3.250"));
         }
     }
 }

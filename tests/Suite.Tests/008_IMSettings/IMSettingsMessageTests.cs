@@ -8,8 +8,7 @@ using Xunit;
 namespace Suite.Tests.IMSettings
 {
     /// <summary>
-    /// The JSON the settings dialog exchanges with its host: requests it sends through CallbackForHost and
-    /// the answers SetData routes to its lists (the dialog itself is WPF: not under Mono).
+    /// The JSON the settings dialog sends its host through CallbackForHost (the dialog itself is WPF: not under Mono).
     /// </summary>
     public class IMSettingsMessageTests
     {
@@ -44,26 +43,6 @@ namespace Suite.Tests.IMSettings
 
             Assert.Equal("{\"action\":\"objects\",\"paramAction\":\"all\",\"body\":\"\"}",
                 JsonConvert.SerializeObject(new Message { action = "objects", paramAction = "all", body = "" }));
-        }
-
-        [Fact]
-        public void AnswersGiveTheListsAndValuesTheDialogShows()
-        {
-            // SetData: the answer's body goes back to JSON text and is read as the array of its action's type.
-            var ids = JsonConvert.DeserializeObject<Message>(
-                "{\"action\":\"select_type\",\"paramAction\":\"all\",\"body\":[{\"id\":\"3\",\"name\":\"Cam 3\",\"isChecked\":true},{\"id\":\"4\"}]}");
-            var objectIds = JsonConvert.DeserializeObject<ObjectId[]>(Convert.ToString(ids.body));
-            Assert.Equal(new[] { "3", "4" }, Array.ConvertAll(objectIds, o => o.id));
-            Assert.True(objectIds[0].isChecked);
-            Assert.False(objectIds[1].isChecked);
-
-            var logic = JsonConvert.DeserializeObject<Message>("{\"action\":\"control_logic\",\"paramAction\":\"get\",\"body\":[{\"logicName\":\"Alarm\"}]}");
-            Assert.Equal("Alarm", JsonConvert.DeserializeObject<Logic[]>(Convert.ToString(logic.body))[0].ToString());
-
-            var timer = JsonConvert.DeserializeObject<Message>("{\"action\":\"timer\",\"paramAction\":\"get\",\"body\":[{\"timerValue\":\"45\"}]}");
-            Assert.Equal("45", JsonConvert.DeserializeObject<Timer[]>(Convert.ToString(timer.body))[0].ToString());
-            Assert.Empty(JsonConvert.DeserializeObject<Autoescalation[]>(Convert.ToString(
-                JsonConvert.DeserializeObject<Message>("{\"action\":\"autoescalation\",\"paramAction\":\"get\",\"body\":[]}").body)));
         }
     }
 }

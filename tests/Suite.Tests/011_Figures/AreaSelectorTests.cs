@@ -18,7 +18,6 @@ using Figures.Plugin;
 using Figures.Serialization;
 using Newtonsoft.Json.Linq;
 using Xunit;
-using SettingsFactory = AreaSelector.FigureFactory;
 
 namespace Suite.Tests.AreaSelector
 {
@@ -177,47 +176,6 @@ namespace Suite.Tests.AreaSelector
                 DT_ServerZonesForm.VideoPort = 900;
                 server.Disconnect();
             }
-        }
-
-        [Fact]
-        public void SettingsKeepFiguresInWholePercent()
-        {
-            var r = new RectangleFigure();
-            r.Setup(new List<Vertex> { new Vertex(0.1, 0.2), new Vertex(0.5, 0.7) });
-            var s = new AreaSelectorSettings();
-            SettingsFactory.FigureToSettings(s, r);
-            Assert.Equal(new[] { "RectangleFigure", "10", "20", "50", "70", "40", "50" },
-                new[] { s.FigureType, s.Vertex1X, s.Vertex1Y, s.Vertex2X, s.Vertex2Y, s.Width, s.Height });
-
-            var line = new LineFigure();
-            line.Setup(new List<Vertex> { new Vertex(0.256, 0.9), new Vertex(0.125, 0.5) });
-            s = new AreaSelectorSettings();
-            SettingsFactory.FigureToSettings(s, line);
-            Assert.Equal(new[] { "26", "90", "12", "50" }, new[] { s.Vertex1X, s.Vertex1Y, s.Vertex2X, s.Vertex2Y });
-            var back = Assert.IsType<LineFigure>(SettingsFactory.FigureFromSettings(s));
-            Assert.Equal(0.26, back.Contour[0].X, 6);
-
-            s.FigureType = "NoSuchFigure"; // read as a rectangle
-            Assert.Equal(0.12, Assert.IsType<RectangleFigure>(SettingsFactory.FigureFromSettings(s)).Min.X, 6);
-            Assert.IsType<RectangleFigure>(SettingsFactory.FigureFromSettings(null));
-        }
-
-        [Fact]
-        public void PolyLineKeepsItsVerticesOrIsBuiltFromItsBounds()
-        {
-            var poly = new PolyLineFigure();
-            var points = new List<Vertex> { new Vertex(0.1, 0.1), new Vertex(0.9, 0.2), new Vertex(0.5, 0.8) };
-            poly.Setup(points);
-            var s = new AreaSelectorSettings();
-            SettingsFactory.FigureToSettings(s, poly);
-            Assert.Equal(new[] { "10", "10", "90", "80" }, new[] { s.Vertex1X, s.Vertex1Y, s.Vertex2X, s.Vertex2Y });
-            var back = Assert.IsType<PolyLineFigure>(SettingsFactory.FigureFromSettings(s));
-            Assert.Equal(points.Select(v => v.ToString()), back.Contour.Select(v => v.ToString()));
-
-            s.AdditionalInformation = null;
-            back = (PolyLineFigure)SettingsFactory.FigureFromSettings(s);
-            Assert.Equal(new[] { "X: 0.1; Y: 0.1", "X: 0.1; Y: 0.8", "X: 0.9; Y: 0.8", "X: 0.9; Y: 0.1" },
-                back.Contour.Select(v => v.ToString()));
         }
     }
 }

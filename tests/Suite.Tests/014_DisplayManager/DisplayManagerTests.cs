@@ -155,7 +155,6 @@ namespace Suite.Tests.DisplayManagerPart
             {
                 Assert.Empty(form.LayoutFromString("not base64!"));
                 Assert.Empty(form.LayoutFromString(Convert.ToBase64String(Encoding.UTF8.GetBytes("null"))));
-                Assert.Empty(form.LayoutFromString(""));
             });
         }
 

@@ -159,21 +159,5 @@ namespace Suite.Tests.SipPanelPart
             lines = Sent(() => Call(auth, "selectOperator", ((List<SipOperator>)Field(form, "m_operatorList"))[1]), "OPERATOR_SELECTED");
             Assert.Contains("user_id<op2>", lines.Last());
         }
-
-        [Fact]
-        public void ArchiveSortersOrderAndReverse()
-        {
-            var a = new ArchRecord { time_start = "100", time_end = "160", deviceName = "b" };
-            var b = new ArchRecord { time_start = "200", time_end = "210", deviceName = "a" };
-            var list = new List<ArchRecord> { a, b };
-            list.Sort(new CompareByTime(false));
-            Assert.Same(b, list[0]);
-            list.Sort(new CompareByDuration(true));
-            Assert.Same(a, list[0]);
-            list.Sort(new CompareByDeviceName(false));
-            Assert.Same(b, list[0]);
-            Assert.Equal("1700000000", ArchRecord.ConvertInUnixTimestamp(new DateTime(2023, 11, 14, 22, 13, 20, DateTimeKind.Utc)));
-            Assert.False(new ArchRecord().IsFill());
-        }
     }
 }

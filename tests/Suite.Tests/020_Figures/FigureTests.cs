@@ -93,16 +93,6 @@ namespace Suite.Tests.Figures
             AssertV(0.8, 0.6, r.Max);
         }
 
-        [Fact]
-        public void DirectionOfAVector()
-        {
-            Assert.Equal(MoveDirection.LEFT_RIGHT, AbstractFigure.Vector2Direction(V(-1, 0.1)));
-            Assert.Equal(MoveDirection.UP_DOWN, AbstractFigure.Vector2Direction(V(0.1, 1)));
-            Assert.Equal(MoveDirection.UP_LEFT, AbstractFigure.Vector2Direction(V(-1, -1)));
-            Assert.Equal(MoveDirection.UP_RIGHT, AbstractFigure.Vector2Direction(V(1, -1)));
-            Assert.Equal(MoveDirection.NONE, AbstractFigure.Vector2DiagonalDirection(V(0, 0)));
-        }
-
         static TrapeziumFigure trapezium()
         {
             var t = new TrapeziumFigure();

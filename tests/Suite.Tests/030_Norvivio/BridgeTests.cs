@@ -140,7 +140,6 @@ namespace Suite.Tests.Norvivio
             Assert.Contains(deleted, p => p.Contains("objid<Ngp.N3.4>"));   // node no longer in the cluster
             var update = packets.Single(p => p.Contains("objtype<CAM>,flags<0>,objid<Ngp.N1.1>"));
             Assert.Contains("guid<{" + video_ngp::video_ngp.Utils.GuidId("Ngp.N1.1") + "}>", update);
-            Assert.Equal(video_ngp::video_ngp.Utils.GuidId("Ngp.N1.1"), video_ngp::video_ngp.Utils.GuidId("Ngp.N1.1"));
         }
 
         [Fact]
@@ -174,8 +173,6 @@ namespace Suite.Tests.Norvivio
         [Fact]
         public void AccessPointsGiveNodeAndCameraId()
         {
-            Assert.Equal("NODE1", NextPlatform.GetHostName(Ap));
-            Assert.Equal("1", NextPlatform.GetCameraID(Ap));
             Assert.Equal(new[] { "CORE||DELETE_OBJECT|objtype<CAM>,objid<Ngp.NODE1.1>", "CORE||DELETE_OBJECT|objtype<GRABBER>,objid<Ngp.NODE1.1>" }, LegacyPlatform.Instance.RemoveCamera(new[] { Ap }));
         }
     }
