@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DRAREREX.Misc;
 using System.Windows.Forms;
-using DRAREREX.Components;
-using ParametersLocal;
 
 namespace ArchPanel
 {
