@@ -155,9 +155,13 @@ namespace Suite.Tests.Replication
         }
 
         [Fact]
-        public void PasswordChecksumIsTheStoredCrc32()
+        public void Crc32AndRijndaelRoundTrip()
         {
             Assert.Equal(-312456890, (int)Replication::CysaLor.Crc32.Crc32ComputeChecksum("secret"));
+            string c = RijndaelSimple.Encrypt("<JobList />", "operator#1", Key.saltValue, Key.hashAlgorithm, Key.passwordIterations, Key.initVector, Key.keySize);
+            Assert.NotEqual("<JobList />", c);
+            Assert.Equal("<JobList />", RijndaelSimple.Decrypt(c, "operator#1", Key.saltValue, Key.hashAlgorithm, Key.passwordIterations, Key.initVector, Key.keySize));
+            Assert.NotEqual("<JobList />", RijndaelSimple.Decrypt(c, "operator#2", Key.saltValue, Key.hashAlgorithm, Key.passwordIterations, Key.initVector, Key.keySize));
         }
 
         [Fact]
