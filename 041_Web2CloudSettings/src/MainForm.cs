@@ -156,7 +156,7 @@ namespace Web2CloudSettings
                 // "<exe dir>\Languages\en-US\Setup.xml".
                 string file = Path.GetFileNameWithoutExtension(new Uri(Assembly.GetExecutingAssembly().CodeBase).AbsolutePath) + ".xml";
 
-                string path = string.Format("{0}\\Languages\\{1}\\{2}", Path.GetDirectoryName(Application.ExecutablePath), culture, file);
+                string path = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Languages", culture, file);
                 return path;
             }
         }
@@ -169,7 +169,7 @@ namespace Web2CloudSettings
         {
             get
             {
-                string fileName = Path.GetDirectoryName(Application.ExecutablePath) + "\\product.config";
+                string fileName = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "product.config");
 
                 if (!File.Exists(fileName))
                 {

@@ -17,7 +17,11 @@ namespace Web2CloudSettings
             // Visual styles and text rendering must be set before the first form is created.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new MainForm());
+            var form = new MainForm();
+            // Run alone, the form starts from empty settings (the settings-panel host gives them through Plugin.Plugin).
+            // It is a dialog: its OK button closes it.
+            form.Setup(new Plugin.Settings());
+            form.ShowDialog();
         }
     }
 }
