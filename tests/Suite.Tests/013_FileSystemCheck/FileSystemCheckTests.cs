@@ -22,7 +22,41 @@ namespace Suite.Tests.FileSystemCheckPart
         static readonly BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         readonly string root = Path.Combine(Path.GetTempPath(), "fsc" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
 
-        public void Dispose() { if (Directory.Exists(root)) Directory.Delete(root, true); }
+        readonly bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
+        readonly SynchronizationContext context = SynchronizationContext.Current;
+
+        public void Dispose()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
+            SynchronizationContext.SetSynchronizationContext(context);
+            if (Directory.Exists(root)) Directory.Delete(root, true);
+        }
+
+        /// <summary>Posts to the form, so on the form's thread, whose queue PumpUntil runs.</summary>
+        sealed class FormContext : SynchronizationContext
+        {
+            readonly Control form;
+            public FormContext(Control form) { this.form = form; }
+            public override void Post(SendOrPostCallback d, object state) => form.BeginInvoke(d, state);
+            public override void Send(SendOrPostCallback d, object state) => form.Invoke(d, state);
+            public override SynchronizationContext CreateCopy() => this;
+        }
+
+        /// <summary>
+        /// Mono's WindowsFormsSynchronizationContext posts through one static control, made on the first thread
+        /// that used the class. In a full run that is the thread of an earlier class's WinForms test, and after
+        /// async tests xunit carries on on a pool thread, so the form's awaits would resume in a queue that nothing
+        /// pumps. The form's awaits resume on this thread instead, and no control made here (the form, the open
+        /// dialog) puts Mono's context back.
+        /// </summary>
+        static CheckForm NewForm(bool autoMode)
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            var form = new CheckForm(autoMode);
+            SynchronizationContext.SetSynchronizationContext(new FormContext(form));
+            form.Show();
+            return form;
+        }
 
         static string Local(uint hour, string format) => new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddHours(hour).ToLocalTime().ToString(format);
         string Video(params string[] parts) => Path.Combine(new[] { root, "VIDEO" }.Concat(parts).ToArray());
@@ -90,8 +124,7 @@ namespace Suite.Tests.FileSystemCheckPart
 
         CheckForm Open()
         {
-            var form = new CheckForm(false);
-            form.Show();
+            var form = NewForm(false);
             var drives = Field<CheckedListBox>(form, "driveListBox");
             drives.Items.Clear();
             drives.Items.Add(root, true);
@@ -202,10 +235,13 @@ namespace Suite.Tests.FileSystemCheckPart
         [Fact]
         public void AutoModeRunsHiddenAndCloses()
         {
-            var form = new CheckForm(true);
-            form.Show();
+            var form = NewForm(true);
             PumpUntil(() => form.IsDisposed);
             Assert.False(form.ShowInTaskbar);
+            // Mono's Show adds the form to Application.OpenForms after Load, where this run has already closed and
+            // disposed it; Dispose takes it out again, or later classes that close every open form would meet it.
+            form.Dispose();
+            Assert.DoesNotContain(form, Application.OpenForms.Cast<Form>());
         }
 
         [Fact]
