@@ -467,13 +467,14 @@ namespace monitor_an
                 // authenticate and setup sequence. The three steps are queued in that order.
                 monitorShadow.Clear();
 
+                // Done after IsMonitorProcessUpdateNeeded has compared against the previous
+                // endpoint (earlier would hide the change), and before queuing: a queued step can
+                // begin at once, and authenticate reads the endpoint and IsSetuped when it runs.
+                monitorShadow.UpdateNextPlatform(nextPlatform);
+
                 monitorShadow.AddTask(() => MonitorShadow.StartProcess(nextPlatform, this));
                 monitorShadow.AddTask(() => authenticate(monitorId, nextPlatform.IpAddress, monitorShadow.TaskCancellationTokenSource));
                 monitorShadow.AddTask(() => monitorSetup(monitorId));
-
-                // Done after IsMonitorProcessUpdateNeeded has compared against the previous
-                // endpoint. Moving it earlier would hide the change.
-                monitorShadow.UpdateNextPlatform(nextPlatform);
             }
         }
 

@@ -74,9 +74,20 @@ namespace Suite.Tests.MonitorAn
                 Send(logic, "MONITOR_AN|1|UPDATE|next_gate<" + NextGate("p1") + ">");
                 Send(logic, "MONITOR_AN|1|UPDATE|next_gate<" + NextGate("p2") + ">");
                 WaitFor(log, l => Count(l, "Authenticate") == 2 && Count(l, "MonitorSetup") == 2);
+                lock (log) Assert.Contains(log, o => o.Contains("\"Command\":\"Authenticate\"") && o.Contains("\"Pwd\":\"p2\""));
 
+                // The replay ends as the commands did: the replayed UPDATE logs in with the last password and sets up again,
+                // and nothing is queued after it. The replayed SETUP's own login and setup go out before that only if its
+                // queued work has begun when the replayed UPDATE clears the queue, which is a matter of timing.
+                int replayed;
+                lock (log) replayed = log.Count;
                 logic.Reload();
-                WaitFor(log, l => Count(l, "MonitorSetup") == 3);
+                WaitFor(log, l => l.Count >= replayed + 4
+                    && l[l.Count - 4].Contains("\"Command\":\"Authenticate\"") && l[l.Count - 4].Contains("\"Pwd\":\"p2\"")
+                    && l[l.Count - 3].Contains("\"Command\":\"MonitorSetup\"")
+                    && l[l.Count - 2].Contains("\"Action\":\"removeAll\"")
+                    && l[l.Count - 1].Contains("\"Action\":\"add\""));
+                lock (log) Assert.InRange(Count(log, "MonitorSetup"), 3, 4);
                 Assert.Empty(errors);
             }
             Assert.Null(new MonitorShadow("x", null).GetProcessPath());

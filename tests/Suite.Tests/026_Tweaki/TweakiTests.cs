@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 using DRAREREX.Misc;
 using Microsoft.Win32;
@@ -58,8 +60,34 @@ namespace Suite.Tests.Tweaki
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Runs the shell on a thread of its own. Mono keeps a message queue per thread, and DoEvents on the runner's thread
+        /// also dispatches to windows that earlier test classes left there (a drop-down menu whose form is gone throws while
+        /// painting); an exception from any window makes Mono's Application.Exit close and dispose every open form, the
+        /// shell too.
+        /// </summary>
+        private static void onOwnThread(Action action)
+        {
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                try { action(); }
+                catch (Exception ex) { error = ex; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
         [Fact]
         public void ShellLoadsPagesAndSaveAllKeepsChangesForTheNextStart()
+        {
+            onOwnThread(shellLoadsPagesAndSaveAllKeepsChangesForTheNextStart);
+        }
+
+        private static void shellLoadsPagesAndSaveAllKeepsChangesForTheNextStart()
         {
             POSPageModel pos;
             TelemetryPageModel telemetry;
