@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DRAREREX.Misc;
+using NorviVio.Logger;
 using TelemetryPanelExe::TelemetryPanel.Commands;
 using TelemetryPanelExe::TelemetryPanel.Factory;
 using TelemetryPanelExe::TelemetryPanel.Implementation;
@@ -14,8 +15,30 @@ using Singleton = TelemetryPanelExe::DRAREREX.Misc.Singleton<TelemetryPanelExe::
 
 namespace Suite.Tests.TelemetryPanel
 {
-    public class TelemetryPanelTests
+    public class TelemetryPanelTests : IDisposable
     {
+        // The shared logger is process-wide: a main form that an earlier class disposed without closing stays
+        // advised, and from another thread its WriteLine throws. Each test has the logger to itself, then gives it back.
+        readonly List<ILoggerEvents> _earlier = Logger.Instance.ToList();
+        readonly LogLines _log = new LogLines();
+
+        class LogLines : List<string>, ILoggerEvents
+        {
+            public void WriteLine(string message) { Add(message); }
+        }
+
+        public TelemetryPanelTests()
+        {
+            _earlier.ForEach(Logger.Instance.Unadvise);
+            Logger.Instance.Advise(_log);
+        }
+
+        public void Dispose()
+        {
+            Logger.Instance.Unadvise(_log);
+            _earlier.ForEach(Logger.Instance.Advise);
+        }
+
         const string Setup = "TELEMETRY_PANEL|1|SETUP|name<PTZ 1>,x<10>,y<20>,w<220>,h<300>,alphablend<0>,allow_move<1>,tel_prior<3>,"
             + "allow_set_preset<1>,CAMS.cam.count<2>,CAMS.cam.0<5>,CAMS.cam.name.0<Gate cam>,CAMS.cam.tel_id.0<11>,CAMS.cam.tel_name.0<Gate PTZ>,"
             + "CAMS.cam.tel_protocol.0<Pelco-D>,CAMS.cam.presets.0<1,2,3>,CAMS.cam.1<6>,CAMS.cam.tel_id.1<12>,CAMS.cam.tel_protocol.1<Pelco-P>,"
@@ -64,6 +87,7 @@ namespace Suite.Tests.TelemetryPanel
             Assert.Equal("Gate cam", setup.TelemetryDevices[0].CameraName);
             Assert.Equal("1", setup.TelemetryDevices[1].SourceId);
             Assert.Null(command("TELEMETRY_PANEL|1|NO_SUCH_ACTION"));
+            Assert.Contains(_log, line => line.EndsWith("   NO_SUCH_ACTION"));
         }
 
         [Fact]
