@@ -77,8 +77,8 @@ namespace DRAREREX.Misc
             // finds nothing and returns false.
             var registration = newToken.Register(() =>
             {
-                tcs.SetResult(null);
                 result.error = Errors.TimeoutError;
+                tcs.SetResult(null);
                 lock (_tokenSources)
                 {
                     _tokenSources.Remove(requestId);
@@ -100,9 +100,9 @@ namespace DRAREREX.Misc
                     }
                     else if (!cts.IsCancellationRequested)
                     {
-                        tcs.SetResult(o);
                         result.msg = (Msg)o.UserState;
                         result.error = Errors.NoError;
+                        tcs.SetResult(o);
                     }
                 }
             };
