@@ -2,11 +2,11 @@
 // registers this installation's licence key with. It serves the two routes the settings form calls and keeps the
 // registered domains in memory:
 //   POST   /api/v3/ac-backend/domains/licenseKey  {"key":"<base64 licence file>","name":"<domain name>"}
-//          -> 200 {"domainId":N,"domainToken":"<token>","publicKey":"<base64 RSA public key>"}
+//          -> 200 {"domainId":N,"domainToken":"<token>"}
 //          -> 400 when the key is not base64 or the name is empty, 409 when the key is registered already
 //   DELETE /api/v3/ac-backend/domains/{id}  with "Authorization: Bearer <token>"
 //          -> 200 {} ; 404 for an unknown domain, 401 when the token is not that domain's
-// Errors are {"code":N,"description":"<what is wrong>","key":"<error key>","message":"<HTTP status text>"}. Each request is printed on stdout as
+// Errors are {"description":"<what is wrong>","message":"<HTTP status text>"}. Each request is printed on stdout as
 // "<METHOD> <path> <body> -> <status> <answer>".
 //
 // Usage: mono AcBackend.exe PREFIX     e.g. http://127.0.0.1:23410/   Ends when stdin closes or on "exit".
@@ -121,11 +121,8 @@ namespace AcBackend
 
                 var domain = new Domain { Id = ++lastId, Name = name, Key = key, Token = NewToken() };
                 domains[domain.Id] = domain;
-                string publicKey;
-                using (var rsa = new RSACryptoServiceProvider(1024))
-                    publicKey = Convert.ToBase64String(rsa.ExportCspBlob(false));
                 status = 200;
-                return new { domainId = domain.Id, domainToken = domain.Token, publicKey = publicKey };
+                return new { domainId = domain.Id, domainToken = domain.Token };
             }
             if (method == "DELETE" && path.StartsWith(Domains))
             {
@@ -144,7 +141,7 @@ namespace AcBackend
 
         static object Error(int code, string key, string description)
         {
-            return new { code = code, description = description, key = key, message = ((HttpStatusCode)code).ToString() };
+            return new { description = description, message = ((HttpStatusCode)code).ToString() };
         }
 
         static string NewToken()

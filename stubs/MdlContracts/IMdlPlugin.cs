@@ -34,7 +34,7 @@ namespace MdlContracts
     }
 
     /// <summary>
-    /// The later version's members (AttachCallback, SetData, GetHandle), called on a plug-in that has them.
+    /// The later version's members that the host calls (AttachCallback, SetData), on a plug-in that has them.
     /// </summary>
     public static class MdlHostProtocol
     {
@@ -57,12 +57,6 @@ namespace MdlContracts
         public static void SetData(IMdlPlugin plugin, string value)
         {
             invoke(find(plugin, "SetData", typeof(string)), plugin, value);
-        }
-
-        public static IntPtr GetHandle(IMdlPlugin plugin)
-        {
-            var r = invoke(find(plugin, "GetHandle"), plugin);
-            return r == null ? IntPtr.Zero : (IntPtr)r;
         }
 
         static object invoke(MethodInfo m, IMdlPlugin plugin, params object[] args)

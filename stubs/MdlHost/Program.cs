@@ -1,10 +1,11 @@
 // Example host standing in for the core's settings-panel ("MDL") host, which is not in the repo. It does the host's part
 // and no more: loads a plug-in assembly, creates its MdlContracts.IMdlPlugin class, calls OnPanelLoad with a parameter string
 // (from a file, or the argument itself), shows GetControl() in a window, and on closing prints what OnPanelSave returns.
-// A plug-in of the later contract (AttachCallback/SetData/GetHandle, 008) gets a callback that prints each request it sends
-// as "REQUEST <handle> <text>"; its OnPanelLoad shows its own dialog.
+// A plug-in of the later contract (AttachCallback/SetData, 008) gets a callback that prints each request it sends
+// as "REQUEST <handle> <text>", and each line typed on the host's input as its answer (SetData); its OnPanelLoad shows
+// its own dialog.
 //
-//   mono MdlHost.exe PLUGIN.dll [PARAMS-FILE | PARAMS] [TYPE-NAME]
+//   mono MdlHost.exe PLUGIN.dll [PARAMS-FILE | PARAMS]
 using System;
 using System.IO;
 using System.Linq;
@@ -21,17 +22,17 @@ namespace MdlHost
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: MdlHost.exe PLUGIN.dll [PARAMS-FILE | PARAMS] [TYPE-NAME]");
+                Console.Error.WriteLine("usage: MdlHost.exe PLUGIN.dll [PARAMS-FILE | PARAMS]");
                 return 2;
             }
             string parameters = args.Length > 1 ? (File.Exists(args[1]) ? File.ReadAllText(args[1]).Trim() : args[1]) : string.Empty;
-            var plugin = Load(args[0], args.Length > 2 ? args[2] : null);
+            var plugin = Load(args[0]);
             Console.WriteLine("SAVED " + Run(plugin, parameters));
             return 0;
         }
 
-        /// <summary>Loads the assembly and creates its plug-in class (the named one, or the first that implements IMdlPlugin).</summary>
-        public static IMdlPlugin Load(string path, string typeName)
+        /// <summary>Loads the assembly and creates its plug-in class (the first that implements IMdlPlugin).</summary>
+        public static IMdlPlugin Load(string path)
         {
             string dir = Path.GetDirectoryName(Path.GetFullPath(path));
             // The plug-in's own references (and types named by text, as in its resources) are found next to it.
@@ -41,9 +42,7 @@ namespace MdlHost
                 return File.Exists(file) ? Assembly.LoadFrom(file) : null;
             };
             var asm = Assembly.LoadFrom(Path.GetFullPath(path));
-            var type = typeName != null
-                ? asm.GetType(typeName, true)
-                : asm.GetTypes().First(t => typeof(IMdlPlugin).IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface);
+            var type = asm.GetTypes().First(t => typeof(IMdlPlugin).IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface);
             return (IMdlPlugin)Activator.CreateInstance(type, true);
         }
 
@@ -62,6 +61,13 @@ namespace MdlHost
                 if (MdlHostProtocol.HasCallback(plugin))
                 {
                     MdlHostProtocol.AttachCallback(plugin, (handle, data) => Console.WriteLine("REQUEST " + handle + " " + data));
+                    // The host's answers: each line typed on the input.
+                    new System.Threading.Thread(() =>
+                    {
+                        string line;
+                        while ((line = Console.ReadLine()) != null)
+                            MdlHostProtocol.SetData(plugin, line);
+                    }) { IsBackground = true }.Start();
                 }
                 var control = plugin.GetControl();
                 if (control == null)

@@ -26,7 +26,7 @@ namespace AnalogChart.Common
 
         public override string ToString()
         {
-            return string.Format("{0}, height {1}, weight {2}", lfFaceName, lfHeight, lfWeight);
+            return string.Format("{0}, height {1}, width {2}, weight {3}, italic {4}, charset {5}", lfFaceName, lfHeight, lfWidth, lfWeight, lfItalic, lfCharSet);
         }
     }
 }

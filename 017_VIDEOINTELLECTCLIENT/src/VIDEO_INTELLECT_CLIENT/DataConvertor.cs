@@ -6,7 +6,7 @@ using VIDEO_INTELLECT_CLIENT;
 
 namespace VIDEO_INTELLECT_CLIENT
 {
-    class DataConvertor
+    public class DataConvertor
     {
         /// <summary>
         /// Парсер JSON строки в удобную структуру

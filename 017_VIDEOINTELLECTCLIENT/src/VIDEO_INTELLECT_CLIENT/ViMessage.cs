@@ -7,7 +7,7 @@ namespace VIDEO_INTELLECT_CLIENT
     public class ViRect
     {
         [DataMember]
-        internal double x = 0;
+        public double x = 0;
 
         [DataMember]
         public double y  = 0;
@@ -36,7 +36,7 @@ namespace VIDEO_INTELLECT_CLIENT
     }
 
     [DataContract]
-    class ViMessage
+    public class ViMessage
     {
         [DataMember]
         public long timestamp = 0;

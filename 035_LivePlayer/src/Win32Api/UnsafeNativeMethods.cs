@@ -9,7 +9,7 @@ namespace Win32Api
     /// Skips the runtime security stack walk on each call into these functions.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    internal static class UnsafeNativeMethods
+    public static class UnsafeNativeMethods
     {
         public const int ECM_FIRST = 5376;
         /// <summary>

@@ -18,7 +18,7 @@ namespace Suite.Tests.TelemetryMdlUI
 
         static IMdlPlugin load()
         {
-            return MdlHost.Program.Load(typeof(TelemetryMdlPlugin).Assembly.Location, null);
+            return MdlHost.Program.Load(typeof(TelemetryMdlPlugin).Assembly.Location);
         }
 
         [Fact]

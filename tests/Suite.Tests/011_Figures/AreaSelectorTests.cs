@@ -48,7 +48,7 @@ namespace Suite.Tests.AreaSelector
 
         static string runPlugin(Action<DT_ServerZonesForm> edit)
         {
-            var plugin = MdlHost.Program.Load(typeof(DT_ServerPlugin).Assembly.Location, null);
+            var plugin = MdlHost.Program.Load(typeof(DT_ServerPlugin).Assembly.Location);
             EventHandler idle = null;
             idle = (s, e) =>
             {

@@ -9,13 +9,14 @@ using System.ServiceModel.Web;
 using System.Text;
 using System.Threading.Tasks;
 using DRAREREX.Misc;
+using inc_server.Entites;
 using IncServerApp::inc_server.Entites;
 using IncServerApp::inc_server.Logic;
 using IncServerApp::inc_server.Misc;
 using Newtonsoft.Json;
 using Xunit;
 using Console = IncManager::Inc_Manager.Services.IncServerService;
-using C = IncManager::inc_server.Entites;
+using C = global::inc_server.Entites;
 using Utils = IncServerApp::inc_server.Utils;
 
 namespace Suite.Tests.IncidentServer

@@ -6,6 +6,7 @@ using video_ngp::DRAREREX.BusinessLayer.Contracts;
 using Google.Protobuf;
 using Google.Protobuf.WellKnownTypes;
 using video_ngp::next_gate.Entites;
+using ClusterNode = global::next_gate.Entites.ClusterNode;
 using video_ngp::next_gate.Legacy;
 using video_ngp::next_gate.Next;
 using Norvivio.Bl.Events;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using DRAREREX.Misc;
 using IncManager::Inc_Manager;
-using IncManager::inc_server.Entites;
+using inc_server.Entites;
 using Xunit;
 using TaskProcessor = IncManager::DRAREREX.Misc.TaskProcessor;
 

@@ -9,7 +9,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using DRAREREX.Misc;
-using IncManager::inc_server.Entites;
+using inc_server.Entites;
 using IncManager::Inc_Manager.Entites;
 using IncManager::Inc_Manager.Services;
 using Newtonsoft.Json.Linq;

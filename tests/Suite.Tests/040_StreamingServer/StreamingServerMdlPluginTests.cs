@@ -20,7 +20,7 @@ namespace Suite.Tests.StreamingServer
         static IMdlPlugin load()
         {
             // As the example host does: by the assembly's path.
-            return MdlHost.Program.Load(typeof(StreamingServerMdlPlugin).Assembly.Location, null);
+            return MdlHost.Program.Load(typeof(StreamingServerMdlPlugin).Assembly.Location);
         }
 
         static T find<T>(Control root, string name) where T : Control

@@ -64,7 +64,7 @@ namespace Suite.Tests.Web2Cloud
         /// </summary>
         string Run(string parameters, params string[] clicks)
         {
-            var plugin = MdlHost.Program.Load(typeof(Web2CloudSettings.Plugin.Plugin).Assembly.Location, null);
+            var plugin = MdlHost.Program.Load(typeof(Web2CloudSettings.Plugin.Plugin).Assembly.Location);
             int next = 0;
             bool busy = false;
             var timer = new Timer { Interval = 150 };

@@ -1,6 +1,5 @@
 using ClientServerCommon;
 using DataSetEventViewer;
-using EventViewerNet.Client.Controls;
 using EventViewerNet.Common;
 using EventViewerNet.Report;
 using DRAREREX.Misc;

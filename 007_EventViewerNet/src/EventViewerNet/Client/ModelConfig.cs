@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 
-using EventViewerNet.Client.Controls;
+using AnalogChart.Common;
 using EventViewerNet.Common;
 using DRAREREX.Misc;
 

@@ -11,5 +11,6 @@ namespace inc_server.Entites
         public User assignee { get; set; }
         public Status status { get; set; }
         public EscalateStatus escalate { get; set; }
+        public EventPriority priority { get; set; }
     }
 }
