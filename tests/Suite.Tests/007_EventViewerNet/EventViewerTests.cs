@@ -3,6 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using DRAREREX.Misc;
 using EventViewerNet::EventViewerNet.Client;
 using EventViewerNet::EventViewerNet.Report;
@@ -15,6 +17,7 @@ namespace Suite.Tests.EventViewer
         private const string Setup = "EVENT_VIEWER|1|SETUP|objname<Lobby>,enable<1>,bk_color<16777215>,show_report<1>,days<30000>,w<50>,h<50>,"
             + "OBJECT.objtype.count<2>,OBJECT.objtype.0<CAM>,OBJECT.filter_name.0<Cameras>,OBJECT.color.0<65280>,"
             + "OBJECT.objtype.1<GRAY>,OBJECT.filter_name.1<Doors>,OBJECT.color.1<128>,REGION.5<Ivanov:1;Petrov:2>";
+        private const string ThreeFilters = ",OBJECT.objtype.count<3>,OBJECT.objtype.2<MACRO>,OBJECT.filter_name.2<Macros>";
 
         private static string Event(string pk, string source, string objtype, string time, string extra = "")
         {
@@ -29,6 +32,28 @@ namespace Suite.Tests.EventViewer
             var presenter = new ClientPresenter("EVENT_VIEWER", "1", "Lobby", "PC1", view, model);
             presenter.Setup(new Msg(setup));
             return presenter;
+        }
+
+        /// <summary>The viewer as the core activates it, with a batch of events out of time order.</summary>
+        private static ClientPresenter ActiveViewer(out ClientForm view)
+        {
+            ClientPresenter presenter = Viewer(Setup.Replace(",OBJECT.objtype.count<2>", "") + ThreeFilters, out view, out Model model);
+            presenter.Activate();
+            Pump(100);
+            presenter.OrderByTimeBegin(null);
+            presenter.AddEvent(new Msg(Event("f3", "Camera 3", "CAM", "14:09:00")));
+            presenter.AddEvent(new Msg(Event("f1", "Camera 1", "CAM", "14:07:00")));
+            presenter.AddEvent(new Msg(Event("f2", "Macro 2", "MACRO", "14:08:00")));
+            presenter.AddEvent(new Msg(Event("f4", "Door 4", "GRAY", "14:10:00")));
+            presenter.OrderByTime(null);
+            return presenter;
+        }
+
+        /// <summary>Runs the window's messages and timers (the grid's colouring tick is every second).</summary>
+        private static void Pump(int ms)
+        {
+            for (DateTime end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end; Thread.Sleep(20))
+                Application.DoEvents();
         }
 
         private static List<string> Shown(ClientForm view)
@@ -106,6 +131,37 @@ namespace Suite.Tests.EventViewer
             {
                 File.Delete(file);
             }
+        }
+
+        [Fact]
+        public void ABatchSortedByTimeShowsInTimeOrderAndTheViewerKeepsRunning()
+        {
+            ActiveViewer(out ClientForm view);
+            Pump(1500);
+            Assert.Equal(new[] { "Camera 1", "Macro 2", "Camera 3", "Door 4" }, Shown(view));
+            view.Close();
+        }
+
+        [Fact]
+        public void SetFiltersAndAFilterTickShowOnlyTheMatchingRows()
+        {
+            ClientPresenter presenter = ActiveViewer(out ClientForm view);
+            presenter.SetFilters(new Msg("EVENT_VIEWER|1|SET_FILTERS|filter0<Doors>"));
+            Assert.Equal(new[] { "Door 4" }, Shown(view));
+            view.Controls.OfType<CheckedListBox>().Single().SetItemChecked(2, true);
+            Pump(100);
+            Assert.Equal(new[] { "Macro 2", "Door 4" }, Shown(view));
+            view.Close();
+        }
+
+        [Fact]
+        public void UpdateViewChangesTheBackgroundAndKeepsTheRows()
+        {
+            ClientPresenter presenter = ActiveViewer(out ClientForm view);
+            presenter.UpdateView(new Msg("EVENT_VIEWER|1|UPDATE_VIEW|bk_color<255>"));
+            Assert.Equal(System.Drawing.Color.FromArgb(255, 0, 0).ToArgb(), view.dataEvents.BackgroundColor.ToArgb());
+            Assert.Equal(4, view.dataEvents.RowCount);
+            view.Close();
         }
     }
 }

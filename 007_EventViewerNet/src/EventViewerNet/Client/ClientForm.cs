@@ -174,7 +174,6 @@ namespace EventViewerNet.Client
             if (dataEvents.RowCount > 0)
             {
                 SelectedRowIndex = dataEvents.RowCount - 1;
-                dataEvents.FirstDisplayedScrollingRowIndex = dataEvents.RowCount - 1;
             }
         }
 

@@ -105,8 +105,8 @@ namespace EventViewerNet.Client
             set
             {
                 // The visibility of each column is saved by name and restored after the rebind.
-                // Hidden columns are shown at width 0 meanwhile, so they take no space, and they
-                // keep width 0 afterwards.
+                // Hidden columns are shown at their minimum width meanwhile, so they take little
+                // space, and they keep that width afterwards.
                 SuspendDrawing();
                 var visibilities = new Dictionary<string, bool>();
                 for (int i = 0; i < Columns.Count; ++i)
@@ -115,7 +115,7 @@ namespace EventViewerNet.Client
                     visibilities[column.Name] = column.Visible;
                     if (!column.Visible)
                     {
-                        column.Width = 0;
+                        column.Width = column.MinimumWidth;
                     }
                     column.Visible = true;
                 }
