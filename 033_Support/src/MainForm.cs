@@ -1258,10 +1258,10 @@ namespace Support
         }
 
         /// <summary>
-        /// value is marshalled as an ANSI string. CharSet.Auto makes the char[] buffer Unicode on
-        /// Windows NT systems.
+        /// value is marshalled as an ANSI string, the char[] buffer as Unicode (what CharSet.Auto gave on
+        /// Windows NT; under Mono, Auto is ANSI and the buffer would not come back filled).
         /// </summary>
-        [DllImport("cs.dll", CharSet = CharSet.Auto)]
+        [DllImport("cs.dll", CharSet = CharSet.Unicode)]
         private static extern void GetUnicodeData([MarshalAs(UnmanagedType.LPStr)]String value, char[] str);
 
         /// <summary>

@@ -129,19 +129,44 @@ namespace Suite.Tests.SupportCollector
         /// product.config and language pack.</summary>
         public class FormDriver : MarshalByRefObject
         {
+            static Form Open(out Type type)
+            {
+                // the test assembly brings its own DRAREREX along, so the install root is the one of the program's folder
+                Type.GetType("NorviVio.AppSetting.IntellectRoot, DRAREREX", true).GetField("_root", BindingFlags.NonPublic | BindingFlags.Static)
+                    .SetValue(null, AppDomain.CurrentDomain.BaseDirectory);
+                type = Type.GetType("Support.MainForm, Support", true);
+                var form = (Form)Activator.CreateInstance(type);
+                form.Show();
+                return form;
+            }
+
+            /// <summary>Presses Start and waits for the link; gives its text and the archive's path (m_LastSupportFile).</summary>
+            public string[] StartThenLink(string cwd)
+            {
+                string before = Environment.CurrentDirectory;
+                Environment.CurrentDirectory = cwd;
+                try
+                {
+                    using (Form form = Open(out Type type))
+                    {
+                        object get(string name) => type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                        var link = (LinkLabel)get("SupportlinkLabel");
+                        ((Button)get("button1")).PerformClick();
+                        for (int i = 0; i < 600 && !link.Visible; i++) { Application.DoEvents(); Thread.Sleep(100); }
+                        return new[] { link.Visible ? link.Text : "(no link)", (string)get("m_LastSupportFile") };
+                    }
+                }
+                finally { Environment.CurrentDirectory = before; }
+            }
+
             public string SelectAllThenClose(string cwd, bool? selectAll, int untickRow)
             {
                 string before = Environment.CurrentDirectory;   // the process's own, shared by every domain
                 Environment.CurrentDirectory = cwd;
                 try
                 {
-                    // the test assembly brings its own DRAREREX along, so the install root is the one of the program's folder
-                    Type.GetType("NorviVio.AppSetting.IntellectRoot, DRAREREX", true).GetField("_root", BindingFlags.NonPublic | BindingFlags.Static)
-                        .SetValue(null, AppDomain.CurrentDomain.BaseDirectory);
-                    Type type = Type.GetType("Support.MainForm, Support", true);
-                    using (var form = (Form)Activator.CreateInstance(type))
+                    using (Form form = Open(out Type type))
                     {
-                        form.Show();
                         T get<T>(string name) => (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                         if (selectAll.HasValue)
                             get<CheckBox>("checkBox1").Checked = selectAll.Value;
@@ -160,16 +185,38 @@ namespace Suite.Tests.SupportCollector
             }
         }
 
-        string[] SelectAllThenClose(bool? selectAll, int untickRow = -1)
+        static T InProgramDomain<T>(Func<FormDriver, T> drive)
         {
             AppDomain domain = AppDomain.CreateDomain("support033", null, new AppDomainSetup { ApplicationBase = Path.GetFullPath(ProgramDir) + "/" });
             try
             {
-                var driver = (FormDriver)domain.CreateInstanceFromAndUnwrap(typeof(FormDriver).Assembly.Location, typeof(FormDriver).FullName);
-                return XElement.Parse(driver.SelectAllThenClose(Cwd, selectAll, untickRow)).Elements("Setting")
-                    .Select(s => s.Element("Name").Value + "=" + s.Element("Value").Value).ToArray();
+                return drive((FormDriver)domain.CreateInstanceFromAndUnwrap(typeof(FormDriver).Assembly.Location, typeof(FormDriver).FullName));
             }
             finally { AppDomain.Unload(domain); }
+        }
+
+        string[] SelectAllThenClose(bool? selectAll, int untickRow = -1) =>
+            XElement.Parse(InProgramDomain(d => d.SelectAllThenClose(Cwd, selectAll, untickRow))).Elements("Setting")
+                .Select(s => s.Element("Name").Value + "=" + s.Element("Value").Value).ToArray();
+
+        [Fact]
+        public void AfterARunTheLinkNamesTheArchive()
+        {
+            Tick();   // only the required rows: pack and delete
+            // the run's folder is in this process's home folder (read once by Mono): the test removes what it made there;
+            // 7za is looked for beside the test host, so no archive is packed here (RunOnce packs them)
+            string root = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Support");
+            bool existed = Directory.Exists(root);
+            try
+            {
+                string[] link = InProgramDomain(d => d.StartThenLink(Cwd));
+                Assert.Matches(@"^Support archive: support_\d\d-\d\d-\d{4}_\d\d-\d\d-\d\d\.7z$", link[0]);
+                Assert.Equal("Support archive: " + Path.GetFileName(link[1]), link[0]);
+            }
+            finally
+            {
+                if (!existed && Directory.Exists(root)) Directory.Delete(root, true);
+            }
         }
 
         [Fact]
