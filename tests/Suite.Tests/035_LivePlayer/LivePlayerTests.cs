@@ -78,6 +78,37 @@ namespace Suite.Tests.LivePlayerPart
         }
 
         [Fact]
+        public void AClickOnASpeakersCheckBoxUnticksItInTheLayout()
+        {
+            var form = new Form1();
+            try
+            {
+                form.Show();
+                Call(form, "OnSafeMsg", "LIVE_PLAYER|7|SETUP|w<50>,h<70>,objects<" + Objects + ">,layout<{\"LayoutSettings\":[{\"Name\":\"L1\",\"SelectObjects\":"
+                    + "[{\"Id\":\"1\",\"Type\":\"SPEAKER\"},{\"Id\":\"2\",\"Type\":\"SPEAKER\"},{\"Id\":\"1\",\"Type\":\"MIC\"}]}]}>");
+                var speakers = Field<TreeView>(form, "treeViewSpeakers");
+                var node = speakers.Nodes[0].Nodes[1];
+                Assert.True(node.Checked);
+                // The check box is drawn left of the node's image and text, and a mouse click there unticks it.
+                int x = node.Bounds.Left - 30, y = node.Bounds.Top + node.Bounds.Height / 2;
+                var bmp = new System.Drawing.Bitmap(speakers.Width, speakers.Height);
+                speakers.DrawToBitmap(bmp, new System.Drawing.Rectangle(System.Drawing.Point.Empty, bmp.Size));
+                Assert.Contains(Enumerable.Range(-7, 15), d => bmp.GetPixel(x + d, y).ToArgb() != speakers.BackColor.ToArgb());
+                var at = (IntPtr)((y << 16) | x);
+                var wndProc = typeof(Control).GetMethod("WndProc", Any);
+                foreach (int wm in new[] { 0x0201, 0x0202 })
+                    wndProc.Invoke(speakers, new object[] { Message.Create(speakers.Handle, wm, (IntPtr)(wm == 0x0201 ? 1 : 0), at) });
+                Application.DoEvents();
+                Assert.False(node.Checked);
+                Assert.Equal(new[] { "SPEAKER1", "MIC1" }, form.CurrentLayout.SelectObjects.Select(o => o.Type + o.Id));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
         public void FilesPlayInOrderAndLoopOnlyWhenAsked()
         {
             var files = new LivePlayer.FileProgress.FilesProgressParams { slaveId = "3" };

@@ -6,14 +6,20 @@ using System.Windows.Forms;
 namespace LivePlayer.CustomControls
 {
     /// <summary>
-    /// Tree drawn by the system (the form asks for owner drawing).
+    /// Tree drawn by the system: the form asks for owner drawing, in which Mono draws no check boxes, so the normal mode
+    /// is set once the handle exists.
     /// </summary>
     public class CustomTreeView : TreeView
     {
         public CustomTreeView()
         {
             ForeColor = Colors.TextColor;
-            DrawNode += (s, e) => e.DrawDefault = true;
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            DrawMode = TreeViewDrawMode.Normal;
         }
     }
 
