@@ -104,6 +104,19 @@ namespace Suite.Tests.ArchPanelPart
         }
 
         [Fact]
+        public void AFixedPanelSitsWhereSetupPlacesIt()
+        {
+            using (var program = new Program())
+            {
+                program.Send(Setup.Replace("x<0>,y<0>", "x<10>,y<20>").Replace("fixed<0>", "fixed<1>"));
+                program.Send("ARCH_PANEL|1|ACTIVATE");
+                program.Pump(300);
+                var screen = Screen.AllScreens[0].Bounds;
+                Assert.Equal(new System.Drawing.Point(screen.Left + screen.Width * 10 / 100, screen.Top + screen.Height * 20 / 100), program.View.Location);
+            }
+        }
+
+        [Fact]
         public void ACheckedCameraWhoseStartHasComeIsStartedOnceAndTheScheduleSaved()
         {
             using (var program = new Program())
