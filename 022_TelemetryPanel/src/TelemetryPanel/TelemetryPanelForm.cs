@@ -55,11 +55,12 @@ namespace TelemetryPanel
         public void ApplySetup(SetupCommand setup)
         {
             Text = string.IsNullOrEmpty(setup.Name) ? Resource.PTZString : setup.Name;
-            if (!setup.Bounds.IsEmpty)
-                Bounds = new Rectangle(setup.Bounds.X, setup.Bounds.Y, setup.Bounds.Width, setup.Bounds.Height);
             Opacity = setup.Transparent ? 0.8 : 1.0;
+            // The border is set before the bounds, since a change of border resizes the window.
             FormBorderStyle = setup.Moveable ? FormBorderStyle.FixedToolWindow : FormBorderStyle.None;
             ControlBox = setup.EnableClose;
+            if (!setup.Bounds.IsEmpty)
+                Bounds = new Rectangle(setup.Bounds.X, setup.Bounds.Y, setup.Bounds.Width, setup.Bounds.Height);
             _setPreset.Visible = setup.AllowPresets;
         }
 

@@ -141,9 +141,10 @@ namespace Suite.Tests.TelemetryPanel
             var h = holder();
             Tuple<System.Drawing.Rectangle, string> position = null;
             h.QueryPositionResult += (s, e) => position = e.Data;
+            h.Translate(command(Setup.Replace("allow_move<1>", "allow_move<0>"))); // a borderless panel keeps SETUP's size
             h.Translate(command("TELEMETRY_PANEL|1|QUERY_POSITION"));
             Assert.Equal("Mon 1", position.Item2);
-            Assert.Equal(new System.Drawing.Point(10, 20), position.Item1.Location);
+            Assert.Equal(new System.Drawing.Rectangle(10, 20, 220, 300), position.Item1);
 
             h.Translate(command("TELEMETRY_PANEL|1|NO_CONTROL|delay<3>"));
             var info = Application.OpenForms.OfType<TelemetryPanelExe::TelemetryPanel.InfoPanel>().Single();
