@@ -95,6 +95,7 @@ namespace Tweaki
 
             var control = (Control)pageView;
             control.Dock = DockStyle.Fill;
+            ((ScrollableControl)control).AutoScroll = true;   // a page taller than the window scrolls
             _panelPage.Controls.Add(control);
             _pages.Add(pageView.Name, pageView);
 

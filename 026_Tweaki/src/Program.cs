@@ -15,6 +15,7 @@ using Tweaki.PSIM.Photo;
 using Tweaki.Version;
 using Tweaki.VideoSubsystem;
 using Tweaki.Windows;
+using Tweaki.Debug;
 using Tweaki.MVP;
 using NorviVio.LocalizationForm;
 using NorviVio.AppSetting;
@@ -125,6 +126,14 @@ namespace Tweaki
                         Name = "PAGE_POS"
                     },
                     Model = new POSPageModel(),
+                },
+                new DebugPagePresenter
+                {
+                    View = new DebugPageView
+                    {
+                        Name = Constants.PAGE_DEBUG
+                    },
+                    Model = new DebugPageModel(),
                 },
                 new VersionPagePresenter
                 {

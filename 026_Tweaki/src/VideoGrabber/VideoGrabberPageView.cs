@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using System.Collections.Generic;
@@ -33,10 +34,9 @@ namespace Tweaki.VideoGrabber
             cmbGrabber.DataSource = new BindingSource(model.GrabberTestResult,
                 ReflectionHelper.GetPropertyName(() => model.GrabberTestResult.Grabbers));
             cmbGrabber.DisplayMember = model.GrabberTestResult.Grabbers.NameColumn.ColumnName;
-            // Binding through the grabber source and relation name makes the grid show only the
-            // selected grabber's channels.
-            dataChannels.DataSource = new BindingSource(cmbGrabber.DataSource,
-                model.GrabberTestResult.Relations[0].RelationName);     // => first relation is parent → child
+            // A view of the channels, filtered on the selected grabber (cmbGrabber_SelectedIndexChanged), makes the grid
+            // show only its channels: Mono cannot bind a grid through the relation Grabbers -> Channels.
+            dataChannels.DataSource = new DataView(model.GrabberTestResult.Channels);
 
             /// Setup grid view
             /// Autoresize columns
@@ -45,8 +45,7 @@ namespace Tweaki.VideoGrabber
 
             _stateColumnName = model.GrabberTestResult.Channels.StateColumn.ColumnName;
 
-            // The columns are set up once the grid has generated them from the Channels table:
-            // under Mono a relation of an empty parent list yields them only after a test fills it.
+            // The columns are set up once the grid has generated them from the Channels table.
             dataChannels.DataBindingComplete += (sender, e) => setupChannelColumns(model);
         }
 
@@ -186,6 +185,7 @@ namespace Tweaki.VideoGrabber
         {
             // SelectedIndex is -1 when nothing is selected, and the event forwards that value
             // unchanged.
+            ((DataView)dataChannels.DataSource).RowFilter = "GrabberID = " + cmbGrabber.SelectedIndex;
             CSU.Call(this, GrabberSelectedAction, cmbGrabber.SelectedIndex);
         }
 

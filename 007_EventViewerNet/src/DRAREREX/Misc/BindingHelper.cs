@@ -3,6 +3,7 @@ namespace DRAREREX.Misc
     #region
 
     using System;
+    using System.ComponentModel;
     using System.Linq.Expressions;
     using System.Windows.Forms;
     using Reflection;
@@ -16,7 +17,7 @@ namespace DRAREREX.Misc
         /// data object each time the control's value changes.
         /// </summary>
         public static void BindToProperty<T>(
-            Control destinationControl, 
+            this Control destinationControl, 
             string propertyName, 
             object dataSource, 
             Expression<Func<T>> dataMemberExpression, 
@@ -29,11 +30,11 @@ namespace DRAREREX.Misc
             ParameterHelper.CheckNull(dataMemberExpression);
 
 	        string name = ReflectionHelper.GetPropertyName(dataMemberExpression);
-            destinationControl.DataBindings.Add(propertyName, dataSource, name, formattingEnabled, updateMode);
+            add(destinationControl, propertyName, dataSource, name, formattingEnabled, updateMode);
         }
 
         public static void BindToProperty<TDst, TSrc>(
-            Control destinationControl, 
+            this Control destinationControl, 
             Expression<Func<TDst>> propertyExpression, 
             object dataSource, 
             Expression<Func<TSrc>> dataMemberExpression, 
@@ -46,6 +47,44 @@ namespace DRAREREX.Misc
 
             string name = ReflectionHelper.GetPropertyName(propertyExpression);
             BindToProperty(destinationControl, name, dataSource, dataMemberExpression, formattingEnabled, updateMode);
+        }
+
+        /// <summary>The form that names the control's property and the model's through lambda parameters (c => c.Text, m => m.Prop).</summary>
+        public static void BindToProperty<TControl, TDst, TModel, TSrc>(
+            TControl destinationControl,
+            Expression<Func<TControl, TDst>> propertyExpression,
+            TModel dataSource,
+            Expression<Func<TModel, TSrc>> dataMemberExpression,
+            bool formattingEnabled = false,
+            DataSourceUpdateMode updateMode = DataSourceUpdateMode.OnPropertyChanged)
+            where TControl : Control
+        {
+            ParameterHelper.CheckNull(destinationControl);
+            ParameterHelper.CheckNull(propertyExpression);
+            ParameterHelper.CheckNull(dataSource);
+            ParameterHelper.CheckNull(dataMemberExpression);
+
+            add(destinationControl, ReflectionHelper.GetPropertyName(propertyExpression), dataSource,
+                ReflectionHelper.GetPropertyName(dataMemberExpression), formattingEnabled, updateMode);
+        }
+
+        /// <summary>
+        /// Adds the binding; the control reads the member again when the data object raises PropertyChanged for it
+        /// (Mono's binding does not follow INotifyPropertyChanged).
+        /// </summary>
+        private static void add(Control control, string propertyName, object dataSource, string name,
+            bool formattingEnabled, DataSourceUpdateMode updateMode)
+        {
+            Binding binding = control.DataBindings.Add(propertyName, dataSource, name, formattingEnabled, updateMode);
+            var notifying = dataSource as INotifyPropertyChanged;
+            if (notifying != null)
+            {
+                notifying.PropertyChanged += (sender, e) =>
+                {
+                    if (e.PropertyName == name)
+                        binding.ReadValue();
+                };
+            }
         }
     }
 }

@@ -19,7 +19,10 @@ namespace DRAREREX.Misc
         /// <returns></returns>
         public static string Oledb2Sql(string oledbConnectionString)
         {
-            OleDbConnectionStringBuilder oleDbConnectionString = new OleDbConnectionStringBuilder(oledbConnectionString);
+            OleDbConnectionStringBuilder oleDbConnectionString;
+            try { oleDbConnectionString = new OleDbConnectionStringBuilder(oledbConnectionString); }
+            // Without OLE DB (Mono) there is no SQL form; callers take null as a connection that failed.
+            catch (NotImplementedException) { return null; }
 
             // Provider and DataTypeCompatibility are OLE DB-only keywords, which
             // SqlConnectionStringBuilder would reject as unknown.

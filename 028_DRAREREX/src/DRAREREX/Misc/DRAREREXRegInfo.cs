@@ -45,7 +45,7 @@ namespace DRAREREX.Misc {
 		/// <param name="keyName">Name of the key.</param>
 		/// <param name="defaultValue">The default value.</param>
 		/// <returns>string - the value read</returns>
-		public static string GetValueUsingFullPath(string keyPath, string keyName, string defaultValue, bool openWrittable = true, RegistryView regPlatform = RegistryView.Registry32) {
+		public static string GetValueUsingFullPath(string keyPath, string keyName, string defaultValue = null, bool openWrittable = true, RegistryView regPlatform = RegistryView.Registry32) {
 			bool found = false;
 			// Throws ArgumentNullException for an empty path; only the registry access below is
 			// guarded.
