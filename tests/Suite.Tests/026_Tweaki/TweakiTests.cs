@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DRAREREX.Misc;
 using Microsoft.Win32;
 using Tweaki;
+using Tweaki.Debug;
 using Tweaki.MVP;
 using Tweaki.POS;
 using Tweaki.PSIM.Photo;
@@ -39,18 +40,24 @@ namespace Suite.Tests.Tweaki
 
         private static MainForm startShell(out POSPageModel pos, out TelemetryPageModel telemetry)
         {
-            var view = new MainForm();
-            var presenter = new TweakiPresenter(view, new TweakiPagePresentersAggregator());
             pos = new POSPageModel();
             telemetry = new TelemetryPageModel();
-            presenter.AddPages(new IPagePresenter[]
-            {
-                new POSPagePresenter { View = new POSPageView { Name = "PAGE_POS" }, Model = pos },
-                new TelemetryPagePresenter { View = new TelemetryPageView { Name = "PAGE_TELEMETRY" }, Model = telemetry },
-            });
+            return startShell(new POSPagePresenter { View = new POSPageView { Name = "PAGE_POS" }, Model = pos },
+                new TelemetryPagePresenter { View = new TelemetryPageView { Name = "PAGE_TELEMETRY" }, Model = telemetry });
+        }
+
+        private static MainForm startShell(params IPagePresenter[] pages)
+        {
+            var view = new MainForm();
+            new TweakiPresenter(view, new TweakiPagePresentersAggregator()).AddPages(pages);
             view.Show();
             Application.DoEvents();
             return view;
+        }
+
+        private static T control<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
         }
 
         private static void selectPage(MainForm view, string name)
@@ -109,10 +116,39 @@ namespace Suite.Tests.Tweaki
             using (var view = startShell(out pos, out telemetry))
             {
                 selectPage(view, "PAGE_TELEMETRY");
-                Assert.Equal(400, telemetry.DelayCommands);
+                Assert.Equal("400", control<TextBox>(view, "txtDelayCommands").Text);   // the pages show what is stored
                 selectPage(view, "PAGE_POS");
-                Assert.True(pos.IsCaptureDataToFile);
+                Assert.True(control<CheckBox>(view, "chkCaptureDataToFile").Checked);
                 Assert.False(pos.IsDirty);
+            }
+        }
+
+        [Fact]
+        public void DebugPageSavesTheChosenDebuggerToAeDebug()
+        {
+            onOwnThread(debugPageSavesTheChosenDebuggerToAeDebug);
+        }
+
+        private static void debugPageSavesTheChosenDebuggerToAeDebug()
+        {
+            string auto = DRAREREXRegInfo.GetValueUsingFullPath(Constants.ROOT_DEBUGGER, "Auto");
+            string debugger = DRAREREXRegInfo.GetValueUsingFullPath(Constants.ROOT_DEBUGGER, "Debugger");
+            try
+            {
+                using (var view = startShell(new DebugPagePresenter { View = new DebugPageView { Name = Constants.PAGE_DEBUG }, Model = new DebugPageModel() }))
+                {
+                    selectPage(view, Constants.PAGE_DEBUG);
+                    control<RadioButton>(view, "rbOther").PerformClick();
+                    control<ComboBox>(view, "cmbDebugger").Text = "gdb -p %ld";
+                    control<Button>(view, "btnSaveAll").PerformClick();
+                }
+                Assert.Equal("0", DRAREREXRegInfo.GetValueUsingFullPath(Constants.ROOT_DEBUGGER, "Auto"));
+                Assert.Equal("gdb -p %ld", DRAREREXRegInfo.GetValueUsingFullPath(Constants.ROOT_DEBUGGER, "Debugger"));
+            }
+            finally
+            {
+                DRAREREXRegInfo.SetValueUsingFullPath(Constants.ROOT_DEBUGGER, "Auto", auto ?? "1");
+                DRAREREXRegInfo.SetValueUsingFullPath(Constants.ROOT_DEBUGGER, "Debugger", debugger ?? "");
             }
         }
 
