@@ -185,6 +185,20 @@ namespace IIDK_COMLib
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(-552)]
         public virtual extern void AboutBox();
+
+        // The properties and events of IIDK_COM (the wrapper in 002 reads Options and SingleThread by these DispIds).
+        [DispId(1)]
+        public virtual extern int Options { get; set; }
+
+        [DispId(13)]
+        public virtual extern int SingleThread { get; set; }
+
+        public virtual extern event _DIIDK_COMEvents_OnMessageEventHandler OnMessage;
+        public virtual extern event _DIIDK_COMEvents_OnConnectEventHandler OnConnect;
+        public virtual extern event _DIIDK_COMEvents_OnDisconnectEventHandler OnDisconnect;
+        public virtual extern event _DIIDK_COMEvents_OnVideoFrameEventHandler OnVideoFrame;
+        public virtual extern event _DIIDK_COMEvents_OnUserDataEventHandler OnUserData;
+        public virtual extern event _DIIDK_COMEvents_OnVideoFrameExEventHandler OnVideoFrameEx;
     }
 
     /// <summary>
@@ -264,6 +278,12 @@ namespace IIDK_COMLib
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(-552)]
         void AboutBox();
+
+        [DispId(1)]
+        int Options { get; set; }
+
+        [DispId(13)]
+        int SingleThread { get; set; }
     }
 
     /// <summary>
