@@ -3,7 +3,8 @@
 // On "CAM|<n>|START_VIDEO|..." from a connected program it sends that program a frame of camera <n> every
 // 500 ms as "CAM|<n>|FRAME|image<base64 PNG>" (the form Iidk.Client decodes into OnBitmap) until
 // "CAM|<n>|STOP_VIDEO" or the program disconnects. A frame is a 320x240 picture naming the camera,
-// the port and the time. Every line received is printed on stdout as "[PORT] <line>".
+// the port and the time, drawn one at a time (Mono's GDI+ does not take two drawings at once). Every line received is
+// printed on stdout as "[PORT] <line>".
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -16,6 +17,7 @@ namespace VideoServer
     static class Program
     {
         static readonly object Sync = new object();
+        static readonly object Drawing = new object();
         static readonly Dictionary<string, Timer> Streams = new Dictionary<string, Timer>();
 
         static int Main(string[] args)
@@ -77,6 +79,7 @@ namespace VideoServer
 
         static string Frame(int channel, int port)
         {
+            lock (Drawing)
             using (var bitmap = new Bitmap(320, 240))
             using (var g = Graphics.FromImage(bitmap))
             using (var font = new Font(FontFamily.GenericSansSerif, 18))
