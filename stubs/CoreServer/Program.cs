@@ -2,7 +2,7 @@
 // lets a person or a test talk to the suite's programs over the core's line protocol (Iidk.Server, 127.0.0.1).
 //
 // Usage: mono CoreServer.exe PORT [PORT...] [--script FILE]
-//   Listens on each PORT. Every line a connected program sends is printed on stdout as "[PORT] <line>";
+//   Listens on each PORT. Every message a connected program sends is printed on stdout as "[PORT] <message>";
 //   connects and disconnects go to stderr as "# PORT connected|disconnected ip:port".
 //   Each line typed on stdin, then (with --script) each line of FILE, is sent to all connected programs:
 //     PORT:line      sends line only to the programs on that port
@@ -10,6 +10,8 @@
 //     wait [PORT]    waits until a program is connected (on PORT, or on any port)
 //     exit           ends the program
 //     # text         comment; empty lines are skipped
+//   Messages are printed and read in the link's escape (Iidk.Client.Escape): \n is a line break in a value, \r a CR,
+//   \\ a backslash.
 //   Without --script it ends when stdin closes; with --script it runs the script first, then reads stdin and keeps
 //   running after stdin closes, until "exit" or it is killed.
 using System;
@@ -49,7 +51,7 @@ namespace CoreServer
         static Iidk.Server Listen(int port)
         {
             var server = new Iidk.Server(port, Iidk.Server.ResponceType.ResponceTypeRaw);
-            server.OnMessage += (s, e) => Console.Out.WriteLine("[" + port + "] " + e.Message);
+            server.OnMessage += (s, e) => Console.Out.WriteLine("[" + port + "] " + Iidk.Client.Escape(e.Message));
             server.OnConnected += (s, e) => Console.Error.WriteLine("# " + port + " connected " + e.ClientId);
             server.OnDisconnected += (s, e) => Console.Error.WriteLine("# " + port + " disconnected " + e.ClientId);
             server.Listen();
@@ -71,9 +73,9 @@ namespace CoreServer
                 return true;
             }
             if (n > 0 && int.TryParse(text.Substring(0, n), out port) && Servers.ContainsKey(port))
-                Servers[port].SendMsg(text.Substring(n + 1));
+                Servers[port].SendMsg(Iidk.Client.Unescape(text.Substring(n + 1)));
             else
-                foreach (var server in Servers.Values) server.SendMsg(text);
+                foreach (var server in Servers.Values) server.SendMsg(Iidk.Client.Unescape(text));
             return true;
         }
     }

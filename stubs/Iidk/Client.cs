@@ -1,7 +1,8 @@
 // Stand-in for Iidk.Client, the core's client library (not available). Written from its callers in the suite only.
 // One connection to the core over TCP (System.Net.Sockets): every message is one line of UTF-8 text ended by "\n",
-// both ways. Connect() works in the background and connects again 2 s after a failure or a lost connection, until
-// Disconnect() or Dispose(). Events are raised on that background thread.
+// both ways; inside a message a backslash is sent as \\ and a line break as \n (\r), undone on receipt, so a value
+// holding line breaks stays one message. Connect() works in the background and connects again 2 s after a failure or a
+// lost connection, until Disconnect() or Dispose(). Events are raised on that background thread.
 // Video: unless the client was made with noVideo, a received line "CAM|<channel>|FRAME|id<request>,titles<text>,image<base64>"
 // is decoded into OnBitmap (image = any format System.Drawing reads) instead of OnMessage.
 using System;
@@ -246,16 +247,28 @@ namespace Iidk
                 var reader = new StreamReader(stream, Utf8);
                 string line;
                 while ((line = reader.ReadLine()) != null)
-                    onLine(line);
+                    onLine(Unescape(line));
             }
             catch (IOException) { }
             catch (ObjectDisposedException) { }
         }
 
+        /// <summary>A message as one line of the transport: a backslash becomes \\, CR \r, LF \n.</summary>
+        public static string Escape(string msg)
+        {
+            return msg.Replace("\\", "\\\\").Replace("\r", "\\r").Replace("\n", "\\n");
+        }
+
+        /// <summary>Undoes Escape; a backslash before any other character stays as it is.</summary>
+        public static string Unescape(string line)
+        {
+            return Regex.Replace(line, @"\\([\\nr])", m => m.Value == @"\n" ? "\n" : m.Value == @"\r" ? "\r" : @"\");
+        }
+
         /// <summary>Writes msg and "\n" as one write; false when the stream fails.</summary>
         protected static bool WriteLine(Stream stream, string msg)
         {
-            byte[] bytes = Utf8.GetBytes((msg ?? "").TrimEnd('\r', '\n') + "\n");
+            byte[] bytes = Utf8.GetBytes(Escape((msg ?? "").TrimEnd('\r', '\n')) + "\n");
             try
             {
                 lock (stream) stream.Write(bytes, 0, bytes.Length);

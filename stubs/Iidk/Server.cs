@@ -1,6 +1,6 @@
 // Stand-in for Iidk.Server, the listening side of the core's client library (not available). Written from its callers only.
 // Listens on 127.0.0.1:port, accepts any number of programs, and passes lines of UTF-8 text ended by "\n" both ways
-// (the same framing as Iidk.Client). Each connection is named by its remote end point "ip:port" (ClientId).
+// (the same framing and escape as Iidk.Client). Each connection is named by its remote end point "ip:port" (ClientId).
 // It derives from Client so that the nested types (MessageEventArgs, ResponceType) and Log are shared: callers use
 // Server.MessageEventArgs next to "using static Iidk.Client; using static Iidk.Server;".
 using System;

@@ -22,13 +22,13 @@ namespace Suite.Tests.DRAREREX
             try
             {
                 Assert.Equal(0, connector.Connect("127.0.0.1", port, "test"));
-                Assert.Equal(0, connector.DoReact("CAM|1|REC"));
+                Assert.Equal(0, connector.DoReact("CAM|1|REC|comment<a\nb>"));
                 Assert.True(serverGot.Wait(5000));
-                Assert.Equal("CORE||DO_REACT|source_type<CAM>,source_id<1>,action<REC>,params<0>", atServer);
+                Assert.Equal("CORE||DO_REACT|source_type<CAM>,source_id<1>,action<REC>,params<1>,param0_name<comment>,param0_val<a\nb>", atServer);
 
-                server.SendMsg("CAM|1|ARMED|user_id<7>");
+                server.SendMsg("CAM|1|ARMED|user_id<7>,comment<C:\\a\r\nb>");
                 Assert.True(clientGot.Wait(5000));
-                Assert.Equal("CAM|1|ARMED|user_id<7>", atClient);
+                Assert.Equal("CAM|1|ARMED|user_id<7>,comment<C:\\a\r\nb>", atClient);
             }
             finally
             {
