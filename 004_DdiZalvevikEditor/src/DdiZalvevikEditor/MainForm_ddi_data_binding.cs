@@ -133,7 +133,8 @@ namespace DdiZalvevikEditor
 		public void SetEnabledStatusForReactParamValuesTable(bool isEnabled)
 		{
 			// The filter expression "False" matches no rows, which hides every value while the
-			// table is disabled. An empty filter shows them all again.
+			// table is disabled. An empty filter shows the current parameter's values again
+			// (ModelDataBinding keeps the relation filter).
 			_ddiDataBinding.ReactParamValues.Filter = isEnabled ? string.Empty : "False";
 			dataReactParamValues.Enabled = isEnabled;
 		}

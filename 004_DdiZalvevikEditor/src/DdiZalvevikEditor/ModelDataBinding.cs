@@ -52,18 +52,20 @@ namespace DdiZalvevikEditor
         protected BindingSource ChildOf(BindingSource parent, string relationName)
         {
             DataRelation relation = _data.Relations[relationName];
-            BindingSource child = new BindingSource(_data, relation.ChildTable.TableName);
+            ChildSource child = new ChildSource(_data, relation.ChildTable.TableName);
 
+            // Mono raises no CurrentChanged when the parent list is reloaded, so ListChanged is followed too.
             EventHandler follow = (sender, e) =>
             {
                 DataRowView current = parent.Current as DataRowView;
-                child.Filter = current == null || current.Row.RowState == DataRowState.Detached
+                child.RelationFilter = current == null || current.Row.RowState == DataRowState.Detached
                     ? "False"
                     : string.Join(" AND ", relation.ChildColumns.Select((column, i) => string.Format("[{0}] = '{1}'",
                         column.ColumnName, Convert.ToString(current[relation.ParentColumns[i].ColumnName]).Replace("'", "''"))));
             };
             parent.CurrentChanged += follow;
             parent.CurrentItemChanged += follow;
+            parent.ListChanged += (sender, e) => follow(sender, e);
             follow(parent, EventArgs.Empty);
 
             child.ListChanged += (sender, e) =>
@@ -79,6 +81,49 @@ namespace DdiZalvevikEditor
                 }
             };
             return child;
+        }
+
+        /// <summary>
+        /// A child source whose Filter, as the view sets it ("" shows, "False" hides), holds
+        /// together with the relation filter; the filter is set only when it changes.
+        /// </summary>
+        private class ChildSource : BindingSource
+        {
+            private string _viewFilter = string.Empty, _relationFilter = "False";
+            private bool _empty = true;
+
+            public ChildSource(object dataSource, string dataMember) : base(dataSource, dataMember) { }
+
+            public override string Filter
+            {
+                get { return base.Filter; }
+                set { _viewFilter = value; Apply(); }
+            }
+
+            public string RelationFilter { set { _relationFilter = value; Apply(); } }
+
+            // Mono's CurrencyManager moves a grid's current cell before the grid has seen a list become
+            // empty or not empty, so the grid lands on its new-row line and adds a blank row. Such a change
+            // reaches the grids as two Resets instead, the first with AllowNew off.
+            protected override void OnListChanged(ListChangedEventArgs e)
+            {
+                bool wasEmpty = _empty;
+                _empty = Count == 0;
+                if (wasEmpty == _empty || (e.ListChangedType == ListChangedType.ItemAdded && ((DataRowView)this[e.NewIndex]).IsNew))
+                {
+                    base.OnListChanged(e);
+                    return;
+                }
+                AllowNew = false;
+                AllowNew = true;
+            }
+
+            private void Apply()
+            {
+                string filter = string.IsNullOrEmpty(_viewFilter) ? _relationFilter : string.Format("({0}) AND ({1})", _viewFilter, _relationFilter);
+                if (base.Filter != filter)
+                    base.Filter = filter;
+            }
         }
 
         protected abstract IEnumerable<BindingSource> ItemSources { get; }

@@ -69,32 +69,38 @@ namespace DDI
 			text.AppendLine( Constants.SECTION_HEADER_SPECIAL_SYMBOLS );
 
 			text.AppendLine( Constants.SECTION_HEADER_NAMES );
-			foreach( DataSetDDI.ObjectsRow row in ddi.Objects )
+			foreach( DataSetDDI.ObjectsRow row in live( ddi.Objects ) )
 				text.AppendLine( join( row.ObjectName, row.VisibleName, row.GroupName ) );
 
 			text.AppendLine( Constants.SECTION_HEADER_EVENTS );
-			foreach( DataSetDDI.EventsRow row in ddi.Events )
+			foreach( DataSetDDI.EventsRow row in live( ddi.Events ) )
 				text.AppendLine( join( row.ObjectName, row.EventName, String.Empty, row.EventDescription, getEventFlags( row ) ) );
 
 			text.AppendLine( Constants.SECTION_HEADER_REACTS );
-			foreach( DataSetDDI.ReactsRow row in ddi.Reacts )
+			foreach( DataSetDDI.ReactsRow row in live( ddi.Reacts ) )
 				text.AppendLine( join( row.ObjectName, row.ReactName, row.GetReactParamsString(), String.Empty, row.ReactDescription,
 									   row.IsReactArm ? Constants.FLAG_ARM : String.Empty ) );
 
 			text.AppendLine( Constants.SECTION_HEADER_STATES );
-			foreach( DataSetDDI.StatesRow row in ddi.States )
+			foreach( DataSetDDI.StatesRow row in live( ddi.States ) )
 				text.AppendLine( join( row.ObjectName, row.StateName, row.ImgName, row.IsStateFlashing ? Constants.FLAG_FLASHING : String.Empty,
 									   String.Empty, row.StateDescription ) );
 
 			text.AppendLine( Constants.SECTION_HEADER_ICONS );
-			foreach( DataSetDDI.IconsRow row in ddi.Icons )
+			foreach( DataSetDDI.IconsRow row in live( ddi.Icons ) )
 				text.AppendLine( join( row.ObjectName, row.FileName, row.IconName ) );
 
 			text.AppendLine( Constants.SECTION_HEADER_RULES );
-			foreach( DataSetDDI.RulesRow row in ddi.Rules )
+			foreach( DataSetDDI.RulesRow row in live( ddi.Rules ) )
 				text.AppendLine( join( row.ObjectName, row.EventName, row.FromStateName, row.ToStateName ) );
 
 			File.WriteAllText( dstFile, text.ToString(), Encoding.Default );
+		}
+
+		// Rows deleted since the last AcceptChanges (a paste accepts them) are skipped: their values cannot be read.
+		private static IEnumerable<T> live<T>( IEnumerable<T> rows ) where T : DataRow
+		{
+			return rows.Where( row => row.RowState != DataRowState.Deleted );
 		}
 
 		/// <summary>

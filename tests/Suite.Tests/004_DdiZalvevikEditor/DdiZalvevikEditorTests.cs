@@ -128,6 +128,17 @@ namespace Suite.Tests.DdiZalvevik
         }
 
         [Fact]
+        public void AfterLoadingTheTabsShowTheFirstObjectsRows()
+        {
+            var view = new FakeEditorView { CloseAllowed = true };
+            var model = new DDIModel();
+            new DDIPresenter(view, model);
+            view.Raise("OpenDDIFileAction", File("a.ddi", Sample));
+            var b = (DDIDataBinding)model.ModelBinding;
+            Assert.Equal(new[] { 2, 1, 2, 2, 1, 2 }, new[] { b.Events.Count, b.Reacts.Count, b.ReactParams.Count, b.States.Count, b.Icons.Count, b.Rules.Count });
+        }
+
+        [Fact]
         public void ObjectJobsDeleteCopyPasteAndAddEventToAll()
         {
             var view = new FakeEditorView { CloseAllowed = true };
@@ -163,7 +174,7 @@ namespace Suite.Tests.DdiZalvevik
         }
 
         [Fact]
-        public void PasteItemsPutsCopiedRowsUnderTheSelectedObject()
+        public void PasteItemsThenDeleteARowAndSave()
         {
             var model = new DDIModel();
             model.Open(File("a.ddi", Sample));
@@ -174,6 +185,10 @@ namespace Suite.Tests.DdiZalvevik
             model.PasteItems(clip, "CAM", typeof(DataSetDDI.StatesDataTable));
             Assert.Equal(2, ((DataSetDDI)model.Data).States.Count(s => s.ObjectName == "CAM"));
             Assert.True(model.IsDirty);
+
+            ((DataSetDDI)model.Data).States.First(s => s.ObjectName == "CAM").Delete();
+            model.Save(Path.Combine(_dir, "b.ddi"));
+            Assert.Equal(3, DDILoader.CreateDDI(Path.Combine(_dir, "b.ddi")).States.Rows.Count);
         }
 
         [Fact]
