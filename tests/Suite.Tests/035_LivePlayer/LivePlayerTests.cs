@@ -53,9 +53,11 @@ namespace Suite.Tests.LivePlayerPart
                 lock (got) got.Clear();
                 Call(form, "onSaveLayout");
                 Call(form, "onStartAudio");
-                for (int i = 0; i < 100; i++) { lock (got) if (got.Count >= 3) break; Thread.Sleep(50); }
+                // The STOP_REAL reacts that SETUP and the new layout queued may still be on their way.
+                for (int i = 0; i < 100; i++) { lock (got) if (got.Count(m => !m.Contains("STOP_REAL")) >= 3) break; Thread.Sleep(50); }
                 lock (got)
                 {
+                    got.RemoveAll(m => m.Contains("STOP_REAL"));
                     Assert.StartsWith("LIVE_PLAYER|7|SAVE_LAYOUT|layout<{\"LayoutSettings\":[{", got[0]);
                     Assert.Contains("\"Name\":\"Layout 1\"", got[0]);
                     Assert.Equal("CORE||DO_REACT|source_type<SPEAKER>,source_id<1>,action<START_REAL>,params<2>,param0_name<mic_id>,param0_val<1>,param1_name<speaker_id>,param1_val<1>", got[1]);
