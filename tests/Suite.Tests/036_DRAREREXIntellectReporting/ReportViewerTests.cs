@@ -39,28 +39,36 @@ namespace Suite.Tests.ReportViewer
             return file;
         }
 
+        // Closes the preview once it is shown and gives its title and text (null when none is shown within 20 s).
+        internal static Task<string> ClosePreviewWhenShown()
+        {
+            return Task.Run(async () =>
+            {
+                for (int i = 0; i < 200; i++)
+                {
+                    await Task.Delay(100);
+                    var preview = Application.OpenForms.OfType<PreviewForm>().FirstOrDefault();
+                    if (preview != null && preview.Visible)
+                        return (string)preview.Invoke(new Func<string>(() =>
+                        {
+                            string shown = preview.Text + "\n" + string.Join("\n", preview.Controls.OfType<TextBox>().Single().Lines);
+                            preview.Close();
+                            return shown;
+                        }));
+                }
+                return null;
+            });
+        }
+
         [Fact]
         public void ReportIsRenderedIntoThePreviewAndTheDataFileIsDeleted()
         {
             string data = Data("<report><header><title>Incident 42</title></header><body><report_protocol><protocols>"
                 + "<protocol><timestamp>10:12</timestamp><lineDescr>Check the gate</lineDescr><lineAction>Checked</lineAction></protocol>"
                 + "</protocols></report_protocol></body></report>");
-            string shown = null;
-            _ = Task.Run(async () =>
-            {
-                for (int i = 0; i < 200 && shown == null; i++)
-                {
-                    await Task.Delay(100);
-                    var preview = Application.OpenForms.OfType<PreviewForm>().FirstOrDefault();
-                    if (preview != null && preview.Visible)
-                        preview.BeginInvoke(new Action(() =>
-                        {
-                            shown = preview.Text + "\n" + string.Join("\n", preview.Controls.OfType<TextBox>().Single().Lines);
-                            preview.Close();
-                        }));
-                }
-            });
+            Task<string> preview = ClosePreviewWhenShown();
             Assert.Equal(0, Run(_template, data));
+            string shown = preview.Result;
             Assert.StartsWith("Preview - Incident report", shown);
             Assert.Contains("Incident 42", shown);
             Assert.Contains("10:12    Checked    Check the gate", shown);

@@ -69,8 +69,9 @@ namespace DRAREREX.Misc
                 var safeCulture = (culture ?? string.Empty).Replace(@"""", "");
                 var arguments = String.Format(@"""{0}\{1}\{2}"" ""{3}"" ""{4}""", path, TEMPLATES_DIR, safeTemplateName, reportPath, safeCulture);
                 // The viewer runs detached and reads the XML later, so the file is not deleted on
-                // success.
-                Process.Start(exe, arguments);
+                // success. The file name goes without its quotes and with the system's separators, which Mono's
+                // Process.Start (and the viewer's own folder lookups) need.
+                Process.Start(exe.Replace(@"""", "").Replace('\\', Path.DirectorySeparatorChar), arguments);
             }
             catch (Exception)
             {
