@@ -8,7 +8,8 @@ namespace OperatorProtocol
 {
     /// <summary>
     /// The link to one video server (one per camera address, "Next_..." for a Next gate). It asks
-    /// for the frame of an alarm's camera at the alarm time; the frame comes back from the core as
+    /// the image maker (IMAGE_MAKER|slave|ARCH_FRAME_TIME: cam, date, time, file, request_id) for
+    /// the frame of an alarm's camera at the alarm time; the frame comes back from the core as
     /// OPERATORPROTOCOL IMAGE_CAME (file, request_id, cam_id), which DebugForm hands to the alarm
     /// card. A request is asked again when the camera's archive records a new file (CAM ARCH_NEW),
     /// since the frame may not have been in the archive yet, at most MaxRequestCount times.
@@ -70,10 +71,11 @@ namespace OperatorProtocol
             request.request_count++;
             string file = Path.Combine(m_debugForm.GetMyFolder(), request.requestId + "_" + request.cam_id + ".jpg");
 
-            Msg msg = new Msg("CAM", request.cam_id, "EXPORT_FRAME");
+            Msg msg = new Msg(OperatorProtocolConst.IMAGE_MAKER, DebugForm.GetIdOfSlave(), OperatorProtocolConst.ARCH_FRAME_TIME);
+            msg.SetParam(OperatorProtocolConst.cam, request.cam_id);
             msg.SetParamAsDateTime(request.dt, "date", "time");
-            msg.SetParam("file", file);
-            msg.SetParam("request_id", request.requestId);
+            msg.SetParam(OperatorProtocolConst.FILE, file);
+            msg.SetParam(OperatorProtocolConst.REQUEST_ID, request.requestId);
             msg.SetParam("ip", m_ip);
             m_debugForm.SendMsg(msg);
             listBox1.Items.Add(msg.ToString());

@@ -1,18 +1,20 @@
+// Stand-in for the outside library ObvetixNextCam (the Next gate's archive video player), whose VideoForm 037's MainWindow
+// opens for a camera behind a Next gate. It plays nothing: it shows the gate's address and the camera and time to play.
+// The caller (037's DebugForm) is reached late-bound, since this library cannot reference the program that uses it.
 using System;
 using System.Windows.Forms;
-using OperatorProtocol;
 
 namespace ObvetixNextCam
 {
     /// <summary>
     /// Archive video of a camera served by a Next gate: the gate's address (ip, http port, login)
-    /// and the camera and time to play. Plain stand-in for the gate's player.
+    /// and the camera and time to play, read from the caller's GetNext* methods.
     /// </summary>
     public class VideoForm : Form
     {
         private Label label1;
 
-        public VideoForm(DebugForm debugForm, string cam_id, DateTime time)
+        public VideoForm(dynamic debugForm, string cam_id, DateTime time)
         {
             string gateId = debugForm.GetNextGateIdByCamId(cam_id);
             Url = string.Format("http://{0}:{1}/", debugForm.GetNextIpAddress(gateId), debugForm.GetNextHttpPort(gateId));
