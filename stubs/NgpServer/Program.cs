@@ -3,13 +3,17 @@
 // AuthenticationService.Authenticate, DomainNotifier.PullEvents, NodeNotifier.Ping, DomainService.ListCameras /
 // BatchGetCameras / ListNodes, LogicService.ListMacros / BatchGetMacros / LaunchMacro / ChangeArmState,
 // SecurityService.ListConfig, ConfigurationService.ChangeConfig (adds, removes and enables cameras), TelemetryService
-// AcquireSessionId / GoPreset / ReleaseSessionId. Its data come from a JSON file (protobuf JSON of the platform's
+// AcquireSessionId / GoPreset / ReleaseSessionId, ExportService (mmexport) StartSession / GetSessionState / DownloadFile /
+// DestroySession for snapshots: the JPEG frame is drawn from the request (the camera's name and access point, the archive
+// time or "live"). Its data come from a JSON file (protobuf JSON of the platform's
 // messages); each call is printed as "[call] Service.Method {request}".
 // Run: NgpServer.exe PORT DATA.json. Stdin lines: "event {Event as protobuf JSON}" sends the event to every
 // subscription whose filter includes its type ($NOW in the line becomes the current UTC time, yyyyMMddTHHmmss.ffffff);
 // "exit" stops.
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -346,6 +350,85 @@ namespace NgpServer
         }
     }
 
+    /// <summary>
+    /// Snapshot export: a session draws one JPEG frame of the camera at the archive time (or now, live); GetSessionState
+    /// answers progress 100 and the file's name once it is drawn.
+    /// </summary>
+    class Export : Norvivio.Bl.Mmexport.ExportService.ExportServiceBase
+    {
+        private readonly Data _d;
+        private readonly Dictionary<string, Tuple<string, byte[]>> _sessions = new Dictionary<string, Tuple<string, byte[]>>();
+        public Export(Data d) { _d = d; }
+
+        public override Task<Norvivio.Bl.Mmexport.StartSessionResponse> StartSession(Norvivio.Bl.Mmexport.StartSessionRequest request, ServerCallContext context)
+        {
+            _d.Check(context);
+            Data.Log("ExportService.StartSession", request);
+            var o = request.Options;
+            if (o.OutputTypeCase != Norvivio.Bl.Mmexport.Options.OutputTypeOneofCase.Snapshot || o.Snapshot.Format == Norvivio.Bl.Mmexport.SnapshotType.Types.EFormat.Pdf)
+                throw new RpcException(new Status(StatusCode.Unimplemented, "only JPEG snapshots are exported here"));
+            string origin = o.ModeCase == Norvivio.Bl.Mmexport.Options.ModeOneofCase.Archive ? o.Archive.Sources.FirstOrDefault()?.Origin : o.Live?.Origins.FirstOrDefault();
+            DateTime time = DateTime.UtcNow;
+            if (o.ModeCase == Norvivio.Bl.Mmexport.Options.ModeOneofCase.Archive
+                && (!DateTime.TryParseExact(o.Archive.StartTimestamp, "yyyyMMdd'T'HHmmss.FFFFFF", CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal, out time) || time > DateTime.UtcNow))
+                throw new RpcException(new Status(StatusCode.OutOfRange, "no archive at " + o.Archive.StartTimestamp));
+            Norvivio.Bl.Domain.Camera cam;
+            lock (_d.Cameras)
+                cam = _d.Cameras.FirstOrDefault(c => c.AccessPoint == origin) ?? throw new RpcException(new Status(StatusCode.NotFound, "no camera " + origin));
+            var id = Guid.NewGuid().ToString("N");
+            lock (_sessions)
+                _sessions[id] = Tuple.Create($"{cam.DisplayId}_{time:yyyyMMdd'T'HHmmss.fff}.jpg", draw(cam, time, o.ModeCase == Norvivio.Bl.Mmexport.Options.ModeOneofCase.Archive));
+            return Task.FromResult(new Norvivio.Bl.Mmexport.StartSessionResponse { SessionId = id });
+        }
+
+        private static byte[] draw(Norvivio.Bl.Domain.Camera cam, DateTime time, bool archive)
+        {
+            using (var bmp = new Bitmap(640, 360))
+            using (var g = Graphics.FromImage(bmp))
+            using (var font = new Font(FontFamily.GenericSansSerif, 16))
+            using (var ms = new MemoryStream())
+            {
+                g.Clear(Color.FromArgb(cam.AccessPoint.GetHashCode() & 0x7f7f7f | unchecked((int)0xff000000)));
+                g.DrawString($"{cam.DisplayId} {cam.DisplayName}\n{cam.AccessPoint}\n{(archive ? "archive" : "live")} {time:yyyy-MM-dd HH:mm:ss.fff} UTC", font, Brushes.White, 20, 20);
+                bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+                return ms.ToArray();
+            }
+        }
+
+        private Tuple<string, byte[]> session(string id)
+        {
+            lock (_sessions)
+                return _sessions.TryGetValue(id, out var s) ? s : throw new RpcException(new Status(StatusCode.NotFound, "no session " + id));
+        }
+
+        public override Task<Norvivio.Bl.Mmexport.GetSessionStateResponse> GetSessionState(Norvivio.Bl.Mmexport.GetSessionStateRequest request, ServerCallContext context)
+        {
+            _d.Check(context);
+            Data.Log("ExportService.GetSessionState", request);
+            return Task.FromResult(new Norvivio.Bl.Mmexport.GetSessionStateResponse { Progress = 100, Files = { session(request.SessionId).Item1 } });
+        }
+
+        public override async Task DownloadFile(Norvivio.Bl.Mmexport.DownloadFileRequest request, IServerStreamWriter<Norvivio.Bl.Mmexport.FileChunk> responseStream, ServerCallContext context)
+        {
+            _d.Check(context);
+            Data.Log("ExportService.DownloadFile", request);
+            var s = session(request.SessionId);
+            if (s.Item1 != request.FileName)
+                throw new RpcException(new Status(StatusCode.NotFound, "no file " + request.FileName));
+            for (int i = 0; i < s.Item2.Length; i += 16384)
+                await responseStream.WriteAsync(new Norvivio.Bl.Mmexport.FileChunk { Data = ByteString.CopyFrom(s.Item2, i, Math.Min(16384, s.Item2.Length - i)) });
+        }
+
+        public override Task<Norvivio.Bl.Mmexport.DestroySessionResponse> DestroySession(Norvivio.Bl.Mmexport.DestroySessionRequest request, ServerCallContext context)
+        {
+            _d.Check(context);
+            Data.Log("ExportService.DestroySession", request);
+            lock (_sessions)
+                _sessions.Remove(request.SessionId);
+            return Task.FromResult(new Norvivio.Bl.Mmexport.DestroySessionResponse());
+        }
+    }
+
     public static class Program
     {
         /// <summary>
@@ -366,7 +449,8 @@ namespace NgpServer
                     Norvivio.Bl.Logic.LogicService.BindService(new Logic(d)),
                     Norvivio.Bl.Security.SecurityService.BindService(new Security(d)),
                     Norvivio.Bl.Config.ConfigurationService.BindService(new Config(d)),
-                    Norvivio.Bl.Ptz.TelemetryService.BindService(new Telemetry(d))
+                    Norvivio.Bl.Ptz.TelemetryService.BindService(new Telemetry(d)),
+                    Norvivio.Bl.Mmexport.ExportService.BindService(new Export(d))
                 },
                 Ports = { new ServerPort("127.0.0.1", port, credentials) }
             };

@@ -489,11 +489,44 @@ namespace next_gate.Next
         }
 
         /// <summary>
-        /// The platform's services here have no call that returns a frame.
+        /// Exports one JPEG snapshot of the camera through the platform's export service: at the time given (archive,
+        /// sent in UTC as the platform writes its timestamps) or live, waits until the session has its file, downloads
+        /// it to path and ends the session.
         /// </summary>
-        public Task GetFrame(Camera camera, string path, DateTime? time)
+        public async Task GetFrame(Camera camera, string path, DateTime? time)
         {
-            throw new NotSupportedException($"Frames are not in the platform's services ({camera.Cam.AccessPoint}).");
+            var client = new Norvivio.Bl.Mmexport.ExportService.ExportServiceClient(session().Channel);
+            var options = new Norvivio.Bl.Mmexport.Options { Snapshot = new Norvivio.Bl.Mmexport.SnapshotType { Format = Norvivio.Bl.Mmexport.SnapshotType.Types.EFormat.Jpeg } };
+            if (time.HasValue)
+            {
+                var stamp = time.Value.ToUniversalTime().ToString("yyyyMMdd'T'HHmmss.ffffff", System.Globalization.CultureInfo.InvariantCulture);
+                options.Archive = new Norvivio.Bl.Mmexport.ArchiveMode { StartTimestamp = stamp, EndTimestamp = stamp, Sources = { new Norvivio.Bl.Mmexport.ArchiveMode.Types.Source { Origin = camera.Cam.AccessPoint } } };
+            }
+            else
+            {
+                options.Live = new Norvivio.Bl.Mmexport.LiveMode { Origins = { camera.Cam.AccessPoint } };
+            }
+            var sessionId = (await client.StartSessionAsync(new Norvivio.Bl.Mmexport.StartSessionRequest { Options = options }, deadline: deadline())).SessionId;
+            try
+            {
+                var until = deadline();
+                Norvivio.Bl.Mmexport.GetSessionStateResponse state;
+                while ((state = await client.GetSessionStateAsync(new Norvivio.Bl.Mmexport.GetSessionStateRequest { SessionId = sessionId }, deadline: until)).Progress < 100)
+                {
+                    await Task.Delay(200);
+                }
+                using (var call = client.DownloadFile(new Norvivio.Bl.Mmexport.DownloadFileRequest { SessionId = sessionId, FileName = state.Files.First() }, deadline: deadline()))
+                using (var file = System.IO.File.Create(path))
+                {
+                    while (await call.ResponseStream.MoveNext(CancellationToken.None))
+                        call.ResponseStream.Current.Data.WriteTo(file);
+                }
+                message($"Frame of {camera.Cam.AccessPoint} saved to {path}.");
+            }
+            finally
+            {
+                await client.DestroySessionAsync(new Norvivio.Bl.Mmexport.DestroySessionRequest { SessionId = sessionId }, deadline: deadline());
+            }
         }
 
         /// <summary>
