@@ -1,7 +1,9 @@
 extern alias video_ngp;
 using System;
 using System.IO;
+using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using video_ngp::DRAREREX.BusinessLayer.Contracts;
 using Google.Protobuf;
 using Google.Protobuf.WellKnownTypes;
@@ -31,6 +33,47 @@ namespace Suite.Tests.Norvivio
                 .SetValue(null, new video_ngp::video_ngp.Localization { Macro = "Macro", Specified = "specified", AepCompleted = "completed" });
             NextPlatform.Instance.Cameras = new[] { new Camera(new global::Norvivio.Bl.Domain.Camera { AccessPoint = Ap }) { Id = "Ngp.NODE1.1" } };
         }
+
+        const string PlatformData = "{ \"users\": { \"root\": \"pw\" }, \"cameras\": [ { \"accessPoint\": \"" + Ap + "\", \"displayId\": \"1\", \"displayName\": \"Gate\" } ]," +
+            " \"nodes\": [ { \"nodeName\": \"NODE1\", \"status\": \"HOST_STOPPED\" } ], \"macros\": [ { \"guid\": \"m1\", \"name\": \"Alarm\", \"mode\": { \"enabled\": true } } ] }";
+
+        static void until(Func<bool> done)
+        {
+            for (var end = DateTime.UtcNow.AddSeconds(20); !done(); Thread.Sleep(50))
+                Assert.True(DateTime.UtcNow < end, "timed out");
+        }
+
+        /// <summary>
+        /// The bridge as its window starts it (Logic.Initialize: the core on 2420, its own server on 500), once for the class.
+        /// </summary>
+        class Bridge
+        {
+            public readonly Iidk.Server Core = new Iidk.Server(2420, Iidk.Client.ResponceType.ResponceTypeRaw);
+            public readonly List<string> Lines = new List<string>();
+
+            public Bridge()
+            {
+                Core.OnMessage += (o, e) => { lock (Lines) Lines.Add(e.Message); };
+                Core.Listen();
+                var logic = new video_ngp::video_ngp.Logic();
+                logic.OnMessageFromIntellect += (o, e) => { lock (Lines) Lines.Add(e.Data); };
+                logic.OnErrorFromNgp += (o, e) => { lock (Lines) Lines.Add(e.Data); };
+                logic.Initialize();
+                until(() => Core.ClientIds.Length > 0);
+            }
+
+            /// <summary>Sends a line to the bridge and takes the first line (to the core or logged) that holds text.</summary>
+            public string Ask(string line, string text)
+            {
+                lock (Lines) Lines.Clear();
+                Core.SendMsg(line);
+                string got = null;
+                until(() => { lock (Lines) return (got = Lines.FirstOrDefault(l => l.Contains(text))) != null; });
+                return got;
+            }
+        }
+
+        static readonly Lazy<Bridge> bridge = new Lazy<Bridge>(() => new Bridge());
 
         static Event ev(EEventType type, IMessage body) => new Event { EventType = type, Body = Any.Pack(body), Localization = new Localization { Text = "info" } };
 
@@ -147,9 +190,7 @@ namespace Suite.Tests.Norvivio
         {
             var dir = AppDomain.CurrentDomain.BaseDirectory;
             GrpcConnection.RootCertificate = File.ReadAllText(Path.Combine(dir, "certs", "ca.pem"));
-            var data = NgpServer.Data.Load("{ \"users\": { \"root\": \"pw\" }, \"cameras\": [ { \"accessPoint\": \"" + Ap + "\", \"displayId\": \"1\", \"displayName\": \"Gate\" } ]," +
-                " \"nodes\": [ { \"nodeName\": \"NODE1\", \"status\": \"HOST_STOPPED\" } ], \"macros\": [ { \"guid\": \"m1\", \"name\": \"Alarm\" } ] }");
-            var server = NgpServer.Program.Start(23301, data, out int port);
+            var server = NgpServer.Program.Start(23301, NgpServer.Data.Load(PlatformData), out int port);
             try
             {
                 var info = NextPlatform.Instance.ResolveConnectionInfo("127.0.0.1", port, false, "root", "pw", "", "", "").Result;
@@ -161,12 +202,62 @@ namespace Suite.Tests.Norvivio
 
                 var wrong = NextPlatform.Instance.ResolveConnectionInfo("127.0.0.1", port, false, "root", "bad", "", "", "").Result;
                 Assert.ThrowsAny<Exception>(() => NextPlatform.Instance.GetCameras(wrong).Result);
-                var cloud = Assert.IsType<NextPlatform.ConnectionException>(Record.Exception(() => { NextPlatform.Instance.ResolveConnectionInfo("x", 1, true, "", "", "", "", ""); }));
-                Assert.Equal(System.Net.HttpStatusCode.NotImplemented, cloud.HttpStatusCode);
             }
             finally
             {
                 server.ShutdownAsync().Wait();
+            }
+        }
+
+        [Fact]
+        public void GetFrameWritesThePlatformsSnapshotOfTheCameraAndRefusesABadTime()
+        {
+            GrpcConnection.RootCertificate = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "certs", "ca.pem"));
+            var server = NgpServer.Program.Start(23302, NgpServer.Data.Load(PlatformData), out int port);
+            var path = Path.Combine(Path.GetTempPath(), "ngp_frame.jpg");
+            File.Delete(path);
+            try
+            {
+                var b = bridge.Value;
+                b.Ask($"NEXT_GATE|1|SETUP|enable_flag<1>,ip_address<127.0.0.1>,port<{port}>,login<root>,pwd<pw>", "Connected to grpc(NEXT)!");
+                b.Ask($"NEXT_GATE|1|SYNC_NGP_SOURCES|ip_address<127.0.0.1>,port<{port}>,login<root>,pwd<pw>,request_id<f1>", "CAM.id.0<Ngp.NODE1.1>");
+                Assert.Contains("not recognized", b.Ask($"CAM|Ngp.NODE1.1|GET_FRAME|time<2024-03-01 10:15>,path<{path}>", "getFrame"));
+                Assert.False(File.Exists(path));
+                b.Ask($"CAM|Ngp.NODE1.1|GET_FRAME|time<01-03-2024 10:15:30.250>,path<{path}>", "saved to " + path);
+                using (var frame = System.Drawing.Image.FromFile(path))
+                    Assert.Equal((640, System.Drawing.Imaging.ImageFormat.Jpeg), (frame.Width, frame.RawFormat));
+            }
+            finally
+            {
+                server.KillAsync().Wait();   // ends the bridge's open event and ping streams
+            }
+        }
+
+        [Fact]
+        public void CloudSyncAsksForTheCodeThenUsesTheOnlineConnectionAndARefreshedTokenReachesTheCore()
+        {
+            GrpcConnection.RootCertificate = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "certs", "ca.pem"));
+            var server = NgpServer.Program.Start(23303, NgpServer.Data.Load(PlatformData), out int port);
+            NextPlatform.CloudSignInUrl = "http://127.0.0.1:23304/";
+            var cloud = CloudAuth.Program.Start(NextPlatform.CloudSignInUrl, Newtonsoft.Json.Linq.JObject.Parse("{ users: { root: { password: 'pw', otp: '4711' } }, access_seconds: 2," +
+                " connections: [ { status: 'offline', ip_address: '127.0.0.1', port: 1 }, { status: 'online', ip_address: '127.0.0.1', port: " + port + " } ] }"));
+            try
+            {
+                var b = bridge.Value;
+                var sync = "NEXT_GATE|1|SYNC_NGP_SOURCES|is_cloud<1>,login<root>,pwd<pw>,request_id<";
+                Assert.Equal("NEXT_GATE|1|SYNC_NGP_SOURCES|request_id<c1>,need_otp<1>", b.Ask(sync + "c1>", "need_otp"));
+                var synced = new global::DRAREREX.Misc.Msg(b.Ask(sync + "c2>,otp<4711>", "CAM.id.count"));
+                Assert.Equal(("Ngp.NODE1.1", "1"), (synced.GetParam("CAM.id.0"), synced.GetParam("CAM.id.count")));
+
+                Thread.Sleep(3000);   // the access token expires
+                var update = new global::DRAREREX.Misc.Msg(b.Ask("NEXT_GATE|1|SETUP|enable_flag<1>,is_cloud<1>,login<root>,pwd<pw>," +
+                    $"access_token<{synced.GetParam("access_token")}>,refresh_token<{synced.GetParam("refresh_token")}>", "UPDATE_OBJECT|objtype<NEXT_GATE>"));
+                Assert.True(NextPlatform.ParseTokenInfo(update.GetParam("access_token")).ExpAt > DateTime.UtcNow);
+            }
+            finally
+            {
+                cloud.Stop();
+                server.KillAsync().Wait();
             }
         }
 

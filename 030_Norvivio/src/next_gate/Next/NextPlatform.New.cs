@@ -194,17 +194,79 @@ namespace next_gate.Next
         }
 
         /// <summary>
-        /// A direct connection is the address and sign-in as given. The cloud's connection service is not part of this
-        /// program: a cloud connection fails with a ConnectionException.
+        /// The cloud sign-in service (setting CloudSignInUrl of video_ngp.exe.config).
         /// </summary>
-        public Task<ConnectionInfo> ResolveConnectionInfo(string ip, int port, bool isCloud, string login, string pwd, string otp, string accessToken, string refreshToken)
+        public static string CloudSignInUrl { get; set; } = System.Configuration.ConfigurationManager.AppSettings["CloudSignInUrl"];
+        private static readonly System.Net.Http.HttpClient _cloudClient = new System.Net.Http.HttpClient { Timeout = TimeSpan.FromSeconds(20) };
+
+        private static async Task<JToken> cloudCall(System.Net.Http.HttpMethod method, string route, object body, string accessToken = null)
         {
+            using (var request = new System.Net.Http.HttpRequestMessage(method, CloudSignInUrl.TrimEnd('/') + "/" + route))
+            {
+                if (body != null)
+                    request.Content = new System.Net.Http.StringContent(Newtonsoft.Json.JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");
+                if (accessToken != null)
+                    request.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", accessToken);
+                using (var response = await _cloudClient.SendAsync(request))
+                {
+                    var text = await response.Content.ReadAsStringAsync();
+                    if (!response.IsSuccessStatusCode)
+                        throw new ConnectionException($"Cloud sign-in, {route}: {(int)response.StatusCode} {text}", response.StatusCode);
+                    return JToken.Parse(text);
+                }
+            }
+        }
+
+        private static bool alive(string token) => ParseTokenInfo(token)?.ExpAt > DateTime.UtcNow;
+
+        /// <summary>
+        /// A direct connection is the address and sign-in as given. A cloud connection keeps a live access token, else
+        /// refreshes with a live refresh token (stored here and raised as OnRefrehTokens), else signs in with login,
+        /// password and the one-time code (Is2FARequired when the service asks for one), and lists the connections.
+        /// </summary>
+        public async Task<ConnectionInfo> ResolveConnectionInfo(string ip, int port, bool isCloud, string login, string pwd, string otp, string accessToken, string refreshToken)
+        {
+            var info = new ConnectionInfo { IpAddress = ip, Port = port, Login = login, Pwd = pwd };
             if (isCloud)
             {
-                throw new ConnectionException("Cloud connections are not available.", HttpStatusCode.NotImplemented);
+                info.CloudCredential = new CloudCredential { AccessToken = accessToken, RefreshToken = refreshToken };
+                if (!alive(accessToken))
+                {
+                    var refresh = alive(refreshToken);
+                    var answer = refresh ? await cloudCall(System.Net.Http.HttpMethod.Post, "refresh", new { refresh_token = refreshToken })
+                        : await cloudCall(System.Net.Http.HttpMethod.Post, "sign_in", new { login, password = pwd, otp });
+                    if ((bool?)answer["is_2fa_required"] == true)
+                    {
+                        info.CloudCredential.Is2FARequired = true;
+                        return info;
+                    }
+                    info.CloudCredential = new CloudCredential { AccessToken = (string)answer["access_token"], RefreshToken = (string)answer["refresh_token"] };
+                    if (refresh)
+                    {
+                        AccessToken = info.CloudCredential.AccessToken;
+                        RefreshToken = info.CloudCredential.RefreshToken;
+                        CSU.Call(this, OnRefrehTokens, info.CloudCredential);
+                    }
+                }
+                var connections = await cloudCall(System.Net.Http.HttpMethod.Get, "connections", null, info.CloudCredential.AccessToken);
+                info.CloudConnectionData = connections.Select(o => new CloudConnection { Status = (string)o["status"], IpAddress = (string)o["ip_address"], Port = (int?)o["port"] ?? 0 }).ToArray();
             }
-            _lastConnectionInfo = new ConnectionInfo { IpAddress = ip, Port = port, Login = login, Pwd = pwd };
-            return Task.FromResult(_lastConnectionInfo);
+            _lastConnectionInfo = info;
+            return info;
+        }
+
+        /// <summary>
+        /// The platform's connection: the address given, or for the cloud the first online one that it lists.
+        /// </summary>
+        private static GrpcConnection open(ConnectionInfo connectionInfo)
+        {
+            if (connectionInfo.CloudCredential == null)
+            {
+                return new GrpcConnection(connectionInfo.IpAddress, connectionInfo.Port);
+            }
+            var online = connectionInfo.CloudConnectionData.FirstOrDefault(o => o?.Status == "online")
+                ?? throw new ConnectionException("The cloud lists no online connection.", HttpStatusCode.NotFound);
+            return new GrpcConnection(online.IpAddress, online.Port);
         }
 
         /// <summary>
@@ -290,7 +352,7 @@ namespace next_gate.Next
 
         private void connect(ConnectionInfo connectionInfo)
         {
-            var connection = new GrpcConnection(connectionInfo.IpAddress, connectionInfo.Port);
+            var connection = open(connectionInfo);
             try
             {
                 new SecurityServiceProxy(connection).Authenticate(connectionInfo.Login, connectionInfo.Pwd);
@@ -366,10 +428,17 @@ namespace next_gate.Next
 
         private static async Task<T> withConnection<T>(ConnectionInfo connectionInfo, Func<GrpcConnection, Task<T>> call)
         {
-            using (var connection = new GrpcConnection(connectionInfo.IpAddress, connectionInfo.Port))
+            var connection = open(connectionInfo);
+            try
             {
                 new SecurityServiceProxy(connection).Authenticate(connectionInfo.Login, connectionInfo.Pwd);
                 return await call(connection);
+            }
+            finally
+            {
+                // Not Dispose: its blocking wait would hold the gRPC thread that the call's answer came on, which the
+                // channel's shutdown waits for.
+                await connection.Channel.ShutdownAsync();
             }
         }
 
