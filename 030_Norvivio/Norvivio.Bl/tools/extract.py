@@ -1,8 +1,9 @@
 # Step 1 of writing proto/ back: reads the descriptor (protobuf FileDescriptorProto, base64) that each Reflection class of
-# src/Norvivio/Bl carries; writes /tmp/n30/fds.pkl. Needs python protobuf. Step 2: writeprotos.py.
+# src/Norvivio/Bl carries; writes fds.pkl in the current folder. Needs python protobuf. Step 2: writeprotos.py (run from the
+# same folder).
 import re,sys,os,base64,glob,json
 from google.protobuf import descriptor_pb2
-root='/work/main/030_Norvivio/src/Norvivio/Bl'
+root=os.path.join(os.path.dirname(os.path.abspath(__file__)),'..','..','src','Norvivio','Bl')
 out={}
 for f in sorted(glob.glob(root+'/**/*.cs',recursive=True)):
     s=open(f,encoding='utf-8-sig').read()
@@ -18,4 +19,4 @@ for f in sorted(glob.glob(root+'/**/*.cs',recursive=True)):
         except Exception as e:
             print(rel,'ERR',e, len(b)%4)
 import pickle
-pickle.dump({k:v.SerializeToString() for k,v in out.items()},open('/tmp/n30/fds.pkl','wb'))
+pickle.dump({k:v.SerializeToString() for k,v in out.items()},open('fds.pkl','wb'))
