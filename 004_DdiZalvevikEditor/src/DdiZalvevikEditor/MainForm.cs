@@ -35,6 +35,15 @@ namespace DdiZalvevikEditor
 
 			CloseAllowed = true;
 
+			// Mono begins editing the current cell on a right click as well, so CellBeginEdit
+			// detached the grid's copy/paste menu before it could open. A right click does not edit
+			// (as on Windows), and the menu stays attached.
+			foreach (var grid in new[] {dataEvents, dataReacts, dataIcons, dataStates})
+			{
+				var menu = grid.ContextMenuStrip;
+				grid.CellBeginEdit += (s, e) => { if (MouseButtons == MouseButtons.Right) { e.Cancel = true; ((DataGridView) s).ContextMenuStrip = menu; } };
+			}
+
 			// Each inner tab's Tag is set to the DataTable type it edits, and the copy/paste
 			// handlers cast it back to Type. A tab whose name is missing here makes the
 			// constructor throw KeyNotFoundException.
