@@ -146,11 +146,11 @@ namespace Suite.Tests.EventViewer
         public void SetFiltersAndAFilterTickShowOnlyTheMatchingRows()
         {
             ClientPresenter presenter = ActiveViewer(out ClientForm view);
-            presenter.SetFilters(new Msg("EVENT_VIEWER|1|SET_FILTERS|filter0<Doors>"));
-            Assert.Equal(new[] { "Door 4" }, Shown(view));
+            presenter.SetFilters(new Msg("EVENT_VIEWER|1|SET_FILTERS|filter0<Doors>,filter1<Cameras>"));
+            Assert.Equal(new[] { "Camera 1", "Camera 3", "Door 4" }, Shown(view));
             view.Controls.OfType<CheckedListBox>().Single().SetItemChecked(2, true);
             Pump(100);
-            Assert.Equal(new[] { "Macro 2", "Door 4" }, Shown(view));
+            Assert.Equal(new[] { "Camera 1", "Macro 2", "Camera 3", "Door 4" }, Shown(view));
             view.Close();
         }
 

@@ -216,10 +216,10 @@ namespace EventViewerNet.Client
         {
             try
             {
-                // Skips re-sorting when the grid already matches the saved column and order. Any
-                // stored order other than Ascending sorts descending. A bad stored index or an
-                // unsortable column is only logged.
-                if (SortedColumn != null
+                // Skips re-sorting when the bound list is still sorted by the saved column and order
+                // (after a rebind Mono keeps reporting the old sorted column). Any stored order other
+                // than Ascending sorts descending. A bad stored index or an unsortable column is only logged.
+                if (SortedColumn != null && ((BindingSource) DataSource).IsSorted
                     && ConfigSerializer.Default.SortedColumn == SortedColumn.Index
                     && ConfigSerializer.Default.SortOrder == (int) SortOrder)
                 {
