@@ -100,24 +100,24 @@ namespace AcBackend
                 }
                 catch (JsonException)
                 {
-                    return Error(status = 400, "request.invalid", "The request is not JSON");
+                    return Error(status = 400, "The request is not JSON");
                 }
                 string key = (string)request["key"];
                 string name = (string)request["name"];
                 try
                 {
                     if (string.IsNullOrEmpty(key) || Convert.FromBase64String(key).Length == 0)
-                        return Error(status = 400, "key.invalid", "The licence key is empty");
+                        return Error(status = 400, "The licence key is empty");
                 }
                 catch (FormatException)
                 {
-                    return Error(status = 400, "key.invalid", "The licence key is not base64");
+                    return Error(status = 400, "The licence key is not base64");
                 }
                 if (string.IsNullOrWhiteSpace(name))
-                    return Error(status = 400, "name.invalid", "The domain name is empty");
+                    return Error(status = 400, "The domain name is empty");
                 foreach (var d in domains.Values)
                     if (d.Key == key)
-                        return Error(status = 409, "key.registered", "The licence key is registered already as domain " + d.Id + " (" + d.Name + ")");
+                        return Error(status = 409, "The licence key is registered already as domain " + d.Id + " (" + d.Name + ")");
 
                 var domain = new Domain { Id = ++lastId, Name = name, Key = key, Token = NewToken() };
                 domains[domain.Id] = domain;
@@ -129,17 +129,17 @@ namespace AcBackend
                 int id;
                 Domain domain;
                 if (!int.TryParse(path.Substring(Domains.Length), out id) || !domains.TryGetValue(id, out domain))
-                    return Error(status = 404, "domain.notFound", "No domain " + path.Substring(Domains.Length));
+                    return Error(status = 404, "No domain " + path.Substring(Domains.Length));
                 if (authorization != "Bearer " + domain.Token)
-                    return Error(status = 401, "token.invalid", "The token is not the domain's");
+                    return Error(status = 401, "The token is not the domain's");
                 domains.Remove(id);
                 status = 200;
                 return new { };
             }
-            return Error(status = 404, "route.notFound", "No route " + method + " " + path);
+            return Error(status = 404, "No route " + method + " " + path);
         }
 
-        static object Error(int code, string key, string description)
+        static object Error(int code, string description)
         {
             return new { description = description, message = ((HttpStatusCode)code).ToString() };
         }
