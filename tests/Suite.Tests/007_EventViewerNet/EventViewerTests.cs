@@ -155,6 +155,21 @@ namespace Suite.Tests.EventViewer
         }
 
         [Fact]
+        public void AFilterTickKeepsTheColumnsAsTheyWereSetUp()
+        {
+            ActiveViewer(out ClientForm view);
+            Func<List<string>> columns = () => view.dataEvents.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible)
+                .OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText + ":" + c.Width).ToList();
+            List<string> before = columns();
+            Assert.Equal(new[] { "Source", "Event", "Region", "Comment" }, before.Take(4).Select(c => c.Split(':')[0]));
+            view.Controls.OfType<CheckedListBox>().Single().SetItemChecked(0, false);
+            Pump(100);
+            Assert.Equal(new[] { "Macro 2", "Door 4" }, Shown(view));
+            Assert.Equal(before, columns());
+            view.Close();
+        }
+
+        [Fact]
         public void UpdateViewChangesTheBackgroundAndKeepsTheRows()
         {
             ClientPresenter presenter = ActiveViewer(out ClientForm view);

@@ -106,7 +106,8 @@ namespace EventViewerNet.Client
             {
                 // The visibility of each column is saved by name and restored after the rebind.
                 // Hidden columns are shown at their minimum width meanwhile, so they take little
-                // space, and they keep that width afterwards.
+                // space, and they keep that width afterwards. Mono makes the columns anew, so the
+                // configured header texts and widths are set again while the grid is shown.
                 SuspendDrawing();
                 var visibilities = new Dictionary<string, bool>();
                 for (int i = 0; i < Columns.Count; ++i)
@@ -123,6 +124,10 @@ namespace EventViewerNet.Client
                 foreach (var kvp in visibilities)
                 {
                     Columns[kvp.Key].Visible = kvp.Value;
+                }
+                if (Visible)
+                {
+                    resetStyles();
                 }
                 ResumeDrawing();
             }
