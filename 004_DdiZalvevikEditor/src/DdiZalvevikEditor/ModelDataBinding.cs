@@ -90,7 +90,7 @@ namespace DdiZalvevikEditor
         private class ChildSource : BindingSource
         {
             private string _viewFilter = string.Empty, _relationFilter = "False";
-            private bool _empty = true;
+            private int _count;
 
             public ChildSource(object dataSource, string dataMember) : base(dataSource, dataMember) { }
 
@@ -104,12 +104,15 @@ namespace DdiZalvevikEditor
 
             // Mono's CurrencyManager moves a grid's current cell before the grid has seen a list become
             // empty or not empty, so the grid lands on its new-row line and adds a blank row. Such a change
-            // reaches the grids as two Resets instead, the first with AllowNew off.
+            // reaches the grids as two Resets instead, the first with AllowNew off. Mono's DataView also
+            // reports a grid's new row as added once more when the row is committed; the grid shows it already.
             protected override void OnListChanged(ListChangedEventArgs e)
             {
-                bool wasEmpty = _empty;
-                _empty = Count == 0;
-                if (wasEmpty == _empty || (e.ListChangedType == ListChangedType.ItemAdded && ((DataRowView)this[e.NewIndex]).IsNew))
+                int wasCount = _count;
+                _count = Count;
+                if (e.ListChangedType == ListChangedType.ItemAdded && _count == wasCount)
+                    return;
+                if ((wasCount == 0) == (_count == 0) || (e.ListChangedType == ListChangedType.ItemAdded && ((DataRowView)this[e.NewIndex]).IsNew))
                 {
                     base.OnListChanged(e);
                     return;

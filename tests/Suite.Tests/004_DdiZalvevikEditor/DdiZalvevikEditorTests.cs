@@ -1,8 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using DDI;
 using DdiZalvevikEditor;
+using DRAREREX.Misc;
 using Xunit;
 
 namespace Suite.Tests.DdiZalvevik
@@ -208,6 +211,46 @@ namespace Suite.Tests.DdiZalvevik
             view.Raise("CloseViewAction");
             Assert.True(view.CloseAllowed);
             Assert.Equal(1, DDILoader.CreateDDI(view.DstFileAnswer).Objects.Count);
+        }
+
+        [Fact]
+        public void EventsNewRowAddsOnlyATypedEventThenSaveAndPasteObject()
+        {
+            var src = File("a.ddi", Sample);
+            var model = new DDIModel();
+            var form = new MainForm();
+            new DDIPresenter(form, model);
+            new ZALVEVIKPresenter(form, new ZALVEVIKModel());
+            form.Show();
+            Application.DoEvents();
+            T get<T>(string name) => (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            get<ContainingEventHandler<string>>("OpenDDIFileAction")(form, new ContainingEventArgs<string>(src));
+            get<TabControl>("tabsDdiTables").SelectedIndex = 1;
+            var grid = form.dataEvents;
+            void click(int row)
+            {
+                var cell = grid.GetCellDisplayRectangle(0, row, false);
+                foreach (var name in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(DataGridView).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0) });
+            }
+
+            click(1);
+            click(grid.NewRowIndex);
+            click(0);
+            Assert.Equal(3, grid.Rows.Count);
+            click(grid.NewRowIndex);
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "TAMPER";
+            click(0);
+            get<ToolStripMenuItem>("menuSave").PerformClick();
+            Assert.Contains("DOOR|TAMPER|", System.IO.File.ReadAllText(src));
+            Assert.Equal(4, grid.Rows.Count);
+
+            get<ToolStripMenuItem>("copyToolStripMenuItem").PerformClick();
+            get<ToolStripMenuItem>("pasteToolStripMenuItem").PerformClick();
+            Assert.Equal(3, ((DataSetDDI)model.Data).Events.Count(e => e.ObjectName == "DOOR1"));
+            form.Dispose();
         }
 
         [Fact]
