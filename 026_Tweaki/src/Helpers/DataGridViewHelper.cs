@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.Data;
 using System.Windows.Forms;
 
 using DRAREREX.Misc;
@@ -18,6 +20,19 @@ namespace Tweaki.Helpers {
 				dataGridView.Refresh();
 				e.Cancel = true;
 			}
+		}
+		/// <summary>
+		/// The grid has no new-row line while its table is refilled after a reset (Clear): Mono moves a grid that shows
+		/// only that line onto it when the table gets its first row, and adds a blank row there, which hides the last
+		/// row loaded. The line is back once the load has returned.
+		/// </summary>
+		public static void HideNewRowWhileRefilled( DataGridView dataGridView, DataTable table ) {
+			table.DefaultView.ListChanged += ( sender, e ) => {
+				if( e.ListChangedType == ListChangedType.Reset ) {
+					dataGridView.AllowUserToAddRows = false;
+					dataGridView.BeginInvoke( (Action)( () => dataGridView.AllowUserToAddRows = true ) );
+				}
+			};
 		}
 		public static void CancelRowError( DataGridView dataGridView ) {
 			ParameterHelper.CheckNull( dataGridView );

@@ -13,6 +13,7 @@ using Tweaki.POS;
 using Tweaki.PSIM.Photo;
 using Tweaki.Telemetry;
 using Tweaki.VideoGrabber;
+using Tweaki.VideoSubsystem;
 using Xunit;
 
 namespace Suite.Tests.Tweaki
@@ -26,10 +27,13 @@ namespace Suite.Tests.Tweaki
     {
         public void Dispose()
         {
-            foreach (string sub in new[] { "POS", "Telemetry" })
+            foreach (string sub in new[] { "POS", "Telemetry", "Video" })
                 Registry.LocalMachine.DeleteSubKeyTree(Path.Combine(DRAREREXRegInfo.DRAREREXRegKey, sub), false);
             using (var key = Registry.LocalMachine.OpenSubKey(DRAREREXRegInfo.DRAREREXRegKey, true))
+            {
                 key?.DeleteValue("PhotoCores", false);
+                key?.DeleteValue("PriorityClass", false);
+            }
         }
 
         private static T find<T>(Control parent) where T : Control
@@ -149,6 +153,66 @@ namespace Suite.Tests.Tweaki
             {
                 DRAREREXRegInfo.SetValueUsingFullPath(Constants.ROOT_DEBUGGER, "Auto", auto ?? "1");
                 DRAREREXRegInfo.SetValueUsingFullPath(Constants.ROOT_DEBUGGER, "Debugger", debugger ?? "");
+            }
+        }
+
+        /// <summary>The shell opens the first page, so the video page is loaded as it is shown.</summary>
+        private static MainForm startVideoPage()
+        {
+            return startShell(new VideoSubsystemPagePresenter { View = new VideoSubsystemPageView { Name = "PAGE_VIDEO_SUBSYSTEM" }, Model = new VideoSubsystemPageModel() },
+                new POSPagePresenter { View = new POSPageView { Name = "PAGE_POS" }, Model = new POSPageModel() });
+        }
+
+        [Fact]
+        public void VideoPageSavesTheComboChoicesAndShowsThemAtTheNextStart()
+        {
+            onOwnThread(videoPageSavesTheComboChoicesAndShowsThemAtTheNextStart);
+        }
+
+        private static void videoPageSavesTheComboChoicesAndShowsThemAtTheNextStart()
+        {
+            using (var view = startVideoPage())
+            {
+                foreach (var choice in new[] { Tuple.Create("cmbPriority", (object)Priority.High), Tuple.Create("cmbUseVideoAnalogOut", (object)VideoAnalogOut.One) })
+                {
+                    var combo = control<ComboBox>(view, choice.Item1);
+                    combo.Focus();
+                    combo.SelectedItem = choice.Item2;
+                }
+                var save = control<Button>(view, "btnSaveAll");
+                save.Focus();   // the combo is left, as when the button is clicked
+                save.PerformClick();
+            }
+            Assert.Equal("128", DRAREREXRegInfo.GetValue("PriorityClass", null));
+            Assert.Equal(((int)VideoAnalogOut.One).ToString(), DRAREREXRegInfo.GetValue("Video", "onevideoout", null));
+            using (var view = startVideoPage())
+            {
+                Assert.Equal(Priority.High, control<ComboBox>(view, "cmbPriority").SelectedItem);
+                Assert.Equal(VideoAnalogOut.One, control<ComboBox>(view, "cmbUseVideoAnalogOut").SelectedItem);
+            }
+        }
+
+        [Fact]
+        public void PhotoGridShowsEveryLoadedRowEachTimeThePageIsOpened()
+        {
+            onOwnThread(photoGridShowsEveryLoadedRowEachTimeThePageIsOpened);
+        }
+
+        /// <summary>The DNS page loads the same way, but reads a file beside the entry assembly, which the test host lacks.</summary>
+        private static void photoGridShowsEveryLoadedRowEachTimeThePageIsOpened()
+        {
+            DRAREREXRegInfo.SetValue("PhotoCores", "core1,core2,core3");
+            var photo = new PhotoPageModel();
+            using (var view = startShell(new PhotoPagePresenter { View = new PhotoPageView { Name = "PAGE_PHOTO" }, Model = photo },
+                new POSPagePresenter { View = new POSPageView { Name = "PAGE_POS" }, Model = new POSPageModel() }))
+            {
+                var grid = control<DataGridView>(view, "dataPhoto");
+                Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.IsNewRow ? "*" : (string)r.Cells["DNS"].Value).ToArray();
+                Assert.Equal(new[] { "core1", "core2", "core3", "*" }, shown());   // the shell opened the page
+                selectPage(view, "PAGE_POS");
+                selectPage(view, "PAGE_PHOTO");   // loaded again
+                Assert.Equal(new[] { "core1", "core2", "core3", "*" }, shown());
+                Assert.Equal(3, photo.PhotoTable.DefaultView.Count);   // no blank row pending in the view
             }
         }
 

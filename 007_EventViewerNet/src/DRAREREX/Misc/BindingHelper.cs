@@ -70,12 +70,15 @@ namespace DRAREREX.Misc
 
         /// <summary>
         /// Adds the binding; the control reads the member again when the data object raises PropertyChanged for it
-        /// (Mono's binding does not follow INotifyPropertyChanged).
+        /// (Mono's binding does not follow INotifyPropertyChanged), and writes it when the control is validated, as
+        /// .NET does (Mono's binding does not, and a property with no change event, like SelectedItem, is never written).
         /// </summary>
         private static void add(Control control, string propertyName, object dataSource, string name,
             bool formattingEnabled, DataSourceUpdateMode updateMode)
         {
             Binding binding = control.DataBindings.Add(propertyName, dataSource, name, formattingEnabled, updateMode);
+            if (updateMode != DataSourceUpdateMode.Never)
+                control.Validated += (sender, e) => binding.WriteValue();
             var notifying = dataSource as INotifyPropertyChanged;
             if (notifying != null)
             {

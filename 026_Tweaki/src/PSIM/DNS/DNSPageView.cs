@@ -23,6 +23,7 @@ namespace Tweaki.PSIM.DNS
             // Grid columns are generated from the DNS table, and every one is set to fill the
             // width.
             dataDNS.DataSource = model.DNSTable;
+            DataGridViewHelper.HideNewRowWhileRefilled(dataDNS, model.DNSTable);
             foreach (DataGridViewColumn col in dataDNS.Columns)
             {
                 col.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
