@@ -104,15 +104,16 @@ namespace DdiZalvevikEditor
 
             // Mono's CurrencyManager moves a grid's current cell before the grid has seen a list become
             // empty or not empty, so the grid lands on its new-row line and adds a blank row. Such a change
-            // reaches the grids as two Resets instead, the first with AllowNew off. Mono's DataView also
-            // reports a grid's new row as added once more when the row is committed; the grid shows it already.
+            // reaches the grids as two Resets instead, the first with AllowNew off (a deletion passes as it is).
+            // Mono's DataView also reports a grid's new row as added once more when the row is committed; the
+            // grid shows it already.
             protected override void OnListChanged(ListChangedEventArgs e)
             {
                 int wasCount = _count;
                 _count = Count;
                 if (e.ListChangedType == ListChangedType.ItemAdded && _count == wasCount)
                     return;
-                if ((wasCount == 0) == (_count == 0) || (e.ListChangedType == ListChangedType.ItemAdded && ((DataRowView)this[e.NewIndex]).IsNew))
+                if ((wasCount == 0) == (_count == 0) || (e.ListChangedType == ListChangedType.ItemAdded && ((DataRowView)this[e.NewIndex]).IsNew) || e.ListChangedType == ListChangedType.ItemDeleted)
                 {
                     base.OnListChanged(e);
                     return;
@@ -125,7 +126,11 @@ namespace DdiZalvevikEditor
             {
                 string filter = string.IsNullOrEmpty(_viewFilter) ? _relationFilter : string.Format("({0}) AND ({1})", _viewFilter, _relationFilter);
                 if (base.Filter != filter)
+                {
+                    // Mono keeps a grid's open new row through a filter change; it is dropped first, as a deletion.
+                    ((ICancelAddNew)this).CancelNew(Count - 1);
                     base.Filter = filter;
+                }
             }
         }
 

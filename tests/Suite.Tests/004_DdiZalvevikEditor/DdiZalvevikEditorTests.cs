@@ -250,6 +250,17 @@ namespace Suite.Tests.DdiZalvevik
             get<ToolStripMenuItem>("copyToolStripMenuItem").PerformClick();
             get<ToolStripMenuItem>("pasteToolStripMenuItem").PerformClick();
             Assert.Equal(3, ((DataSetDDI)model.Data).Events.Count(e => e.ObjectName == "DOOR1"));
+
+            click(grid.NewRowIndex);
+            get<ListBox>("listDDI").SelectedIndex = 1;
+            Assert.Equal(new[] { "MD_START", null }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
+            click(1);
+            grid = get<DataGridView>("dataEventParams");
+            click(0);
+            get<ListBox>("listDDI").SelectedIndex = 0;
+            Assert.Equal(1, grid.Rows.Count);
+            click(0);
+            Assert.Equal(7, ((DataSetDDI)model.Data).Events.Count);
             form.Dispose();
         }
 
