@@ -1,3 +1,5 @@
+using DRAREREX.Misc;
+
 namespace DdiZalvevikEditor
 {
 	partial class MainForm

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -193,13 +194,13 @@ namespace Suite.Tests.Tweaki
         }
 
         [Fact]
-        public void PhotoGridShowsEveryLoadedRowEachTimeThePageIsOpened()
+        public void PhotoGridShowsEveryLoadedRowAndSavesARowTypedIntoTheNewRow()
         {
-            onOwnThread(photoGridShowsEveryLoadedRowEachTimeThePageIsOpened);
+            onOwnThread(photoGridShowsEveryLoadedRowAndSavesARowTypedIntoTheNewRow);
         }
 
         /// <summary>The DNS page loads the same way, but reads a file beside the entry assembly, which the test host lacks.</summary>
-        private static void photoGridShowsEveryLoadedRowEachTimeThePageIsOpened()
+        private static void photoGridShowsEveryLoadedRowAndSavesARowTypedIntoTheNewRow()
         {
             DRAREREXRegInfo.SetValue("PhotoCores", "core1,core2,core3");
             var photo = new PhotoPageModel();
@@ -213,6 +214,25 @@ namespace Suite.Tests.Tweaki
                 selectPage(view, "PAGE_PHOTO");   // loaded again
                 Assert.Equal(new[] { "core1", "core2", "core3", "*" }, shown());
                 Assert.Equal(3, photo.PhotoTable.DefaultView.Count);   // no blank row pending in the view
+
+                Action<int> click = row =>
+                {
+                    var cell = grid.GetCellDisplayRectangle(0, row, false);
+                    foreach (var name in new[] { "OnMouseDown", "OnMouseUp" })
+                        typeof(DataGridView).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0) });
+                };
+                click(1);
+                click(grid.NewRowIndex);   // into the new row and away: no row is added
+                click(0);
+                Assert.Equal(new[] { "core1", "core2", "core3", "*" }, shown());
+                click(grid.NewRowIndex);
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "core4";
+                click(0);
+                Assert.Equal(new[] { "core1", "core2", "core3", "core4", "*" }, shown());
+                control<Button>(view, "btnSaveAll").PerformClick();
+                Assert.Equal("core1,core2,core3,core4", DRAREREXRegInfo.GetValue("PhotoCores", null));
             }
         }
 

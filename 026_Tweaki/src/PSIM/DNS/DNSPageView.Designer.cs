@@ -11,7 +11,7 @@ namespace Tweaki.PSIM.DNS
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DNSPageView));
-            this.dataDNS = new System.Windows.Forms.DataGridView();
+            this.dataDNS = new DRAREREX.Misc.NewRowGridView();
             this.btnResolveAll = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dataDNS)).BeginInit();
             this.SuspendLayout();

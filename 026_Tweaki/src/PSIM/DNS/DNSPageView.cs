@@ -22,7 +22,7 @@ namespace Tweaki.PSIM.DNS
             ParameterHelper.CheckNull(model);
             // Grid columns are generated from the DNS table, and every one is set to fill the
             // width.
-            dataDNS.DataSource = model.DNSTable;
+            dataDNS.DataSource = new NewRowBindingSource { DataSource = model.DNSTable };
             DataGridViewHelper.HideNewRowWhileRefilled(dataDNS, model.DNSTable);
             foreach (DataGridViewColumn col in dataDNS.Columns)
             {

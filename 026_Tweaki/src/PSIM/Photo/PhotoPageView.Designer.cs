@@ -24,7 +24,7 @@ namespace Tweaki.PSIM.Photo
 
 		private void InitializeComponent()
 		{
-			this.dataPhoto = new System.Windows.Forms.DataGridView();
+			this.dataPhoto = new DRAREREX.Misc.NewRowGridView();
 			((System.ComponentModel.ISupportInitialize)(this.dataPhoto)).BeginInit();
 			this.SuspendLayout();
 			// 

@@ -29,7 +29,7 @@ namespace Tweaki.PSIM.Photo
 			
 			// The grid generates its columns from this table, so column sizing and headers must
 			// follow this assignment.
-			dataPhoto.DataSource = model.PhotoTable;
+			dataPhoto.DataSource = new NewRowBindingSource { DataSource = model.PhotoTable };
 			Helpers.DataGridViewHelper.HideNewRowWhileRefilled(dataPhoto, model.PhotoTable);
 			
 			foreach (DataGridViewColumn column in dataPhoto.Columns)
