@@ -168,6 +168,10 @@ namespace DdiZalvevikEditor
 
 		public void SetCurrentDDIObject(string objectName)
 		{
+			// Mono ends a grid's cell edit only when the grid loses the focus; an object picked while it keeps
+			// the focus (Paste object) re-filters the grids first, and the typed value went to another row.
+			foreach (var grid in new[] {dataEvents, dataEventParams, dataEventParamValues, dataReacts, dataReactParams, dataReactParamValues, dataIcons, dataStates, dataRules})
+				grid.EndEdit();
 			if (!string.IsNullOrEmpty(objectName))
 			{
 				var currentIndex = listDDI.FindStringExact(objectName);

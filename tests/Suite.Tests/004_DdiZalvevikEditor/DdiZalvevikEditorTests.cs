@@ -252,6 +252,17 @@ namespace Suite.Tests.DdiZalvevik
             Assert.Equal(3, ((DataSetDDI)model.Data).Events.Count(e => e.ObjectName == "DOOR1"));
 
             click(grid.NewRowIndex);
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "FORCED";
+            get<ListBox>("listDDI").SelectedIndex = 0;
+            Assert.Contains(((DataSetDDI)model.Data).Events, e => e.ObjectName == "DOOR1" && e.EventName == "FORCED");
+            click(0);
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "SHUT";
+            get<ListBox>("listDDI").SelectedIndex = 2;
+            Assert.Contains(((DataSetDDI)model.Data).Events, e => e.ObjectName == "DOOR" && e.EventName == "SHUT");
+
+            click(grid.NewRowIndex);
             get<ListBox>("listDDI").SelectedIndex = 1;
             Assert.Equal(new[] { "MD_START", null }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
             click(1);
@@ -260,7 +271,7 @@ namespace Suite.Tests.DdiZalvevik
             get<ListBox>("listDDI").SelectedIndex = 0;
             Assert.Equal(1, grid.Rows.Count);
             click(0);
-            Assert.Equal(7, ((DataSetDDI)model.Data).Events.Count);
+            Assert.Equal(8, ((DataSetDDI)model.Data).Events.Count);
             form.Dispose();
         }
 
