@@ -302,7 +302,9 @@ namespace DisplayManager.Forms
 			LLog("Connecting to intellect ...");
 			_client.Connect();
 
-			// For long log 
+			// For long log. The window's handle is made first, so that the log thread hands its lines to this
+			// thread (InvokeRequired) and never writes the text boxes itself.
+			CreateHandle();
 			_logThread = new Thread(SyncLogThread);
 			_logThread.Start();
 			_delayedLogStoped = false;
