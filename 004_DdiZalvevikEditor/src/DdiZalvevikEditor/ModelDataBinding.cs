@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using DRAREREX.Misc;
 
 namespace DdiZalvevikEditor
 {
@@ -87,7 +88,7 @@ namespace DdiZalvevikEditor
         /// A child source whose Filter, as the view sets it ("" shows, "False" hides), holds
         /// together with the relation filter; the filter is set only when it changes.
         /// </summary>
-        private class ChildSource : BindingSource
+        private class ChildSource : NewRowBindingSource
         {
             private string _viewFilter = string.Empty, _relationFilter = "False";
             private int _count;
@@ -105,14 +106,10 @@ namespace DdiZalvevikEditor
             // Mono's CurrencyManager moves a grid's current cell before the grid has seen a list become
             // empty or not empty, so the grid lands on its new-row line and adds a blank row. Such a change
             // reaches the grids as two Resets instead, the first with AllowNew off (a deletion passes as it is).
-            // Mono's DataView also reports a grid's new row as added once more when the row is committed; the
-            // grid shows it already.
             protected override void OnListChanged(ListChangedEventArgs e)
             {
                 int wasCount = _count;
                 _count = Count;
-                if (e.ListChangedType == ListChangedType.ItemAdded && _count == wasCount)
-                    return;
                 if ((wasCount == 0) == (_count == 0) || (e.ListChangedType == ListChangedType.ItemAdded && ((DataRowView)this[e.NewIndex]).IsNew) || e.ListChangedType == ListChangedType.ItemDeleted)
                 {
                     base.OnListChanged(e);

@@ -12,6 +12,10 @@ namespace DRAREREX.Misc
 	{
 		private int _count;
 
+		public NewRowBindingSource() { }
+
+		public NewRowBindingSource(object dataSource, string dataMember) : base(dataSource, dataMember) { }
+
 		protected override void OnListChanged(ListChangedEventArgs e)
 		{
 			int wasCount = _count;
