@@ -194,6 +194,34 @@ namespace Suite.Tests.Tweaki
         }
 
         [Fact]
+        public void VideoPageRingEmptiedToTypeANewValueSavesItAndEmptiedAndLeftShowsTheStoredValue()
+        {
+            onOwnThread(videoPageRingEmptiedToTypeANewValueSavesItAndEmptiedAndLeftShowsTheStoredValue);
+        }
+
+        private static void videoPageRingEmptiedToTypeANewValueSavesItAndEmptiedAndLeftShowsTheStoredValue()
+        {
+            using (var view = startVideoPage())
+            {
+                var ring = control<TextBox>(view, "txtRingSize");
+                var save = control<Button>(view, "btnSaveAll");
+                ring.Focus();
+                ring.Text = "";
+                ring.Text = "20000";
+                save.Focus();
+                save.PerformClick();
+                Assert.Equal("20000", DRAREREXRegInfo.GetValue("Video", "FreeMB", null));
+
+                ring.Focus();
+                ring.Text = "";
+                save.Focus();   // the field is left
+                Assert.Equal("20000", ring.Text);
+                save.PerformClick();
+            }
+            Assert.Equal("20000", DRAREREXRegInfo.GetValue("Video", "FreeMB", null));
+        }
+
+        [Fact]
         public void PhotoGridShowsEveryLoadedRowAndSavesARowTypedIntoTheNewRow()
         {
             onOwnThread(photoGridShowsEveryLoadedRowAndSavesARowTypedIntoTheNewRow);

@@ -72,13 +72,20 @@ namespace DRAREREX.Misc
         /// Adds the binding; the control reads the member again when the data object raises PropertyChanged for it
         /// (Mono's binding does not follow INotifyPropertyChanged), and writes it when the control is validated, as
         /// .NET does (Mono's binding does not, and a property with no change event, like SelectedItem, is never written).
+        /// A value that does not convert (an emptied number field) keeps the stored one, which the control shows again
+        /// when it is validated, as .NET does (Mono's binding throws).
         /// </summary>
         private static void add(Control control, string propertyName, object dataSource, string name,
             bool formattingEnabled, DataSourceUpdateMode updateMode)
         {
             Binding binding = control.DataBindings.Add(propertyName, dataSource, name, formattingEnabled, updateMode);
+            binding.Parse += (sender, e) =>
+            {
+                try { e.Value = Convert.ChangeType(e.Value, e.DesiredType); }
+                catch (Exception) { e.Value = TypeDescriptor.GetProperties(dataSource)[name].GetValue(dataSource); }
+            };
             if (updateMode != DataSourceUpdateMode.Never)
-                control.Validated += (sender, e) => binding.WriteValue();
+                control.Validated += (sender, e) => { binding.WriteValue(); binding.ReadValue(); };
             var notifying = dataSource as INotifyPropertyChanged;
             if (notifying != null)
             {
