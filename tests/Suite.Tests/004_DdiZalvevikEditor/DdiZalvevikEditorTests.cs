@@ -276,6 +276,52 @@ namespace Suite.Tests.DdiZalvevik
         }
 
         [Fact]
+        public void EventsNewRowRefusesARepeatedEventUntilEscapeAndKeepsTheColumnMovedTo()
+        {
+            var src = File("a.ddi", Sample);
+            // The grids' DataError handler logs, as Main sets it up.
+            typeof(MainForm).Assembly.GetType("DdiZalvevikEditor.Program").GetField("Log")
+                .SetValue(null, new NorviVio.Framework.Utility.Logging.Log4NetRollingFile("DdiZalvevikEditor"));
+            var form = new MainForm();
+            new DDIPresenter(form, new DDIModel());
+            new ZALVEVIKPresenter(form, new ZALVEVIKModel());
+            form.Show();
+            Application.DoEvents();
+            T get<T>(string name) => (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            get<ContainingEventHandler<string>>("OpenDDIFileAction")(form, new ContainingEventArgs<string>(src));
+            get<TabControl>("tabsDdiTables").SelectedIndex = 1;
+            var grid = form.dataEvents;
+            void click(int column, int row)
+            {
+                var cell = grid.GetCellDisplayRectangle(column, row, false);
+                foreach (var name in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(DataGridView).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0) });
+            }
+            void key(Keys keys) => typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { keys });
+
+            click(0, grid.NewRowIndex);
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "OPENED";
+            click(0, 1);
+            Assert.Equal(new System.Drawing.Point(0, 2), grid.CurrentCellAddress);
+            Assert.True(grid.IsCurrentCellInEditMode);
+            Assert.NotEqual(string.Empty, grid.CurrentRow.ErrorText);
+            key(Keys.Escape);
+            Assert.Equal(new[] { "OPENED", "CLOSED", null }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
+
+            key(Keys.Tab);
+            Assert.Equal(new System.Drawing.Point(1, 2), grid.CurrentCellAddress);
+            click(0, 0);
+            click(1, grid.NewRowIndex);
+            Assert.Equal(new System.Drawing.Point(1, 2), grid.CurrentCellAddress);
+            get<ToolStripMenuItem>("menuSave").PerformClick();
+            string events(string text) => text.Replace("\r", "").Split(new[] { "[EVENT]" }, StringSplitOptions.None)[1].Split('[')[0];
+            Assert.Equal(events(Sample), events(System.IO.File.ReadAllText(src)));
+            form.Dispose();
+        }
+
+        [Fact]
         public void ZalvevikObjectsFieldCodeAndSave()
         {
             var view = new FakeEditorView { CloseAllowed = true };
