@@ -213,27 +213,39 @@ namespace Suite.Tests.DdiZalvevik
             Assert.Equal(1, DDILoader.CreateDDI(view.DstFileAnswer).Objects.Count);
         }
 
-        [Fact]
-        public void EventsNewRowAddsOnlyATypedEventThenSaveAndPasteObject()
+        static T Field<T>(MainForm form, string name) => (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        /// <summary>The editor with src opened and its Events tab shown.</summary>
+        static MainForm OpenEvents(string src, DDIModel model)
         {
-            var src = File("a.ddi", Sample);
-            var model = new DDIModel();
             var form = new MainForm();
             new DDIPresenter(form, model);
             new ZALVEVIKPresenter(form, new ZALVEVIKModel());
             form.Show();
             Application.DoEvents();
-            T get<T>(string name) => (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-            get<ContainingEventHandler<string>>("OpenDDIFileAction")(form, new ContainingEventArgs<string>(src));
-            get<TabControl>("tabsDdiTables").SelectedIndex = 1;
+            Field<ContainingEventHandler<string>>(form, "OpenDDIFileAction")(form, new ContainingEventArgs<string>(src));
+            Field<TabControl>(form, "tabsDdiTables").SelectedIndex = 1;
+            return form;
+        }
+
+        /// <summary>A left click into a grid's cell, as the mouse gives it.</summary>
+        static void Click(DataGridView grid, int column, int row)
+        {
+            var cell = grid.GetCellDisplayRectangle(column, row, false);
+            foreach (var name in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(DataGridView).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0) });
+        }
+
+        [Fact]
+        public void EventsNewRowAddsOnlyATypedEventThenSaveAndPasteObject()
+        {
+            var src = File("a.ddi", Sample);
+            var model = new DDIModel();
+            var form = OpenEvents(src, model);
+            T get<T>(string name) => Field<T>(form, name);
             var grid = form.dataEvents;
-            void click(int row)
-            {
-                var cell = grid.GetCellDisplayRectangle(0, row, false);
-                foreach (var name in new[] { "OnMouseDown", "OnMouseUp" })
-                    typeof(DataGridView).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0) });
-            }
+            void click(int row) => Click(grid, 0, row);
 
             click(1);
             click(grid.NewRowIndex);
@@ -279,25 +291,17 @@ namespace Suite.Tests.DdiZalvevik
         public void EventsNewRowRefusesARepeatedEventUntilEscapeAndKeepsTheColumnMovedTo()
         {
             var src = File("a.ddi", Sample);
-            // The grids' DataError handler logs, as Main sets it up.
+            // The grids' DataError handler logs, set up as Main does; the logger reads the entry assembly, which
+            // xunit's AppDomain gets by running an empty program.
+            var entry = Path.Combine(_dir, "entry.exe");
+            new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(
+                new System.CodeDom.Compiler.CompilerParameters { GenerateExecutable = true, OutputAssembly = entry }, "class P { static void Main() { } }");
+            AppDomain.CurrentDomain.ExecuteAssembly(entry);
             typeof(MainForm).Assembly.GetType("DdiZalvevikEditor.Program").GetField("Log")
                 .SetValue(null, new NorviVio.Framework.Utility.Logging.Log4NetRollingFile("DdiZalvevikEditor"));
-            var form = new MainForm();
-            new DDIPresenter(form, new DDIModel());
-            new ZALVEVIKPresenter(form, new ZALVEVIKModel());
-            form.Show();
-            Application.DoEvents();
-            T get<T>(string name) => (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-            get<ContainingEventHandler<string>>("OpenDDIFileAction")(form, new ContainingEventArgs<string>(src));
-            get<TabControl>("tabsDdiTables").SelectedIndex = 1;
+            var form = OpenEvents(src, new DDIModel());
             var grid = form.dataEvents;
-            void click(int column, int row)
-            {
-                var cell = grid.GetCellDisplayRectangle(column, row, false);
-                foreach (var name in new[] { "OnMouseDown", "OnMouseUp" })
-                    typeof(DataGridView).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0) });
-            }
+            void click(int column, int row) => Click(grid, column, row);
             void key(Keys keys) => typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { keys });
 
             click(0, grid.NewRowIndex);
@@ -315,7 +319,7 @@ namespace Suite.Tests.DdiZalvevik
             click(0, 0);
             click(1, grid.NewRowIndex);
             Assert.Equal(new System.Drawing.Point(1, 2), grid.CurrentCellAddress);
-            get<ToolStripMenuItem>("menuSave").PerformClick();
+            Field<ToolStripMenuItem>(form, "menuSave").PerformClick();
             string events(string text) => text.Replace("\r", "").Split(new[] { "[EVENT]" }, StringSplitOptions.None)[1].Split('[')[0];
             Assert.Equal(events(Sample), events(System.IO.File.ReadAllText(src)));
             form.Dispose();
