@@ -4,6 +4,8 @@
 set -uo pipefail
 cd "$(dirname "$0")/.."
 dotnet build Suite.sln || exit 1
+# Mono's file dialog hangs when the folder it remembers from an earlier run is gone (013's Open test): none is remembered.
+rm -f "$HOME/.mono/mwf_config"
 classes=$(dotnet test tests/Suite.Tests --no-build --list-tests 2>/dev/null | grep -E '^ +Suite\.Tests\.' | sed -E 's/^ +//; s/\(.*//; s/\.[^.]+$//' | sort -u)
 [ -n "$classes" ] || { echo "no tests found"; exit 1; }
 rc=0
