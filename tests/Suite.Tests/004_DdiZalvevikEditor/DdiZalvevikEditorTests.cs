@@ -228,15 +228,6 @@ namespace Suite.Tests.DdiZalvevik
             return form;
         }
 
-        /// <summary>A left click into a grid's cell, as the mouse gives it.</summary>
-        static void Click(DataGridView grid, int column, int row)
-        {
-            var cell = grid.GetCellDisplayRectangle(column, row, false);
-            foreach (var name in new[] { "OnMouseDown", "OnMouseUp" })
-                typeof(DataGridView).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0) });
-        }
-
         [Fact]
         public void EventsNewRowAddsOnlyATypedEventThenSaveAndPasteObject()
         {
@@ -245,7 +236,7 @@ namespace Suite.Tests.DdiZalvevik
             var form = OpenEvents(src, model);
             T get<T>(string name) => Field<T>(form, name);
             var grid = form.dataEvents;
-            void click(int row) => Click(grid, 0, row);
+            void click(int row) => Grids.Click(grid, 0, row);
 
             click(1);
             click(grid.NewRowIndex);
@@ -301,7 +292,7 @@ namespace Suite.Tests.DdiZalvevik
                 .SetValue(null, new NorviVio.Framework.Utility.Logging.Log4NetRollingFile("DdiZalvevikEditor"));
             var form = OpenEvents(src, new DDIModel());
             var grid = form.dataEvents;
-            void click(int column, int row) => Click(grid, column, row);
+            void click(int column, int row) => Grids.Click(grid, column, row);
             void key(Keys keys) => typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { keys });
 
             click(0, grid.NewRowIndex);

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -243,13 +242,7 @@ namespace Suite.Tests.Tweaki
                 Assert.Equal(new[] { "core1", "core2", "core3", "*" }, shown());
                 Assert.Equal(3, photo.PhotoTable.DefaultView.Count);   // no blank row pending in the view
 
-                Action<int> click = row =>
-                {
-                    var cell = grid.GetCellDisplayRectangle(0, row, false);
-                    foreach (var name in new[] { "OnMouseDown", "OnMouseUp" })
-                        typeof(DataGridView).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance)
-                            .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0) });
-                };
+                Action<int> click = row => Grids.Click(grid, 0, row);
                 click(1);
                 click(grid.NewRowIndex);   // into the new row and away: no row is added
                 click(0);
