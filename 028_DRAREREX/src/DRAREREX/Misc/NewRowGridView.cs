@@ -51,10 +51,12 @@ namespace DRAREREX.Misc
 			if (!CommitRow(rowIndex))
 				return;
 			// A click inside the row ends the cell's edit as a key's move does.
-			_moves++;
 			if (rowIndex == CurrentCellAddress.Y)
+			{
+				_moves++;
 				EndEdit();
-			_moves--;
+				_moves--;
+			}
 			base.OnMouseDown(e);
 		}
 
