@@ -38,6 +38,7 @@ namespace Cam_title_updater
         //do work without forms
         static private void doSilentWork(bool isToClearData = false)
         {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             var worker = new UpdaterWorker();
             worker.UpdaterRunWorkerCompleted += _worker_RunWorkerCompleted;
             worker.UpdaterProgressChanged += _worker_ProgressChanged;
