@@ -261,7 +261,7 @@ namespace DdiZalvevikEditor
 		{
 			// Only commit errors are marked on the row. Errors in other contexts are neither shown
 			// nor rethrown by this handler.
-			if (dataGridView.CurrentRow != null && e.Context == DataGridViewDataErrorContexts.Commit)
+			if (dataGridView.CurrentRow != null && (e.Context & DataGridViewDataErrorContexts.Commit) != 0)
 			{
 				//datagrid has a data/formatting error
 				Program.Log.Warn(e.Exception, ResourceConstants.MSG_ROW_ERROR);
@@ -446,6 +446,7 @@ namespace DdiZalvevikEditor
 			{
 				// Listening to the editing combo box reports a type change as soon as an item is
 				// picked, before the cell value is committed.
+				comboBox.SelectedIndexChanged -= dataEventsComboBoxCell_SelectedIndexChanged;
 				comboBox.SelectedIndexChanged += dataEventsComboBoxCell_SelectedIndexChanged;
 			}
 		}
@@ -534,6 +535,7 @@ namespace DdiZalvevikEditor
 			var comboBox = e.Control as ComboBox;
 			if (comboBox != null)
 			{
+				comboBox.SelectedIndexChanged -= dataReactParamsComboBoxCell_SelectedIndexChanged;
 				comboBox.SelectedIndexChanged += dataReactParamsComboBoxCell_SelectedIndexChanged;
 			}
 		}
@@ -590,6 +592,7 @@ namespace DdiZalvevikEditor
 			var comboBox = e.Control as ComboBox;
 			if (comboBox != null)
 			{
+				comboBox.SelectedIndexChanged -= dataEventParamsComboBoxCell_SelectedIndexChanged;
 				comboBox.SelectedIndexChanged += dataEventParamsComboBoxCell_SelectedIndexChanged;
 			}
 		}
