@@ -172,13 +172,19 @@ namespace DdiZalvevikEditor
         /// <param name="srcFile">File name with extension</param>
         public void Open(string srcFile)
         {
-            // XML files go through InsertFromFile, which marks the model dirty. The lines below
-            // reset the counter and the dirty flag for both paths, so a freshly opened file is
-            // clean.
+            // XML files are loaded into a separate data set and inserted as InsertFromFile does,
+            // so a load failure throws before the model is cleared. The lines below reset the
+            // counter and the dirty flag for both paths, so a freshly opened file is clean.
             ParameterHelper.CheckString(srcFile);
 
             if(IsXmlModel(srcFile))
-                InsertFromFile(srcFile);
+            {
+                var importData = CreateModelDataSet();
+                LoadModelData(importData, srcFile);
+                Clear();
+                CopyLog(importData);
+                insertData(this.Data, importData);
+            }
             else
                 LoadModelData(this.Data, srcFile);
 
@@ -293,11 +299,10 @@ namespace DdiZalvevikEditor
             ParameterHelper.CheckString(srcFile);
 
             // The file is loaded into a separate data set, so a load failure throws before the
-            // current model is cleared.
+            // current model is changed.
             var importData = CreateModelDataSet();
             LoadModelData(importData, srcFile);
             CopyLog(importData);
-            Clear();
             
             insertData(this.Data, importData);
 
