@@ -312,14 +312,19 @@ namespace Api
                     Process.Start();
                 }
 
-                // The lambda reads Process on every tick, so a process swapped in later receives
-                // the wakeups. Each Start call attaches one more handler: after three calls, each
-                // tick calls Wakeup three times.
-                WakeupTimer.Elapsed += (s, e) => Process.Wakeup();
+                // The handler reads Process on every tick, so a process swapped in later receives
+                // the wakeups. It is removed before being attached, so each tick calls Wakeup once.
+                WakeupTimer.Elapsed -= WakeupTimer_Elapsed;
+                WakeupTimer.Elapsed += WakeupTimer_Elapsed;
                 // Ticks follow DelayInMilliseconds, which is never below 100 ms.
                 WakeupTimer.Enabled = true;
             }
         }
+
+        /// <summary>
+        /// Разбудить текущий процесс по таймеру.
+        /// </summary>
+        private void WakeupTimer_Elapsed(object sender, ElapsedEventArgs e) => Process.Wakeup();
 
         /// <summary>
         /// Остановить отправку запросов.
