@@ -33,6 +33,7 @@ namespace YITU_CLIENT
             // Items are only ever added here. Entries the client drops from its history stay in
             // this list.
             client.OnAddNewMessageInHistory += AddNewMessageInHistory;
+            Disposed += (s, a) => client.OnAddNewMessageInHistory -= AddNewMessageInHistory;
         }
 
         void AddNewMessageInHistory(object sender, DelayedResponse e)
@@ -119,6 +120,7 @@ namespace YITU_CLIENT
                     // child token is an object
                     JObject o = (JObject)item.Value;
                     tn1 = Json2Tree(o);
+                    tn1.Text = item.Key.ToString();
                     tn.Nodes.Add(tn1);
                 }
                 else if (item.Value.Type.ToString() == "Array")
