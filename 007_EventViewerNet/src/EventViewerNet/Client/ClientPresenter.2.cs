@@ -201,8 +201,8 @@ namespace EventViewerNet.Client
             try
             {
                 // Получаем из модели диапазон дат...
-                datetimeRelated.From = datetimeRelated.To = 
-                     (DateTime)this.Model.Events.Rows[0]["DateAndTime"];
+                datetimeRelated.From = datetimeRelated.To = this.Model.Events.Rows.Count > 0 ?
+                     (DateTime)this.Model.Events.Rows[0]["DateAndTime"] : DateTime.Now;
                 foreach (DataRow r in this.Model.Events.Rows)
                 {
                     DateTime dt = (DateTime)r["DateAndTime"];
