@@ -221,6 +221,7 @@ namespace EventViewerNet.Client
 						resp.SetParam("initial_date", initialDate);
 						resp.SetParam("final_date", finalDate);
 						CSU.Call(this, OnClientMsg, resp);
+						Reporter = null;
 						return;
 					}
 					else
