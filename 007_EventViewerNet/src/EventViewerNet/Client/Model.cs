@@ -238,6 +238,12 @@ namespace EventViewerNet.Client
 
                     if (eventRow != null)
                     {
+                        if (!Object.ReferenceEquals(eventRow.Table, Events))
+                        {
+                            DataRow masterRow = Events.Rows.Find(eventRow["pk"]);
+                            if (masterRow != null)
+                                updateRow(masterRow, m_eventMessage);
+                        }
                         updateRow(eventRow, m_eventMessage);
                         // Commits the in-place change on the master table; the replaced row keeps
                         // its original ArriveTime.
