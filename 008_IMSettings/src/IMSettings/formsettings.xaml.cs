@@ -31,6 +31,7 @@ namespace IMSettings
         private IntPtr _handle = IntPtr.Zero;
         private bool _objectIdCheckAllMode;
         private bool _eventCheckAllMode;
+        private bool _clearingPanelValues;
 
         /// <summary>
         /// Holds the last array received for one action key and pushes it into its control. The
@@ -55,7 +56,7 @@ namespace IMSettings
                 if (itemsControl != null && itemsControl.ItemsSource != null)
                 {
                     var collectionView = CollectionViewSource.GetDefaultView(itemsControl.ItemsSource) as CollectionView;
-                    sortDescription = collectionView.SortDescriptions.FirstOrDefault();
+                    sortDescription = collectionView.SortDescriptions.Count > 0 ? collectionView.SortDescriptions[0] : (SortDescription?)null;
                 }
                 // Replacing ItemsSource drops the current selection in this control.
                 itemsControl.ItemsSource = this.elements;
@@ -205,14 +206,16 @@ namespace IMSettings
         }
 
         /// <summary>
-        /// Clearing these controls raises their change handlers. The text handlers send a "set"
-        /// with an empty value when an object, an id and an event are all selected. The combo
+        /// Clearing these controls raises their change handlers. The text handlers send nothing
+        /// while the panel is being cleared. The combo
         /// handlers send nothing, because SelectedItem becomes null.
         /// </summary>
         private void ClearPanelValues()
         {
+            _clearingPanelValues = true;
             timerText.Text = String.Empty;
             autoescalationText.Text = String.Empty;
+            _clearingPanelValues = false;
 
             this.logicCombobox.SelectedIndex = -1;
             this.priorityCombobox.SelectedIndex = -1;
@@ -498,8 +501,10 @@ namespace IMSettings
             // Target ids end up checked if the copied event set has at least one checked event,
             // and unchecked otherwise.
             var isAnyItemChecked = EventList.ItemsSource.OfType<Event>().Any(o => o.isChecked);
+            _objectIdCheckAllMode = true;
             foreach (var objId in objIds)
                 objId.isChecked = isAnyItemChecked;
+            _objectIdCheckAllMode = false;
 
             this.ClearPanelValues();
         }
@@ -659,13 +664,13 @@ namespace IMSettings
         }
 
         /// <summary>
-        /// Also runs when code sets the text, through getObject or ClearPanelValues, so a "get"
+        /// Also runs when code sets the text through getObject, so a "get"
         /// answer is sent straight back as a "set" for the same event.
         /// </summary>
         private void TimerText_TextChanged(object sender, TextChangedEventArgs e)
         {
             string text = (sender as TextBox).Text;
-            if (text != null)
+            if (text != null && !_clearingPanelValues)
             {
                 SelectionChanged("timer", text);
             }
@@ -679,7 +684,7 @@ namespace IMSettings
         private void AutoescalationText_TextChanged(object sender, TextChangedEventArgs e)
         {
             string text = (sender as TextBox).Text;
-            if (text != null)
+            if (text != null && !_clearingPanelValues)
             {
                 SelectionChanged("autoescalation", text);
             }
@@ -866,9 +871,9 @@ namespace IMSettings
             }
             // The id selection is lost when ItemsSource is replaced, so the events and panel
             // values shown for it are cleared.
+            FilteredEvent.Clear();
             EventList.ItemsSource = null;
             this.ClearPanelValues();
-            FilteredEvent.Clear();
         }
 
         private void FilteredEvent_TextChanged(object sender, TextChangedEventArgs e)
@@ -898,11 +903,11 @@ namespace IMSettings
                     Objects.ItemsSource = objNames;
                 }
             }
+            FilteredEvent.Clear();
+            FilteredName.Clear();
             EventList.ItemsSource = null;
             ObjectIds.ItemsSource = null;
             this.ClearPanelValues();
-            FilteredEvent.Clear();
-            FilteredName.Clear();
         }
 
         /// <summary>
