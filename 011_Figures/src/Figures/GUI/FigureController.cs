@@ -98,6 +98,8 @@ namespace Figures.GUI
     /// </summary>
     private void changeKey<T1, T2>(Dictionary<T1, T2> dic, T1 oldKey, T1 newKey)
     {
+      if (dic.Comparer.Equals(oldKey, newKey))
+        return;
       dic.Remove(newKey);
       if (dic.ContainsKey(oldKey))
       {
@@ -167,7 +169,7 @@ namespace Figures.GUI
       T figureType = selectedType;
 
       var args = new NeedFigureArgs();
-      bool containCell = _cells.ContainsKey(figureType);
+      bool containCell = _cells.ContainsKey(figureType) && _cells[figureType].IsSelected;
       if (containCell)
       {
         IFigure figure;
