@@ -38,9 +38,9 @@ namespace DisplayManager.Entities
             {
                 if (Cameras[i].Id == camId)
                 {
-                    // Renumbering uses the index in the original array, before earlier removals
-                    // shift it.
-                    CorrectOrder(i, camId);
+                    // Renumbering uses the camera's current order, after earlier removals
+                    // shifted it.
+                    CorrectOrder(newCamList.Count, camId);
                     continue;
                 }
                 newCamList.Add(Cameras[i]);
