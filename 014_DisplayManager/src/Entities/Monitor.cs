@@ -134,7 +134,7 @@ namespace DisplayManager.Entities {
 			// Cameras are compared in order, on Guid, Name, ParentId, IpAddress and DisplaySlave
 			// only. The same cameras in another order are unequal.
 			if (this.Cameras != null) {
-				if (this.Cameras.Length == other.Cameras.Length) {
+				if (other.Cameras != null && this.Cameras.Length == other.Cameras.Length) {
 					for (int f = 0; f < other.Cameras.Length; f++) {
 						if ((this.Cameras[f].Guid != other.Cameras[f].Guid) ||
 						   (this.Cameras[f].Name != other.Cameras[f].Name) ||
@@ -148,7 +148,7 @@ namespace DisplayManager.Entities {
 			// Layouts are compared in order with Layout.Setting.Equals, so reordering layouts
 			// counts as a change.
 			if (this.LayoutSettings != null) {
-				if (this.LayoutSettings.Length == other.LayoutSettings.Length) {
+				if (other.LayoutSettings != null && this.LayoutSettings.Length == other.LayoutSettings.Length) {
 					for (int f = 0; f < this.LayoutSettings.Length; f++) {
 						if (this.LayoutSettings[f].Equals(other.LayoutSettings[f]) == false) { return false; }
 					}
