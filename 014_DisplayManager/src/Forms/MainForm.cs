@@ -515,6 +515,8 @@ namespace DisplayManager.Forms
 						{
 							if (_connectedClients.TryGetValue(address.Address.ToString(), out client))
 								startClient = client;
+							else if (!_videoServers.ContainsKey(address.Address))
+								_videoServers.Add(address.Address, MakeClient(address));
 						}
 					}
 				}
@@ -976,14 +978,22 @@ namespace DisplayManager.Forms
 
 		private void updateSlave(DisplayManagerSendSlave msg)
 		{
-			_slaves[msg.SlaveId] = new Slave { Id = msg.SlaveId, Guid = msg.Guid, Name = msg.Name, IpAddress = msg.IpAddress };
+			Slave existing;
+			if (_slaves.TryGetValue(msg.SlaveId, out existing))
+			{
+				existing.Guid = msg.Guid;
+				existing.Name = msg.Name;
+				existing.IpAddress = msg.IpAddress;
+			}
+			else
+				_slaves[msg.SlaveId] = new Slave { Id = msg.SlaveId, Guid = msg.Guid, Name = msg.Name, IpAddress = msg.IpAddress };
 		}
 
 		private void updateSlaves(DisplayManagerSendSlave[] msgs)
 		{
 			if (msgs == null) return;
 			foreach (var msg in msgs)
-				_slaves[msg.SlaveId] = new Slave { Id = msg.SlaveId, Guid = msg.Guid, Name = msg.Name, IpAddress = msg.IpAddress };
+				updateSlave(msg);
 		}
 
 		private void updateMonitor(DisplayManagerSendMonitor msg)
@@ -1098,7 +1108,12 @@ namespace DisplayManager.Forms
 				_cameras.TryGetValue(msg.CamId, out old);
 
 			if (old != null)
+			{
+				Slave oldSlave;
+				if (old.ParentSlave != null && _slaves.TryGetValue(old.ParentSlave, out oldSlave))
+					oldSlave.Cameras.Remove(old);
 				old.Dispose();
+			}
 
 			CameraRelease camera = new CameraRelease { Id = msg.CamId, Guid = msg.Guid, Name = msg.Name, IpAddress = msg.IpAddress, ParentSlave = msg.ParentSlave };
 			camera.OnSnapshot += Camera_OnSnapshot;
@@ -1138,7 +1153,13 @@ namespace DisplayManager.Forms
 				}
 			}
 			foreach (var kvp in killDic)
-				if (kvp.Value != null) kvp.Value.Dispose();
+				if (kvp.Value != null)
+				{
+					Slave oldSlave;
+					if (kvp.Value.ParentSlave != null && _slaves.TryGetValue(kvp.Value.ParentSlave, out oldSlave))
+						oldSlave.Cameras.Remove(kvp.Value);
+					kvp.Value.Dispose();
+				}
 
 			// 2. Bones for newest cameras (fill kill dic)
 			foreach (var m in msg)
