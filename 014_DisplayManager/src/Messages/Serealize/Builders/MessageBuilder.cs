@@ -55,7 +55,7 @@ namespace DisplayManager.Messages.Serealize.Builders
             else if (property.PropertyType == typeof(Guid))
                 msg.SetParam<Guid>(parameterAttribute.Name, (Guid)(property.GetValue(o)));
             else
-                msg.SetParam(parameterAttribute.Name, (property.GetValue(o)).ToString());
+                msg.SetParam(parameterAttribute.Name, Convert.ToString(property.GetValue(o)));
         }
 
         public void ProcessMsgArrayStucts(Msg msg, PropertyInfo prop, MsgArrayStucts actionAttribute)
