@@ -63,7 +63,7 @@ namespace DisplayManager.UserControls
             // back colour show the snapshot behind the name.
             labelCameraName.Parent = pictureBox;
             labelCameraName.BackColor = Color.Transparent;
-            labelCameraName.ForeColor = Color.Transparent;
+            labelCameraName.ForeColor = Color.Black;
             labelCameraName.SetDoubleBufferManual();
             // Runs the Selected setter, which does nothing yet because no buttons exist.
             Selected = false;
@@ -302,19 +302,19 @@ namespace DisplayManager.UserControls
                 _image = value;
                 if (_image != null && _image.Length == 0)
                     _image = null;
-                // Disposes the previous bitmap before replacing it, so the handle of the old frame
+                // Disposes the previous bitmap after replacing it, so the handle of the old frame
                 // is released.
-                if (pictureBox.Image != null)
-                    pictureBox.Image.Dispose();
+                Image oldImage = pictureBox.Image;
                 if (_image != null)
                 {
-                    // The stream is closed once Image.FromStream returns, so the bytes are read
-                    // while the stream is still open.
-                    using (CCMemoryStream memoryStream = new CCMemoryStream(_image))
-                        pictureBox.Image = Image.FromStream(memoryStream);
+                    // The stream stays open for the lifetime of the image, as the image reads
+                    // from it while drawing.
+                    pictureBox.Image = Image.FromStream(new CCMemoryStream(_image));
                 }
                 else
                     pictureBox.Image = null;
+                if (oldImage != null)
+                    oldImage.Dispose();
             }
         }
         Point _lastPos;
