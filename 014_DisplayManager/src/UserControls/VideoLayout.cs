@@ -248,18 +248,29 @@ namespace DisplayManager.UserControls
 		private void attachControl(Control control)
 		{
 			control.Parent = this;
+			control.MouseUp -= control_MouseUp;
 			control.MouseUp += control_MouseUp;
+			control.MouseCaptureChanged -= control_CaptureChanged;
 			control.MouseCaptureChanged += control_CaptureChanged;
 			// Every control placed here must implement IControl; the cast throws otherwise.
 			IControl ctrl = (IControl)control;
+			ctrl.OnLeft -= ctrl_OnLeft;
 			ctrl.OnLeft += ctrl_OnLeft;
+			ctrl.OnLeftInternal -= ctrl_OnLeftInternal;
 			ctrl.OnLeftInternal += ctrl_OnLeftInternal;
+			ctrl.OnTop -= ctrl_OnTop;
 			ctrl.OnTop += ctrl_OnTop;
+			ctrl.OnTopInternal -= ctrl_OnTopInternal;
 			ctrl.OnTopInternal += ctrl_OnTopInternal;
+			ctrl.OnRight -= ctrl_OnRight;
 			ctrl.OnRight += ctrl_OnRight;
+			ctrl.OnRightInternal -= ctrl_OnRightInternal;
 			ctrl.OnRightInternal += ctrl_OnRightInternal;
+			ctrl.OnBottom -= ctrl_OnBottom;
 			ctrl.OnBottom += ctrl_OnBottom;
+			ctrl.OnBottomInternal -= ctrl_OnBottomInternal;
 			ctrl.OnBottomInternal += ctrl_OnBottomInternal;
+			ctrl.OnSelect -= ctrl_OnSelect;
 			ctrl.OnSelect += ctrl_OnSelect;
 		}
 
