@@ -51,9 +51,9 @@ namespace SipPanel
             Columns[1].Width = this.ClientRectangle.Width / 5;
             Columns[3].Width = 200;
             Columns[4].Width = 200;
-            // The name column takes what is left after columns 0 and 1. For example, client width
-            // 500 gives 500 - 50 - 100 = 350.
-            Columns[2].Width = this.ClientRectangle.Width - Columns[0].Width - Columns[1].Width;
+            // The name column takes what is left after the other four columns. For example, client width
+            // 1000 gives 1000 - 50 - 200 - 200 - 200 = 350.
+            Columns[2].Width = this.ClientRectangle.Width - Columns[0].Width - Columns[1].Width - Columns[3].Width - Columns[4].Width;
         }
 
         /// <summary>
