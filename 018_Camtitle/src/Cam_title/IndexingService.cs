@@ -303,8 +303,8 @@ namespace Cam_title
                     task.Index.Text = task.Index.Text.Replace("/", "_");
                 });
 
-                // A failed update is only logged and does not throw, so the surrounding
-                // transaction still commits and these rows are not fetched again.
+                // A failed update throws, so the surrounding transaction rolls back and these
+                // rows are fetched again.
                 if (ElasticsearchApi.UpdateElasticIndexes(receiptIndexes))
                 {
                     if (Properties.Settings.Default.LogRequest)
@@ -315,6 +315,7 @@ namespace Cam_title
                 else
                 {
                     log(LogType.Error, "updateElasticIndex");
+                    throw new Exception("updateElasticIndex");
                 }
             }
 
@@ -324,6 +325,7 @@ namespace Cam_title
                 if (!ElasticsearchApi.DeleteElasticIndexes(deletedIndexes))
                 {
                     log(LogType.Error, "deleteElasticIndex");
+                    throw new Exception("deleteElasticIndex");
                 }
             }
 
