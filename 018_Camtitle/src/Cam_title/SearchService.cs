@@ -265,7 +265,7 @@ namespace Cam_title
             }
             else
             {
-                var rawFilters = requestFilters.Split(' ');
+                var rawFilters = (requestFilters ?? String.Empty).Split(' ');
                 filters = rawFilters.Where(o => o.Length > 0).ToList();
             }
             if (filters.Count == 0)
