@@ -233,7 +233,7 @@ namespace RenraFen.Manitou.FepClasses {
 
                                     xmlElementInProcess = XmlMessage.XmlElementType.Binary;
 
-                                    if (reader.MoveToFirstAttribute()) {
+                                    if (xmlMessage != null && reader.MoveToFirstAttribute()) {
                                         // We need this per the potential input of a binary file.
                                         do {
                                             switch (reader.Name.ToLower()) {
@@ -390,9 +390,10 @@ namespace RenraFen.Manitou.FepClasses {
                                     xmlElementInProcess = XmlMessage.XmlElementType.Tag;
                                     break;
 
-                                // Only an element named exactly "minago" in lower case selects
+                                // An element named "minago" or "min_ago" selects
                                 // this field.
                                 case "minago":
+                                case "min_ago":
                                     xmlElementInProcess = XmlMessage.XmlElementType.MinAgo;
                                     break;
 
@@ -641,7 +642,9 @@ namespace RenraFen.Manitou.FepClasses {
                                     break;
 
                                 case XmlMessage.XmlElementType.Data:
-                                    xmlMessage.BinaryData = reader.Value.ToCharArray();
+                                    if (xmlMessage != null) {
+                                        xmlMessage.BinaryData = reader.Value.ToCharArray();
+                                    }
                                     break;
                             }
                             break;
