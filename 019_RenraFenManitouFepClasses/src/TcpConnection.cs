@@ -260,6 +260,12 @@ namespace RenraFen.Manitou.FepClasses
         {
             try
             {
+                // A connect left over from an earlier, replaced client is ignored.
+                if (ar.AsyncState != m_TcpClient)
+                {
+                    return;
+                }
+
 				m_LastError = string.Empty;
 
                 if (ar.IsCompleted)
@@ -294,9 +300,14 @@ namespace RenraFen.Manitou.FepClasses
                 if (hostName.Length > 0 && portNumber.Length > 0)
                 {
                     // Maybe we already have a TcpClient
-                    if (m_TcpClient == null)
+                    if (m_TcpClient == null || m_TcpConnectionState == TcpConnectionState.Connecting)
                     {
+                        TcpClient previousClient = m_TcpClient;
                         m_TcpClient = new TcpClient();
+                        if (previousClient != null)
+                        {
+                            previousClient.Close();
+                        }
                     }
 
                     // Maybe we're already connected 
@@ -304,9 +315,9 @@ namespace RenraFen.Manitou.FepClasses
                     {
                         m_TcpConnectionState = TcpConnectionState.Connecting;
 
-                        // The state object passed here is not read by the callback.
+                        // The callback uses the state object to recognise the current client.
                         m_TcpClient.BeginConnect(hostName, int.Parse(portNumber), ConnectCallback,
-                                                 m_TcpConnectionState);
+                                                 m_TcpClient);
 
                         while (m_TcpConnectionState != TcpConnectionState.Connected)
                         {
