@@ -188,13 +188,13 @@ namespace RenraFen.Manitou.FepClasses
             // attributes or elements.
             if (!String.IsNullOrEmpty(Id))
             {
-                xmlPacket.SetAttribute("Id", EscapeSpecialCharacters(Id));
+                xmlPacket.SetAttribute("Id", Id);
             }
 
             if (!String.IsNullOrEmpty(SDnis))
             {
 
-                xmlPacket.SetAttribute("SDnis", EscapeSpecialCharacters(SDnis));
+                xmlPacket.SetAttribute("SDnis", SDnis);
             }
 
             int m_Int;
@@ -208,7 +208,7 @@ namespace RenraFen.Manitou.FepClasses
             if (!String.IsNullOrEmpty(CallerId))
             {
 
-                xmlPacket.SetAttribute("CallerId", EscapeSpecialCharacters(CallerId));
+                xmlPacket.SetAttribute("CallerId", CallerId);
             }
 
 
@@ -221,11 +221,11 @@ namespace RenraFen.Manitou.FepClasses
                     xmlPacket.AppendChild(xmlSignal);
                     if (!String.IsNullOrEmpty(EventType))
                     {
-                        xmlSignal.SetAttribute("EvType", EscapeSpecialCharacters(EventType));
+                        xmlSignal.SetAttribute("EvType", EventType);
                     }
                     if (!String.IsNullOrEmpty(Event))
                     {
-                        xmlSignal.SetAttribute("Event", EscapeSpecialCharacters(Event));
+                        xmlSignal.SetAttribute("Event", Event);
                     }
 
 
@@ -233,54 +233,54 @@ namespace RenraFen.Manitou.FepClasses
                     {
                         XmlElement xmlArea = xmlDoc.CreateElement("Area");
                         xmlSignal.AppendChild(xmlArea);
-                        xmlArea.InnerText = EscapeSpecialCharacters(Area);
+                        xmlArea.InnerText = Area;
                     }
                     if (!String.IsNullOrEmpty(AreaInformation))
                     {
                         XmlElement xmlAreaInfo = xmlDoc.CreateElement("AreaInformation");
                         xmlSignal.AppendChild(xmlAreaInfo);
-                        xmlAreaInfo.InnerText = EscapeSpecialCharacters(AreaInformation);
+                        xmlAreaInfo.InnerText = AreaInformation;
                     }
 
                     if (!String.IsNullOrEmpty(Zone))
                     {
                         XmlElement xmlZone = xmlDoc.CreateElement("Zone");
                         xmlSignal.AppendChild(xmlZone);
-                        xmlZone.InnerText = EscapeSpecialCharacters(Zone);
+                        xmlZone.InnerText = Zone;
                     }
                     if (!String.IsNullOrEmpty(PointId))
                     {
                         XmlElement xmlPointId = xmlDoc.CreateElement("PointId");
                         xmlSignal.AppendChild(xmlPointId);
-                        xmlPointId.InnerText = EscapeSpecialCharacters(PointId);
+                        xmlPointId.InnerText = PointId;
                     }
 
                     if (!String.IsNullOrEmpty(Sensor))
                     {
                         XmlElement xmlSensor = xmlDoc.CreateElement("Sensor");
                         xmlSignal.AppendChild(xmlSensor);
-                        xmlSensor.InnerText = EscapeSpecialCharacters(Sensor);
+                        xmlSensor.InnerText = Sensor;
                     }
 
                     if (!String.IsNullOrEmpty(User))
                     {
                         XmlElement xmlUser = xmlDoc.CreateElement("User");
                         xmlSignal.AppendChild(xmlUser);
-                        xmlUser.InnerText = EscapeSpecialCharacters(User);
+                        xmlUser.InnerText = User;
                     }
 
                     if (!String.IsNullOrEmpty(UserInformation))
                     {
                         XmlElement xmlUserInfo = xmlDoc.CreateElement("UserInfo");
                         xmlSignal.AppendChild(xmlUserInfo);
-                        xmlUserInfo.InnerText = EscapeSpecialCharacters(UserInformation);
+                        xmlUserInfo.InnerText = UserInformation;
                     }
 
                     if (!String.IsNullOrEmpty(Tag))
                     {
                         XmlElement xmlTag = xmlDoc.CreateElement("Tag");
                         xmlSignal.AppendChild(xmlTag);
-                        xmlTag.InnerText = EscapeSpecialCharacters(Tag);
+                        xmlTag.InnerText = Tag;
                     }
 
 
@@ -310,38 +310,38 @@ namespace RenraFen.Manitou.FepClasses
 
                     if (!String.IsNullOrEmpty(EventType))
                     {
-                        xmlTelemetry.SetAttribute("EvType", EscapeSpecialCharacters(EventType));
+                        xmlTelemetry.SetAttribute("EvType", EventType);
                     }
                     if (!String.IsNullOrEmpty(Event))
                     {
-                        xmlTelemetry.SetAttribute("Event", EscapeSpecialCharacters(Event));
+                        xmlTelemetry.SetAttribute("Event", Event);
                     }
 
                     if (!String.IsNullOrEmpty(Sensor))
                     {
                         XmlElement xmlSensor = xmlDoc.CreateElement("Sensor");
                         xmlTelemetry.AppendChild(xmlSensor);
-                        xmlSensor.InnerText = EscapeSpecialCharacters(Sensor);
+                        xmlSensor.InnerText = Sensor;
                     }
 
                     if (!String.IsNullOrEmpty(Unit))
                     {
                         XmlElement xmlUnit = xmlDoc.CreateElement("Unit");
                         xmlTelemetry.AppendChild(xmlUnit);
-                        xmlUnit.InnerText = EscapeSpecialCharacters(Unit);
+                        xmlUnit.InnerText = Unit;
                     }
                     if (!String.IsNullOrEmpty(Value))
                     {
                         XmlElement xmlValue = xmlDoc.CreateElement("Value");
                         xmlTelemetry.AppendChild(xmlValue);
-                        xmlValue.InnerText = EscapeSpecialCharacters(Value);
+                        xmlValue.InnerText = Value;
                     }
 
                     if (!String.IsNullOrEmpty(Tag))
                     {
                         XmlElement xmlTag = xmlDoc.CreateElement("Tag");
                         xmlTelemetry.AppendChild(xmlTag);
-                        xmlTag.InnerText = EscapeSpecialCharacters(Tag);
+                        xmlTag.InnerText = Tag;
                     }
 
                     if (MinutesAgo != null)
@@ -365,11 +365,11 @@ namespace RenraFen.Manitou.FepClasses
 
                     if (!String.IsNullOrEmpty(EventType))
                     {
-                        xmlGps.SetAttribute("EvType", EscapeSpecialCharacters(EventType));
+                        xmlGps.SetAttribute("EvType", EventType);
                     }
                     if (!String.IsNullOrEmpty(Event))
                     {
-                        xmlGps.SetAttribute("Event", EscapeSpecialCharacters(Event));
+                        xmlGps.SetAttribute("Event", Event);
                     }
 
                     #region Latitude
@@ -401,7 +401,7 @@ namespace RenraFen.Manitou.FepClasses
                     {
                         XmlElement xmlZone = xmlDoc.CreateElement("Zone");
                         xmlGps.AppendChild(xmlZone);
-                        xmlZone.InnerText = EscapeSpecialCharacters(Zone);
+                        xmlZone.InnerText = Zone;
                     }
                     #endregion Zone
 
@@ -410,7 +410,7 @@ namespace RenraFen.Manitou.FepClasses
                     {
                         XmlElement xmlSpeed = xmlDoc.CreateElement("Speed");
                         xmlGps.AppendChild(xmlSpeed);
-                        xmlSpeed.InnerText = EscapeSpecialCharacters(Speed);
+                        xmlSpeed.InnerText = Speed;
                     }
                     #endregion Speed
 
@@ -419,7 +419,7 @@ namespace RenraFen.Manitou.FepClasses
                     {
                         XmlElement xmlHeading = xmlDoc.CreateElement("Heading");
                         xmlGps.AppendChild(xmlHeading);
-                        xmlHeading.InnerText = EscapeSpecialCharacters(Heading);
+                        xmlHeading.InnerText = Heading;
                     }
                     #endregion Heading
 
@@ -428,7 +428,7 @@ namespace RenraFen.Manitou.FepClasses
                     {
                         XmlElement xmlPower = xmlDoc.CreateElement("Power");
                         xmlGps.AppendChild(xmlPower);
-                        xmlPower.InnerText = EscapeSpecialCharacters(Power);
+                        xmlPower.InnerText = Power;
                     }
                     #endregion Power
 
@@ -438,7 +438,7 @@ namespace RenraFen.Manitou.FepClasses
                     {
                         XmlElement xmlComment = xmlDoc.CreateElement("Comment");
                         xmlGps.AppendChild(xmlComment);
-                        xmlComment.InnerText = EscapeSpecialCharacters(Comment);
+                        xmlComment.InnerText = Comment;
                     }
 
                     break;
@@ -523,7 +523,7 @@ namespace RenraFen.Manitou.FepClasses
                                 {
                                     // Setting InnerText would replace the existing children, so an
                                     // element that already has children refuses "<body>".
-                                    if (tmpXmlElement.HasChildNodes)
+                                    if (tmpXmlElement.SelectSingleNode("*") != null)
                                     {
                                         throw (new Exception(string.Format("Tag \"{0}\" with param \"<body>\" has child nodes", ArgumentsTags[m_Int])));
                                     }
@@ -570,7 +570,7 @@ namespace RenraFen.Manitou.FepClasses
                 }
 
                 XmlElement binaryElement = xmlDocument.CreateElement("Binary");
-                xmlDocument.FirstChild.AppendChild(binaryElement);
+                xmlDocument.DocumentElement.AppendChild(binaryElement);
                 binaryElement.SetAttribute("Type", BinaryType.ToString());
                 // The Binary Length is BinaryUnencodedLength, the size before encoding. The Data
                 // Length on line 510 is the count of encoded chars actually held. The two normally
