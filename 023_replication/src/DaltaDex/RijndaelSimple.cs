@@ -110,7 +110,12 @@ namespace DaltaDex
                 CryptoStream cryptoStream = new CryptoStream(pms, decryptor, CryptoStreamMode.Read);
 
                 byte[] plainTextBytes = new byte[pms.Length];
-                int decryptedByteCount = cryptoStream.Read(plainTextBytes, 0, plainTextBytes.Length);
+                int decryptedByteCount = 0;
+                int readCount;
+                while (decryptedByteCount < plainTextBytes.Length && (readCount = cryptoStream.Read(plainTextBytes, decryptedByteCount, plainTextBytes.Length - decryptedByteCount)) > 0)
+                {
+                    decryptedByteCount += readCount;
+                }
                 cryptoStream.Close();
 
                 string plainText = System.Text.Encoding.UTF8.GetString(plainTextBytes, 0, decryptedByteCount);
