@@ -178,9 +178,9 @@ namespace replication
             Log.DBFile scheme = new Log.DBFile();
             scheme.name =  String.Format("{0}.xsd", tableName);
             string[] filePaths = new string[2] { BasePath + personal.name,    BasePath + scheme.name};
-            using (Stream stream = new FileStream(filePaths[0], FileMode.OpenOrCreate, FileAccess.ReadWrite))
+            using (Stream stream = new FileStream(filePaths[0], FileMode.Create, FileAccess.ReadWrite))
             {
-                using (Stream schemeStream = new FileStream(filePaths[1], FileMode.OpenOrCreate, FileAccess.ReadWrite))
+                using (Stream schemeStream = new FileStream(filePaths[1], FileMode.Create, FileAccess.ReadWrite))
                 {
                     DateTime endTime = startTime.AddHours(1);
                     finder.BackupTable(stream, schemeStream, tableName, startTime, endTime, "time");
