@@ -94,9 +94,9 @@ namespace replication
                             OleDbParameter P = DA.InsertCommand.Parameters.Add(
                                 new OleDbParameter(Key.Caption, Key.DataType));
                             P.SourceColumn = Key.Caption;
-                            // Original values are bound; rows read from XML are Added, so Update
+                            // Current values are bound; rows read from XML are Added, so Update
                             // runs the insert for every row.
-                            P.SourceVersion = DataRowVersion.Original;
+                            P.SourceVersion = DataRowVersion.Current;
 
                             foreach (DataColumn column in
                                 XmlDS.Tables[dt.TableName].Columns)
@@ -106,7 +106,7 @@ namespace replication
                                 P = DA.InsertCommand.Parameters.Add(
                                     new OleDbParameter(column.Caption, column.DataType));
                                 P.SourceColumn = column.Caption;
-                                P.SourceVersion = DataRowVersion.Original;
+                                P.SourceVersion = DataRowVersion.Current;
                             }
 
                             ColumnsName = ColumnsName.Substring(0, ColumnsName.Length - 1) + ")";
