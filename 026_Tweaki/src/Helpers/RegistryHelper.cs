@@ -44,7 +44,7 @@ namespace Tweaki.Helpers {
 			string path = Path.Combine( DRAREREXRegInfo.DRAREREXRegKey, subKeyPath );
 			string[] valueNames = null;
 			try {
-				using( RegistryKey key = Registry.LocalMachine.OpenSubKey( path, true ) ?? Registry.CurrentUser.OpenSubKey( path, true ) ) {
+				using( RegistryKey key = Registry.LocalMachine.OpenSubKey( path, false ) ?? Registry.CurrentUser.OpenSubKey( path, false ) ) {
 					if( key != null ) {
 						valueNames = key.GetValueNames();
 					}
