@@ -449,11 +449,11 @@ namespace NorviVio.Framework.Utility.Logging
                 m_ConfigFile = configFile;
             }
 
-            if (!string.IsNullOrEmpty(m_ConfigFile) && File.Exists(m_ConfigFile))
+            if (IsEnabled && !string.IsNullOrEmpty(m_ConfigFile) && File.Exists(m_ConfigFile))
             {
                 FileInfo logFile = new FileInfo(m_ConfigFile);
                 // Loads the Xml configuration file and sets the configuration.
-                log4net.Config.XmlConfigurator.ConfigureAndWatch(logFile);
+                log4net.Config.XmlConfigurator.ConfigureAndWatch(_logger.Logger.Repository, logFile);
             }
         }
          
