@@ -154,10 +154,12 @@ namespace Tweaki.PSIM.DNS
             }
             // Rows are added only after both sources are read, so one row appears per distinct
             // name.
+            var wasDirty = IsDirty;
             foreach (var el in dic)
             {
                 DNSTable.AddDNSToIPRow(el.Key, el.Value);
             }
+            IsDirty = wasDirty;
         }
 
         /// <summary>
