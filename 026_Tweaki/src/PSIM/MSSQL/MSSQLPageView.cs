@@ -101,6 +101,8 @@ namespace Tweaki.PSIM.MSSQL {
                 }
             } catch (FormatException) { // Text is empty while we're editing it.
                 textBoxMemory.Text = cache_textBoxMemoryText;
+            } catch (OverflowException) { // Number does not fit in an Int32.
+                textBoxMemory.Text = cache_textBoxMemoryText;
             }
         }
     }
