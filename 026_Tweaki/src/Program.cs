@@ -156,7 +156,7 @@ namespace Tweaki
 
             if (SingleAppInstance.AlreadyExists)
             {
-                Application.Exit();
+                Environment.Exit(0);
             }
 
             Log = new Log4NetRollingFile(Path.GetFileNameWithoutExtension(Application.ExecutablePath));
