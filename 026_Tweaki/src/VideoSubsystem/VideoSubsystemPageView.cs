@@ -337,6 +337,7 @@ namespace Tweaki.VideoSubsystem
             resources.GetString("cmbUseVideoAnalogOut.Items1")});
             resources.ApplyResources(this.cmbUseVideoAnalogOut, "cmbUseVideoAnalogOut");
             this.cmbUseVideoAnalogOut.Name = "cmbUseVideoAnalogOut";
+            this.cmbUseVideoAnalogOut.Format += new System.Windows.Forms.ListControlConvertEventHandler(this.cmbUseVideoAnalogOut_Format);
             // 
             // lblUseAnalogVideoOut
             // 
@@ -356,6 +357,7 @@ namespace Tweaki.VideoSubsystem
             resources.GetString("cmbPriority.Items5")});
             resources.ApplyResources(this.cmbPriority, "cmbPriority");
             this.cmbPriority.Name = "cmbPriority";
+            this.cmbPriority.Format += new System.Windows.Forms.ListControlConvertEventHandler(this.cmbPriority_Format);
             // 
             // lblPriority
             // 
