@@ -93,7 +93,7 @@ namespace inc_server.Logic
                         Columns = logicProcessor.ColumnsWidth,
                         EventPriority = new EventPriority { priority = evSettings.priority, priority_name = getPriorityName(logicProcessor, evSettings.priority) },
                         MaxTime = evSettings.max_time,
-                        LinkedCameras = logicProcessor.LinkedCameras.Where(o => o.type == msg.SourceType && (string.IsNullOrEmpty(o.id) || o.id == msg.SourceId)).SelectMany(o => o.cams).ToArray(),
+                        LinkedCameras = logicProcessor.LinkedCameras?.Where(o => o.type == msg.SourceType && (string.IsNullOrEmpty(o.id) || o.id == msg.SourceId)).SelectMany(o => o.cams).ToArray() ?? new Camera[0],
                       };
 
         StorageServer.Instance.ResolveInfo(evData);
