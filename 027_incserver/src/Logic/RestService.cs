@@ -105,7 +105,7 @@ namespace inc_server.Logic
       var eventData = new EventData
       {
         Pk = row.Pk,
-        SourceMsg = new Msg(Encoding.UTF8.GetString(Convert.FromBase64String(row.SourceMsgBase64))),
+        SourceMsg = new Msg(Encoding.UTF8.GetString(Convert.FromBase64String(row.SourceMsgBase64 ?? ""))),
         incServerId = row.IncServerId,
         IncServerProcessor = row.IncServerProcessor,
         EventGuid = row.EventGuid,
@@ -119,7 +119,7 @@ namespace inc_server.Logic
         EscalateTimestamp = row.EscalatedTimestamp,
         Timestamp = row.Timestamp,
         UpdateTimestamp = DateTime.UtcNow,
-        CtrlLogics = EntitySerializer.CrtlLogicFromMsg(new Msg(Encoding.UTF8.GetString(Convert.FromBase64String(row.CtrlLogicBase64)))),
+        CtrlLogics = EntitySerializer.CrtlLogicFromMsg(new Msg(Encoding.UTF8.GetString(Convert.FromBase64String(row.CtrlLogicBase64 ?? "")))),
         ColumnsCount = row.ColumnsCount,
         Columns = row.Columns,
         Works = EntitySerializer.MsgsFromBase64StringArray(row.WorksBase64),
