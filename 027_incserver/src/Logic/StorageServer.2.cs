@@ -886,7 +886,7 @@ namespace inc_server.Logic
                 }
 
                 var queries = new List<string>();
-                queries.Add(string.Format(@"SELECT TOP {0} {1}{2}", readParams.pageSize, Environment.NewLine, string.Join("," + Environment.NewLine, columns)));
+                queries.Add(string.Format(@"SELECT TOP {0} {1}{2}", (readParams.page + 1) * readParams.pageSize, Environment.NewLine, string.Join("," + Environment.NewLine, columns)));
                 queries.Add(@"FROM PROTOCOL_INC_SERVER p WITH(NOLOCK)");
 
                 if (!readParams.onlyIds)
@@ -903,7 +903,7 @@ namespace inc_server.Logic
                     var array = readParams.pk;
                     // Keys are sent in chunks of at most 30000 literals per IN list, one query per
                     // chunk. For example, 70000 keys give three queries of 30000, 30000 and 10000.
-                    // Each query is still capped by TOP pageSize.
+                    // Each query is still capped by TOP (page + 1) * pageSize.
                     foreach (var condition in Split(array, 30000))
                     {
                         string str_ids = string.Join(", ", condition.Select(o => "'" + o.ToString() + "'"));
@@ -998,7 +998,7 @@ namespace inc_server.Logic
                     if (conditions2.Any())
                     {
                         // The onlyIds path is the only one that runs without a key list. It
-                        // returns at most pageSize rows, newest first.
+                        // returns at most (page + 1) * pageSize rows, newest first.
                         queries.Add("WHERE " + Environment.NewLine + string.Join(Environment.NewLine + "AND ", conditions2));
                     }
 
@@ -1292,7 +1292,7 @@ namespace inc_server.Logic
                         datetime = gridRow.Timestamp,
                         resolution = gridRow.Resolution
                     },
-                    incident_hl = gridRow.Works.Select(o => new Incident_Hl()
+                    incident_hl = gridRow.Works?.Select(o => new Incident_Hl()
                     {
                         line_descr = o.GetParam("label"),
                         line_action = o.GetParam("action"),
@@ -1300,7 +1300,7 @@ namespace inc_server.Logic
                         operator_guid = o.GetParam("operator_guid"),
                         operator_name = o.GetParam("operator_name"),
                         images = GetImages(o)
-                    }).ToArray()
+                    }).ToArray() ?? new Incident_Hl[0]
                 };
                 incidents.Add(incidentRow);
             }
