@@ -640,9 +640,9 @@ namespace inc_server.Logic
             var needUpdate = false;
             lock (_objnames)
             {
-                // The cache key is the SQL text alone. Identical lookups on different logic
-                // servers share one entry.
-                if (!_objnames.TryGetValue(sql, out result))
+                // The cache key is the server id plus the SQL text, so each logic server keeps
+                // its own entries.
+                if (!_objnames.TryGetValue(incServerId + "|" + sql, out result))
                 {
                     result = new CacheResult() { Timestamp = DateTime.UtcNow };
                     needUpdate = true;
@@ -665,7 +665,7 @@ namespace inc_server.Logic
 
                 lock (_objnames)
                 {
-                    _objnames[sql] = result;
+                    _objnames[incServerId + "|" + sql] = result;
                 }
             }
 
@@ -1027,7 +1027,7 @@ namespace inc_server.Logic
                 }
 
                 var sqlCommand = new List<string>();
-                sqlCommand.Add($"SELECT TOP {readParams.pageSize} {Environment.NewLine}" +
+                sqlCommand.Add($"SELECT TOP {(readParams.page + 1) * readParams.pageSize} {Environment.NewLine}" +
                                $"{string.Join<string>("," + Environment.NewLine, selectList)}");
                 sqlCommand.Add($"FROM PROTOCOL_INC_SERVER p WITH(NOLOCK)");
 
@@ -1116,9 +1116,9 @@ namespace inc_server.Logic
                     }
                 }
 
-                // Only the onlyIds path uses whereListSql on its own. The full-row path below runs
-                // one query per pk batch, so without a pk list it runs none and returns no rows.
-                if (readParams.onlyIds)
+                // Without a pk list, one query runs with whereListSql alone. With a pk list, one
+                // query runs per pk batch.
+                if (!onlyPks.Any())
                 {
                     if (whereListSql.Any())
                     {
@@ -1153,7 +1153,7 @@ namespace inc_server.Logic
             }
 
             // Paging happens here in memory over the rows already fetched. Each query above was
-            // itself capped by TOP pageSize. For example, page 2 with pageSize 50 skips the first
+            // capped by TOP (page + 1) * pageSize. For example, page 2 with pageSize 50 skips the first
             // 100 fetched rows. Total is the number of rows fetched, not a count of the whole
             // table.
             return new ReadResult()
@@ -1395,7 +1395,7 @@ namespace inc_server.Logic
             }
 
             // The report rows come back in Read's order, newest timestamp first, not in rowId
-            // order. With no pks found, Read builds no pk batch and runs no query, so the report
+            // order. With no pks found, Read is asked for a page of zero rows, so the report
             // has no rows. The total still holds the value read above.
             var eventDatas = Read(new ReadParams
             {
