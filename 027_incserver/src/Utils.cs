@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.IO;
 using System.Net;
+using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 
@@ -36,8 +37,13 @@ namespace inc_server
       request.Method = "POST";
       request.ContentType = "application/json";
       // Zero or a negative value leaves the request's default timeout in place.
+      CancellationTokenSource abortTimer = null;
       if(timeout > 0)
+      {
         request.Timeout = timeout;
+        abortTimer = new CancellationTokenSource(timeout);
+        abortTimer.Token.Register(request.Abort);
+      }
       result.SourceRequest = request.RequestUri.ToString();
 
       string data = JsonConvert.SerializeObject(task, Formatting.Indented);
@@ -70,6 +76,7 @@ namespace inc_server
         }
       }
 
+      abortTimer?.Dispose();
       result.Duration = DateTime.UtcNow - start;
       // The format starts with a literal dot, so 1.25 s prints as ".00:00:01.250".
       result.SourceRequest += $"{Environment.NewLine}{Environment.NewLine}Duration: {result.Duration.ToString("\\.hh\\:mm\\:ss\\.fff")}.";
