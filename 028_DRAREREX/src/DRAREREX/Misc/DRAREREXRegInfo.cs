@@ -22,7 +22,7 @@ namespace DRAREREX.Misc {
 		/// <returns>string - the value read</returns>
 		public static string GetValue(string keyName, string defaultValue) {
 			// Always reads the 32-bit view, even from a 64-bit process.
-			return GetValueUsingFullPath(DRAREREXRegKey, keyName, defaultValue, true, RegistryView.Registry32);
+			return GetValueUsingFullPath(DRAREREXRegKey, keyName, defaultValue, false, RegistryView.Registry32);
 		}
 
 		/// <summary>
@@ -35,7 +35,7 @@ namespace DRAREREX.Misc {
 		public static string GetValue(string subKeyPath, string keyName, string defaultValue) {
 			// subKeyPath must be relative; a rooted path makes Path.Combine drop the main key.
 			string path = Path.Combine(DRAREREXRegKey, subKeyPath);
-			return GetValueUsingFullPath(path, keyName, defaultValue, true, RegistryView.Registry32);
+			return GetValueUsingFullPath(path, keyName, defaultValue, false, RegistryView.Registry32);
 		}
 
 		/// <summary>
@@ -45,7 +45,7 @@ namespace DRAREREX.Misc {
 		/// <param name="keyName">Name of the key.</param>
 		/// <param name="defaultValue">The default value.</param>
 		/// <returns>string - the value read</returns>
-		public static string GetValueUsingFullPath(string keyPath, string keyName, string defaultValue = null, bool openWrittable = true, RegistryView regPlatform = RegistryView.Registry32) {
+		public static string GetValueUsingFullPath(string keyPath, string keyName, string defaultValue = null, bool openWrittable = false, RegistryView regPlatform = RegistryView.Registry32) {
 			bool found = false;
 			// Throws ArgumentNullException for an empty path; only the registry access below is
 			// guarded.
