@@ -46,9 +46,9 @@ namespace ArchPanel
         {
             lock (_archCameraState)
             {
-                // Drops rows for cameras that are no longer linked. This runs before the null
-                // check, so a null archInfo throws here.
-                _archCameraState.RemoveAll(x => { return !archInfo.CamerasLink.ContainsKey(x.CameraId); });
+                // Drops rows for cameras that are no longer linked. A null archInfo drops no
+                // rows.
+                _archCameraState.RemoveAll(x => { return archInfo != null && !archInfo.CamerasLink.ContainsKey(x.CameraId); });
                 // New rows are added only for linked cameras that also have a schedule entry.
                 if (archInfo != null && _archCameraInfo.Count > 0)
                 {
