@@ -71,6 +71,7 @@ namespace ArchPanel
 		{
 			if (activate)
 			{
+				if (_setup != null)
 				lock (_lockSetup)
 				{
 					ArchForm.UpdateScheduleView(_setup.ArchCameraInfo);
@@ -172,6 +173,10 @@ namespace ArchPanel
 
 		public override void Dispose()
 		{
+			_scheduleTimer.Enabled = false;
+			_scheduleTimer.Tick -= _scheduleTimer_Tick;
+			_scheduleTimer.Dispose();
+
 			// Закроем дочернее окно
 			if (_archForm != null)
 			{
