@@ -171,7 +171,7 @@ namespace ArchPanel
 
                 // Header clicks arrive with negative indexes.
                 if ( e.RowIndex < 0 || e.ColumnIndex < 0 ||
-                    e.RowIndex > list.Count)
+                    e.RowIndex >= list.Count)
                 {
                     return;
                 }
