@@ -202,7 +202,9 @@ namespace Norvivio.Bl.Layout {
       }
       // Entries whose keys already exist are overwritten by the source values; all other keys are
       // kept.
-      videoTransparencyCollection_.Add(other.videoTransparencyCollection_);
+      foreach (var entry in other.videoTransparencyCollection_) {
+        videoTransparencyCollection_[entry.Key] = entry.Value;
+      }
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
 
