@@ -86,12 +86,12 @@ namespace next_gate.Legacy
             var allNodesNames = clusterNodes?.Select(o => o.NodeName).ToArray() ?? new string[0];
             var availableNodesNames = clusterNodes?.Where(o => o.IsReachable).Select(o => o.NodeName).ToArray() ?? new string[0];
 
-            // && binds tighter than ||. Only cameras owned by this machine are checked. A camera
-            // is deleted when it is missing from cameras and its node is reachable, or when its
-            // host is not a known node at all. Cameras on unreachable nodes stay. If clusterNodes
-            // is null, every camera owned by this machine matches the second clause.
+            // Only cameras owned by this machine are checked. A camera is deleted when it is
+            // missing from cameras and either its node is reachable or its host is not a known
+            // node at all. Cameras on unreachable nodes stay. If clusterNodes is null, every
+            // missing camera owned by this machine matches the second clause.
             var deleteCameras = existCameras?.Where(c => c.ParentId == ParentID)
-                 .Where(o => !cameras.Any(c => c.Id == o.Id) && availableNodesNames.Any(n => n == NextPlatform.GetHostName(o.Cam.AccessPoint)) || !allNodesNames.Any(n => n == NextPlatform.GetHostName(o.Cam.AccessPoint)))
+                 .Where(o => !cameras.Any(c => c.Id == o.Id) && (availableNodesNames.Any(n => n == NextPlatform.GetHostName(o.Cam.AccessPoint)) || !allNodesNames.Any(n => n == NextPlatform.GetHostName(o.Cam.AccessPoint))))
                  .ToArray()
                             ?? new Camera[0];
 
