@@ -401,11 +401,11 @@ namespace next_gate.Next
                     await Task.Run(() => StopConnectTask());
                 }
 
-                this._cancellationToken = new CancellationTokenSource();
             }
             catch
             {
             }
+            this._cancellationToken = new CancellationTokenSource();
             this._connectTask = tryInit(cameras.Select(o => o.AccessPoint).ToArray());
         }
         
@@ -428,7 +428,7 @@ namespace next_gate.Next
 
             this._proxy = new SecurityServiceProxy(_connection);
             _domainNotifier = new DomainNotifier.DomainNotifierClient(_connection.Channel);
-            this._proxy.Authenticate("root", "<password>");
+            this._proxy.Authenticate(this.Login, this.Pwd);
         }
 
         private Camera ToCamera(Norvivio.Bl.Domain.Camera o, string parentId) => new Camera
@@ -442,13 +442,12 @@ namespace next_gate.Next
         {
             lock (_connectTaskLocker)
             {
-                // Waits only when this call did the cancelling. If the token was already
-                // cancelled, the task is assumed finished or finishing and is not waited on.
+                // Cancels if not already cancelled, then always waits for the task to finish.
                 if (!_cancellationToken.IsCancellationRequested)
                 {
                     _cancellationToken.Cancel();
-                    this._connectTask.Wait();
                 }
+                this._connectTask.Wait();
 
             }
         }
