@@ -153,9 +153,9 @@ namespace video_ngp.Legacy
         {
             if (IsValidTime(startEventTime, evt.Timestamp, out DateTime timestamp))
             {
-                // Substring match: the first camera whose access point contains the device's
-                // access point is used.
-                var camera = NextPlatform.Instance.Cameras.FirstOrDefault(o => o.Cam.AccessPoint.Contains(evt.ObjectIdExt.AccessPoint));
+                // The first camera whose access point equals the device's access point, or
+                // contains it followed by a path separator, is used.
+                var camera = NextPlatform.Instance.Cameras.FirstOrDefault(o => o.Cam.AccessPoint == evt.ObjectIdExt.AccessPoint || o.Cam.AccessPoint.Contains(evt.ObjectIdExt.AccessPoint + "/"));
                 if (camera != null)
                 {
                     var msg = new Msg("CAM", camera.Id);
@@ -277,7 +277,8 @@ namespace video_ngp.Legacy
                                         data.CamFaceCaptureId = faceCapture.Id;
                                         data.IpAddress = firserver.IpAddress;
                                         data.Fir = byteVectorDetail.ByteVector.Data.ToByteArray();
-                                        data.Attributes.Temperature = faceRecognitionResult.FaceRecognitionResult.Temperature.Value;
+                                        if (faceRecognitionResult.FaceRecognitionResult.Temperature != null)
+                                            data.Attributes.Temperature = faceRecognitionResult.FaceRecognitionResult.Temperature.Value;
                                         data.Attributes.Age = faceRecognitionResult.FaceRecognitionResult.Age;
                                         data.Attributes.Gender = toGender(faceRecognitionResult.FaceRecognitionResult.Gender);
                                         data.Attributes.Evasion = toEvasion(faceRecognitionResult.FaceRecognitionResult.EvasionType);
