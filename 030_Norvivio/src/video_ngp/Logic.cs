@@ -846,18 +846,27 @@ namespace video_ngp
 
         private async void checkSync(object value)
         {
-            var connectionInfo = (NextPlatform.ConnectionInfo)value;
-            var cameras = await NextPlatform.InstanceWeb.GetCameras(connectionInfo);
-
-            ++_timerRepeats;
-
-            // The timer ends once any camera with "Ngp." in its DisplayId is visible, or after the
-            // 11th tick (_timerRepeats > 10), which is roughly 11 seconds at one tick per second.
-            // Either way the lock is released.
-            if (cameras.Any(c => c.Cam.DisplayId.Contains("Ngp.")) || _timerRepeats > 10)
+            try
             {
+                var connectionInfo = (NextPlatform.ConnectionInfo)value;
+                var cameras = await NextPlatform.InstanceWeb.GetCameras(connectionInfo);
+
+                ++_timerRepeats;
+
+                // The timer ends once any camera with "Ngp." in its DisplayId is visible, or after the
+                // 11th tick (_timerRepeats > 10), which is roughly 11 seconds at one tick per second.
+                // Either way the lock is released.
+                if (cameras.Any(c => c.Cam.DisplayId.Contains("Ngp.")) || _timerRepeats > 10)
+                {
+                    _locSyncNextNgpSources = false;
+                    _checkSyncTimer.Dispose();
+                }
+            }
+            catch (Exception ex)
+            {
+                errorToMonitor($"checkSync: {ex.Message}");
                 _locSyncNextNgpSources = false;
-                _checkSyncTimer.Dispose();
+                _checkSyncTimer?.Dispose();
             }
         }
 
