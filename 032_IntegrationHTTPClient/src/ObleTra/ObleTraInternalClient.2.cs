@@ -66,7 +66,7 @@ namespace IntegrationHTTPClient.ObleTra
                     _changeStatusTaskCalnellationToken = new CancellationTokenSource();
                     _changeStatusTask = Task
                         .Delay(TimeSpan.FromSeconds(double.Parse(DRAREREXRegInfo.GetValue("SetDisconnectedStatusDelay", "5"))), _changeStatusTaskCalnellationToken.Token)
-                        .ContinueWith((task, sender) => { Status = status; }, _changeStatusTaskCalnellationToken);
+                        .ContinueWith((task, sender) => { if (!task.IsCanceled) Status = status; }, _changeStatusTaskCalnellationToken);
                 }
             }
         }
@@ -121,7 +121,14 @@ namespace IntegrationHTTPClient.ObleTra
             var client = Client;
             if (client != null)
             {
-                client.Close();
+                if (client.State == CommunicationState.Faulted)
+                {
+                    client.Abort();
+                }
+                else
+                {
+                    client.Close();
+                }
                 Status = ConnectionStatus.Disconnected;
                 Client = null;
             }
