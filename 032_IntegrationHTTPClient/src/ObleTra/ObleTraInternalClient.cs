@@ -13,7 +13,10 @@ namespace IntegrationHTTPClient.ObleTra
             var client = Client;
             if (client != null)
             {
-                client.Close();
+                if (client.State == System.ServiceModel.CommunicationState.Faulted)
+                    client.Abort();
+                else
+                    client.Close();
                 Status = ConnectionStatus.Disconnected;
                 // Clearing the proxy makes the next call through ConnectedClient reconnect.
                 Client = null;
@@ -56,7 +59,7 @@ namespace IntegrationHTTPClient.ObleTra
         }
 
         public ObleTraInternalClient(string url) : base(ConnectionStatus.Disconnected) { _url = url; }
-        private static bool IsInvalid(ReceiverServiceResponseClient client) { return client == null || client.State == System.ServiceModel.CommunicationState.Closed; }
+        private static bool IsInvalid(ReceiverServiceResponseClient client) { return client == null || client.State == System.ServiceModel.CommunicationState.Closed || client.State == System.ServiceModel.CommunicationState.Faulted; }
         private static void ThrowIfInvalid(ReceiverServiceResponseClient client) { if (IsInvalid(client)) throw new ClientIsDisconnectedException("SendAlarm"); }
 
         public void RestoreConnection()
