@@ -123,6 +123,8 @@ namespace IntegrationHTTPClient.ObleTra
       {
         result = GetNext();
         checkStatus = CanTryGetMessageAgain(result);
+        if (checkStatus == Status.InWork)
+          ReturnMessage(result);
         LastStatus = checkStatus;
       } while (checkStatus == Status.InWork);
       return result;
