@@ -134,7 +134,7 @@ namespace Support
             e.DrawBackground();
             int curIndex = e.Index;
             // Items that are not StepStr get only the background.
-            if (curIndex >= listBox1.Items.Count || !(listBox1.Items[curIndex] is StepStr))
+            if (curIndex < 0 || curIndex >= listBox1.Items.Count || !(listBox1.Items[curIndex] is StepStr))
                 return;
             var stepStr = (StepStr)listBox1.Items[curIndex];
             if (stepStr.Icon != null)
