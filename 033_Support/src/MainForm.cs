@@ -1108,7 +1108,7 @@ namespace Support
             if (CreateFileFromRes(psloglist))
             {
                 startProcessSafe(psloglist, "-g \"" + SupportPath + "sysevent.evt\"", 60, false);
-                startProcessSafe(psloglist, "-g \"" + SupportPath + "appevent.evt\" appevent.evt", 60, true);
+                startProcessSafe(psloglist, "-g \"" + SupportPath + "appevent.evt\" application", 60, true);
             }
         }
 
