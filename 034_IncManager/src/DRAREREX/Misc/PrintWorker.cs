@@ -85,6 +85,7 @@ namespace DRAREREX.Misc
                 catch
                 {
                 }
+                throw;
             }
         }
     }
