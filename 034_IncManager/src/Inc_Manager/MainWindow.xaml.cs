@@ -192,10 +192,9 @@ namespace Inc_Manager
                                         if (firstEl.Status == Status.IN_WORK && firstEl.Pk == selected?.Pk)
                                         {
                                             var anotherGroup = visibleEvents.Where(o => o.IsVisible == false && o.GroupingFactor2Show != visibleEvents.First().GroupingFactor2Show);
-                                            // First() throws if no hidden event of another group
-                                            // exists; the exception propagates to the caller's
-                                            // handler.
-                                            eventToRemove = anotherGroup.First();
+                                            // When no hidden event of another group exists, the
+                                            // result is null.
+                                            eventToRemove = anotherGroup.FirstOrDefault();
                                         }
                                         else
                                         {
@@ -213,9 +212,10 @@ namespace Inc_Manager
                                         (WorkWholeGroup ? o.Pk != selected?.Pk : false) :
                                         true);
                                 }
-                                // eventToRemove can be null when no candidate matched;
-                                // RemoveProcedure receives it as is.
-                                UserControlTable1.RemoveProcedure(eventToRemove);                            
+                                // eventToRemove is null when no candidate matched; then
+                                // nothing is removed.
+                                if (eventToRemove != null)
+                                    UserControlTable1.RemoveProcedure(eventToRemove);                            
                             }
                         }
                     }
