@@ -92,6 +92,8 @@ namespace Inc_Manager
 						// A missing or unparsable revision always rebuilds the control at this
 						// position.
 						newControl = true;
+						// remove this and all below from PS
+						MainStackPan.Children.RemoveRange(i, MainStackPan.Children.Count - i);
 					}
 
 					UserControlComment uc = ctrl as UserControlComment;
