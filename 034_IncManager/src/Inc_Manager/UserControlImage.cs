@@ -54,6 +54,7 @@ namespace Inc_Manager
         readonly List<ImageComplex> _images = new List<ImageComplex>();
         protected readonly HashSet<Guid> DeletedImageIds = new HashSet<Guid>();
         int _imageIndex = 0;
+        int _showImageRequest = 0;
         public EImageType _imageType = EImageType.FromCameras;
 
         public const string CONTROL_TYPE = "image";
@@ -326,6 +327,7 @@ namespace Inc_Manager
 
         private async void showImage(int index)
         {
+            int request = ++_showImageRequest;
             try
             {
                 baseImage.Opacity = 0;
@@ -339,6 +341,10 @@ namespace Inc_Manager
                                                 await MainWindow.Me.LoadImage(MyParent.m_my_event, image_complex.Id) :
                                                 await loadFileByUrl(image_complex.FileName)
                                           );
+                    if (request != _showImageRequest)
+                    {
+                        return;
+                    }
                     
                     if (image != null)
                     {
@@ -407,6 +413,10 @@ namespace Inc_Manager
             }
             catch (Exception ex)
             {
+                if (request != _showImageRequest)
+                {
+                    return;
+                }
                 imageLoadErrorTextBox.Text = ex.Message;
 
                 imageLoadErrorTextBox.Visibility = System.Windows.Visibility.Visible;
