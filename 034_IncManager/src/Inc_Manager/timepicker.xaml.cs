@@ -46,6 +46,7 @@ namespace Inc_Manager
             {
                 _time = value;
                 OnPropertyChanged("Time");
+                OnPropertyChanged("Text");
             }
         }
         public event PropertyChangedEventHandler PropertyChanged;
