@@ -1098,7 +1098,7 @@ namespace Inc_Manager
             {
                 CtrlLogic ctrlLogic = MainWindow.Me.GetCtrlLogicById(control.ControlId, ev.ElementLogics);
 
-                bool bEnabled = ctrlLogic != null && ctrlLogic.locker == CtrlLogic.E_LOCKER.unlocked && ev.IsLocalAssigneeEvent && ev.Status == Status.IN_WORK;
+                bool bEnabled = ev.IsLocalAssigneeEvent && ev.Status == Status.IN_WORK;
 
                 // The control counts as enabled when it has no lock logic, when it is unlocked, or
                 // when the event is not this operator's own event in work.
@@ -1270,9 +1270,9 @@ namespace Inc_Manager
         int getPageFromLabel()
         {
             // The box holds a 1-based page number and this returns it 0-based; the text input
-            // filter admits digits only, so the box can still be empty, which makes the conversion
-            // throw.
-            return Convert.ToInt32(pageIndexEditBox.Text) - 1;
+            // filter admits digits only, so the box can still be empty, which gives the first page.
+            int page;
+            return int.TryParse(pageIndexEditBox.Text, out page) ? page - 1 : 0;
         }
 
         void updateNavigateButtons()
