@@ -166,7 +166,7 @@ namespace LivePlayer.FileProgress
         
         public void SyncAudio(Msg msg)
         {
-            if (msg.GetParam("speaker_token") == m_token.ToString())
+            if (msg.GetParam("speaker_token") == m_token.ToString() && m_contoller!=null && m_contoller.CurrentFile!=null)
             {
                 m_currentTimePlay = convertTimeFromAudio(msg.GetParam("frame_time"));
                 setSpeakerProgress(getPercentProgress());
