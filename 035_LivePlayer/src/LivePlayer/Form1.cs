@@ -570,6 +570,8 @@ namespace LivePlayer
 
         private void onStartAudio()
         {
+            if (m_speakerProgress != null)
+                m_speakerProgress.StopAll();
             changeViewStatus(true);
             EnabledTreeViews(false);
             switchByList(CurrentLayout.SelectObjects, true);
@@ -1346,13 +1348,14 @@ namespace LivePlayer
                 SelectMultimediaUid SelectObject = CurrentLayout.SelectObjects.Find(SelectObject2 => SelectObject2.Equals(node.Tag));
                 if (SelectObject != null)
                 {
-                    // This edits the parameters stored in the current layout's entry, not in the
-                    // tree node tag.
+                    // This edits the parameters stored in the current layout's entry and copies
+                    // them to the tree node tag.
                     FileSettings.FileSettingsForm form = new FileSettings.FileSettingsForm(SelectObject.FileParams, SelectObject.Id);
                     form.StartPosition = FormStartPosition.CenterParent;
                     if (form.ShowDialog() == DialogResult.OK)
                     {
                         SelectObject.FileParams = form.GetFileParams();
+                        (node.Tag as SelectMultimediaUid).FileParams = SelectObject.FileParams;
                     }
                 }
             }
