@@ -73,7 +73,7 @@ namespace NorviVio.AppSetting
 				
 				// A later duplicate key overwrites an earlier one. A file with no add elements
 				// leaves item null.
-				foreach (IAppConfigItem item in config.item)
+				foreach (IAppConfigItem item in config.item ?? new IAppConfigItem[0])
 				{
 					AppConfig[item.Key] = item.Value;
 				}
