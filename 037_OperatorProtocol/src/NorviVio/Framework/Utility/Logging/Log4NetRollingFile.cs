@@ -398,7 +398,9 @@ namespace NorviVio.Framework.Utility.Logging
 			if (!string.IsNullOrEmpty(m_ConfigFile) && File.Exists(m_ConfigFile))
 			{
 				// The file is watched, so later edits reconfigure log4net while the program runs.
-				log4net.Config.XmlConfigurator.ConfigureAndWatch(new FileInfo(m_ConfigFile));
+				log4net.Config.XmlConfigurator.ConfigureAndWatch(
+					_logger != null ? _logger.Logger.Repository : log4net.LogManager.GetRepository(),
+					new FileInfo(m_ConfigFile));
 			}
 		}
 		/// <summary>
