@@ -89,10 +89,21 @@ namespace NorviVio.LocalizationForm
 		public ResourceManager GetResourceManager(Type resourceType, CultureInfo culture)
 		{
 			// The satellite assembly is searched under two name forms first, then the type's own
-			// neutral resources. Each of these calls loads the satellite again, and a missing file
-			// throws.
-			return this.getResource(this.LoadAssembly(culture), string.Format("{0}.{1}", resourceType.FullName, culture.Name)) 
-				?? this.getResource(this.LoadAssembly(culture), string.Format("{0}.{1}", resourceType.FullName + "." + resourceType.FullName, culture.Name))
+			// neutral resources. The satellite is loaded once, and a missing file goes straight to
+			// the neutral resources.
+			Assembly satellite = null;
+			try
+			{
+				satellite = this.LoadAssembly(culture);
+			}
+			catch (FileNotFoundException)
+			{
+			}
+			catch (DirectoryNotFoundException)
+			{
+			}
+			return (satellite == null ? null : this.getResource(satellite, string.Format("{0}.{1}", resourceType.FullName, culture.Name)) 
+				?? this.getResource(satellite, string.Format("{0}.{1}", resourceType.FullName + "." + resourceType.FullName, culture.Name)))
 				?? getResource(resourceType.Assembly, resourceType.FullName);
 		}
 		/// <summary>
