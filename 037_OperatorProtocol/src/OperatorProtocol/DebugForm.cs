@@ -791,7 +791,7 @@ namespace OperatorProtocol
                         }
                         {
                             string[] linked_ids = null;
-                            if (m_dic_UnderCam.TryGetValue(obj_type_id + row["id"].ToString(), out linked_ids))
+                            if (m_dic_UnderCam.TryGetValue(obj_type_id + "|" + row["id"].ToString(), out linked_ids))
                             {
                                 {
                                     string param = string.Format("objects.undercam.{0}", ix); // id видеокамер
