@@ -43,12 +43,13 @@ namespace OperatorProtocol
             {
                 if (DateTime.Now >= delayedDelegates[m])
                 {
-                    m();
                     readyToRun.Add(m);
                 }
             }
             foreach (var m in readyToRun)
                 delayedDelegates.Remove(m);
+            foreach (var m in readyToRun)
+                m();
         }
     }
 }
