@@ -742,9 +742,10 @@ namespace OperatorProtocol
             catch (Exception ex2)
             {
                 App.Log.Error(ex2,"BuildReportModel");
+                throw;
             }
-            // A failed build still yields an empty list, so the report window always opens and the
-            // alert always closes.
+            // A failed build is passed on to the completed handler, which closes the alert and
+            // shows the error instead of opening the report window.
             if (ssss == null)
                 ssss = new List<ReportModel1>();
 
@@ -754,6 +755,12 @@ namespace OperatorProtocol
         {
             // The completed handler runs on the UI thread, so opening the form and closing the
             // alert here is done on the thread that owns them.
+            if (e.Error != null)
+            {
+                alert.Close();
+                DebugForm.ShowDebugMessageBox(this, e.Error);
+                return;
+            }
             m_ReportModel1List = e.Result as List<ReportModel1>;
             //this happens after DoWork, when it can be visualized to the user
             m_report_form = new ReportForm();
