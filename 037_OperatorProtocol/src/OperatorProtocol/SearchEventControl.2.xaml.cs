@@ -169,9 +169,9 @@ namespace OperatorProtocol
                     }
                 }
                 
-                // Searching without any checked object is refused, so the object filter in
-                // GetExpression is never empty from this path unless every object is dropped by
-                // region.
+                // Searching without any checked object, or with every checked object dropped by
+                // region, is refused, so the object filter in GetExpression is never empty from
+                // this path.
                 List<TreeViewItemReport> objItems = ObjectTreeControl1.GetCheckedItems();
                 if (objItems.Count == 0)
                 {
@@ -182,6 +182,11 @@ namespace OperatorProtocol
                 foreach (TreeViewItemReport item in objItems)
                 {
                     AddObjectToFilter(item.objtype, item.objid, regionList, objlist);
+                }
+                if (objlist.Count == 0)
+                {
+                    System.Windows.MessageBox.Show(OperatorProtocol.Properties.Resources.MustSelectObjects);
+                    return;
                 }
 
                 ComboValue operatorVal = (ComboValue)comboBoxOperator.SelectedItem;
@@ -452,10 +457,16 @@ namespace OperatorProtocol
 
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // A failed DoWork leaves e.Result unreadable; in that case reading it throws here, on
-            // the UI thread, and the alert form may stay open.
-            RecordListView.DataContext = e.Result as MyViewModel;            
+            // A failed DoWork leaves e.Result unreadable, so the error is reported instead of
+            // reading it; the alert form is closed in both cases.
             alert.Close();
+            if (e.Error != null)
+            {
+                Log.Error(e.Error.Message);
+                DebugForm.ShowDebugMessageBox(this, e.Error);
+                return;
+            }
+            RecordListView.DataContext = e.Result as MyViewModel;            
         }
 
         BackgroundWorkerDemo.AlertForm alert = new BackgroundWorkerDemo.AlertForm();
