@@ -226,6 +226,11 @@ namespace OperatorProtocol
                 }
                 foreach (TreeViewItemReport item in list)
                     AddObjectToFilter(item.objtype, item.objid, regionList, objList);
+                if (objList.Count == 0)
+                {
+                    System.Windows.MessageBox.Show(OperatorProtocol.Properties.Resources.MustSelectObjects);
+                    return;
+                }
 
                 ComboValue selectedOperator = (ComboValue)comboBoxOperator.SelectedItem;
                 if (selectedOperator != null && selectedOperator.objid != String.Empty)
@@ -479,6 +484,13 @@ namespace OperatorProtocol
 
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                alert.Close();
+                Log.Error(e.Error.Message);
+                DebugForm.ShowDebugMessageBox(this, e.Error);
+                return;
+            }
             RecordListView.DataContext = e.Result as MyViewModel;
             // This runs on the thread that started the worker, here the UI thread, so the list and
             // the alert can be updated directly.
