@@ -184,7 +184,7 @@ namespace OperatorProtocol
                 string curImageCamId = lastSelected.GetCurImageCamId();
 
                 // Items with no cameras open nothing.
-                if (camId.Length > 0 && !OPItemControl.EnterArchMonitor(camId, alarmTime, curImageCamId))
+                if (camId != null && camId.Length > 0 && !OPItemControl.EnterArchMonitor(camId, alarmTime, curImageCamId))
                 {
                     wnd.RefreshVideo(curImageCamId, alarmTime);
                 }
@@ -394,6 +394,7 @@ namespace OperatorProtocol
 
             foreach (var item in wnd.stackPanel1.Children)
             {
+                listAll.Clear();
                 SelectableUserControl elem = item as SelectableUserControl;
 
                 if (elem.Visibility != System.Windows.Visibility.Visible)
@@ -473,7 +474,7 @@ namespace OperatorProtocol
             if (lastSelected == null)
                 return;
 
-            if (lastSelected.UnderCamId != null)
+            if (lastSelected.UnderCamId != null && lastSelected.UnderCamId.Length > 0)
                 _debugForm.ShowObjectOnMap("CAM", lastSelected.UnderCamId[0]);
             else
                 _debugForm.ShowObjectOnMap(lastSelected.ObjType, lastSelected.ObjId);
@@ -490,11 +491,12 @@ namespace OperatorProtocol
 
             if (checkBoxApplyAll.IsChecked == true)
             {
-                // In this branch every child of the panel is cast to OPItemControl, so the count
-                // equals the number of children.
-                setup_msg.SetParam<int>("postponed_count", wnd.stackPanel1.Children.Count);
-                foreach (OPItemControl elem in wnd.stackPanel1.Children)
+                // In this branch every item control among the children of the panel is postponed.
+                foreach (var child in wnd.stackPanel1.Children)
                 {
+                    OPItemControl elem = child as OPItemControl;
+                    if (elem == null)
+                        continue;
                     elem.Postpone();
 
                     setup_msg.SetParam("objtype." + j.ToString(), elem.ObjType);
@@ -507,7 +509,6 @@ namespace OperatorProtocol
             {
                 HashSet<SelectableUserControl> ctrls = SelectableUserControl.GetSelected();
 
-                setup_msg.SetParam<int>("postponed_count", ctrls.Count);
                 foreach (SelectableUserControl ctrl in ctrls)
                 {
                     if (ctrl is OPItemControl)
@@ -525,8 +526,7 @@ namespace OperatorProtocol
                         FolderUserControl folder = ctrl as FolderUserControl;
                         HashSet<OPItemControl> oPItemControls = folder.children;
 
-                        // A selected folder postpones all of its children, so j can end higher
-                        // than postponed_count.
+                        // A selected folder postpones all of its children.
                         foreach (OPItemControl opitem in oPItemControls)
                         {
                             opitem.Postpone();
@@ -540,6 +540,7 @@ namespace OperatorProtocol
                 }
             }
 
+            setup_msg.SetParam<int>("postponed_count", j);
             _debugForm.SendMsg(setup_msg);
         }
 
