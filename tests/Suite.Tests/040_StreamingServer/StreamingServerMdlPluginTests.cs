@@ -114,7 +114,9 @@ namespace Suite.Tests.StreamingServer
 
             Assert.Equal(1, boxes);
             Assert.True(focused);
-            Assert.False(new Msg(badSave).IsExists(key));
+            // The bad value is not saved: the settings loaded before this save come back whole.
+            Assert.Equal(new Msg(Params).GetParam(key), new Msg(badSave).GetParam(key));
+            Assert.Equal("4", new Msg(badSave).GetParam("min_threads"));
         }
 
         [Fact]

@@ -191,6 +191,7 @@ namespace StreamingServer.Mdl
         public string OnPanelSave()
        {
             Control currentControl = null;
+            var prev_params = msg_params;
             try
             {
                 currentControl = _mdlPanelUI.dataGridView1;
@@ -279,7 +280,7 @@ namespace StreamingServer.Mdl
                 msg_params.SetParam<Int32>("is_unicast", Convert.ToInt32(_mdlPanelUI.checkBoxUnicast.Checked));
                 currentControl = _mdlPanelUI.textBoxPort;
                 // Convert.ToInt32 throws on non-numeric text; the outer catch then shows the error
-                // and returns whatever was written so far.
+                // and returns the settings held before this save.
                 msg_params.SetParam<Int32>("port", Convert.ToInt32(_mdlPanelUI.textBoxPort.Text));
                 currentControl = _mdlPanelUI.textBoxHttpPort;
                 msg_params.SetParam<Int32>("http_port", Convert.ToInt32(_mdlPanelUI.textBoxHttpPort.Text));
@@ -331,6 +332,10 @@ namespace StreamingServer.Mdl
             catch (Exception)
             {
                 MessageBox.Show(Resource.DataError);
+                if (prev_params != null)
+                {
+                    msg_params = prev_params;
+                }
                 if (currentControl != null)
                 {
                     currentControl.Focus();
