@@ -104,6 +104,19 @@ namespace Suite.Tests.DdiZalvevik
         }
 
         [Fact]
+        public void InsertFromFileAddsToTheModelAndAFailedXmlOpenKeepsIt()
+        {
+            var model = new DDIModel();
+            model.Open(File("a.ddi", Sample));
+            model.InsertFromFile(File("g.ddi", "[OBJTYPE]\nGATE|Gate|Access|\n[EVENT]\n[REACT]\n[STATE]\n[MARKER]\n[STATE_RULE]\n"));
+            Assert.Equal(3, model.GetNumObjects());
+            Assert.True(model.IsDirty);
+
+            Assert.ThrowsAny<Exception>(() => model.Open(File("bad.xml", "<?xml version=\"1.0\"?>\n<DataSetDDI><Objects>")));
+            Assert.Equal(3, model.GetNumObjects());
+        }
+
+        [Fact]
         public void OpenAddObjectSaveAndReopenThroughThePresenter()
         {
             var view = new FakeEditorView { CloseAllowed = true };
