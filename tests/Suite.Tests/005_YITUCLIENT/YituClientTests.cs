@@ -15,7 +15,7 @@ namespace Suite.Tests.YituClient
 {
     public class YituClientTests
     {
-        const int Port = 23050, Port2 = 23051, Port3 = 23052;
+        const int Port = 23050, Port2 = 23051, Port3 = 23052, Port4 = 23053;
 
         static void Until(Func<bool> done, int ms = 15000)
         {
@@ -142,6 +142,47 @@ namespace Suite.Tests.YituClient
             {
                 client.Stop();
                 server.Kill();
+            }
+        }
+
+        [Fact]
+        public void AfterReconnectsEachTickPollsOnce()
+        {
+            var output = new List<string>();
+            var server = Server(Port4, output);
+            var client = NewClient(Port4, "secret", new List<PassInfo>());
+            try
+            {
+                client.Start();
+                client.Reconnect();
+                client.Reconnect();
+                Until(() => Lines(output).Count(l => l.StartsWith("POST /passes")) >= 9);
+                // A poll covers the time since the one before it: about the 200 ms delay, not a few ms.
+                var spans = Lines(output).Where(l => l.StartsWith("POST /passes")).Skip(1).Take(8)
+                    .Select(l => JObject.Parse(l.Substring(13, l.IndexOf(" -> ") - 13)))
+                    .Select(j => (long)j["end_timestamp"] - (long)j["start_timestamp"]).ToList();
+                Assert.True(spans.Count(t => t < 50) <= 2, string.Join(",", spans));
+            }
+            finally
+            {
+                client.Stop();
+                server.Kill();
+            }
+        }
+
+        [Fact]
+        public void TheViewerNamesANestedObjectByItsProperty()
+        {
+            var client = new Client("test-" + Guid.NewGuid().ToString("N"), "Gate", "", false);
+            client.ProcessServerResponse(new Response { Rtn = 0, Result = new[] { new PassInfo { Id = "p1", Person = new Person { PersonId = "7" } } } }, DateTime.Now);
+            using (var viewer = new ResponsesViewer(client))
+            {
+                var list = (ListView)viewer.Controls["ResponsesListView"];
+                var tree = (TreeView)viewer.Controls["JsonTreeView"];
+                viewer.Show();
+                list.Items[0].Selected = true;
+                TreeNode pass = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "result").Nodes[0];
+                Assert.Contains(pass.Nodes.Cast<TreeNode>(), n => n.Text == "person" && n.Nodes.Cast<TreeNode>().Any(c => c.Text == "person_id"));
             }
         }
 
