@@ -91,10 +91,10 @@ namespace YITU_CLIENT
             // Clearing and refilling between BeginUpdate and EndUpdate avoids a repaint for each
             // node.
             JsonTreeView.Nodes.Clear();
-            TreeNode TreeR = Json2Tree(jObj);
+            TreeNode root = Json2Tree(jObj);
             // Replaces whatever text Json2Tree left on the root node.
-            TreeR.Text = Localization.ResponsesViewerRootResponseText;
-            JsonTreeView.Nodes.Add(TreeR);
+            root.Text = Localization.ResponsesViewerRootResponseText;
+            JsonTreeView.Nodes.Add(root);
 
             JsonTreeView.EndUpdate();
         }
@@ -106,76 +106,73 @@ namespace YITU_CLIENT
         /// </summary>
         private TreeNode Json2Tree(JObject obj)
         {
-            TreeNode tn = new TreeNode();
+            TreeNode node = new TreeNode();
 
             foreach (var item in obj)
             {
-                tn.Text = item.Key.ToString();
-                TreeNode tn1 = new TreeNode();
+                node.Text = item.Key;
+                TreeNode propertyNode = new TreeNode();
 
-                tn1.Text = item.Key.ToString();
+                propertyNode.Text = item.Key;
 
                 if (item.Value.Type.ToString() == "Object")
                 {
                     // child token is an object
-                    JObject o = (JObject)item.Value;
-                    tn1 = Json2Tree(o);
-                    tn1.Text = item.Key.ToString();
-                    tn.Nodes.Add(tn1);
+                    propertyNode = Json2Tree((JObject)item.Value);
+                    propertyNode.Text = item.Key;
+                    node.Nodes.Add(propertyNode);
                 }
                 else if (item.Value.Type.ToString() == "Array")
                 {
-                    // Only object and nested-array items advance g. For example, [5,{..}] gives a
-                    // leaf "5" followed by key[0].
-                    int g = -1;
+                    // Only object and nested-array items advance index. For example, [5,{..}] gives
+                    // a leaf "5" followed by key[0].
+                    int index = -1;
                     // child token is an array
-                    foreach (JToken jt in item.Value)
+                    foreach (JToken token in item.Value)
                     {
-                        if (jt.Type.ToString() == "Object")
+                        if (token.Type.ToString() == "Object")
                         {
-                            TreeNode tn2 = new TreeNode();
-                            g++;
-                            JObject o = (JObject)jt;
-                            tn2 = Json2Tree(o);
-                            tn2.Text = item.Key.ToString() + "[" + g + "]";
-                            tn1.Nodes.Add(tn2);
+                            index++;
+                            TreeNode itemNode = Json2Tree((JObject)token);
+                            itemNode.Text = item.Key + "[" + index + "]";
+                            propertyNode.Nodes.Add(itemNode);
                         }
-                        else if (jt.Type.ToString() == "Array")
+                        else if (token.Type.ToString() == "Array")
                         {
-                            g++;
-                            TreeNode tn3 = new TreeNode();
+                            index++;
+                            TreeNode innerArrayNode = new TreeNode();
                             // Items of an inner array are shown as flat text leaves and are not
-                            // expanded further. An empty inner array leaves tn3 without text.
-                            foreach (JToken jt2 in jt)
+                            // expanded further. An empty inner array leaves innerArrayNode without text.
+                            foreach (JToken innerToken in token)
                             {
                                 
-                                tn3.Text = item.Key.ToString() + "[" + g + "]";
-                                tn3.Nodes.Add(jt2.ToString());
+                                innerArrayNode.Text = item.Key + "[" + index + "]";
+                                innerArrayNode.Nodes.Add(innerToken.ToString());
                             }
-                            tn1.Nodes.Add(tn3);
+                            propertyNode.Nodes.Add(innerArrayNode);
                         }
                         else
                         {
-                            tn1.Nodes.Add(jt.ToString());
+                            propertyNode.Nodes.Add(token.ToString());
                         }
                     }
-                    tn.Nodes.Add(tn1);
+                    node.Nodes.Add(propertyNode);
                 }
                 else
                 {
                     // A JSON null also turns into empty text, so both null and "" show as N/A.
                     if (item.Value.ToString() == "")
                     {
-                        tn1.Nodes.Add("N/A");
+                        propertyNode.Nodes.Add("N/A");
                     }
                     else
                     {
-                        tn1.Nodes.Add(item.Value.ToString());
+                        propertyNode.Nodes.Add(item.Value.ToString());
                     }
-                    tn.Nodes.Add(tn1);
+                    node.Nodes.Add(propertyNode);
                 }
             }
-            return tn;
+            return node;
         }
 
         private void ResponsesViewer_Load(object sender, EventArgs e)
