@@ -219,7 +219,7 @@ namespace Api
         /// Set only by Stop and never cleared in this class. After Stop, the Start, InitConnection,
         /// StartProcess and DelayedStartProcess calls do nothing.
         /// </summary>
-        bool IsServerStoped { get; set; }
+        bool IsServerStopped { get; set; }
 
         /// <summary>
         /// Создать.
@@ -245,7 +245,7 @@ namespace Api
         public void InitConnection()
         {
             // Auth is only stored at this point. The next Start call runs it.
-            if (!IsServerStoped)
+            if (!IsServerStopped)
             DelayedStartProcess(new Auth(this));
         }
 
@@ -255,7 +255,7 @@ namespace Api
         /// <param name="process">Процесс.</param>
         public void StartProcess(IProcess process)
         {
-            if (!IsServerStoped)
+            if (!IsServerStopped)
             {
               Process = process;
               Process.Start();
@@ -270,7 +270,7 @@ namespace Api
         /// <param name="process">Процесс.</param>
         public void DelayedStartProcess(IProcess process)
         {
-            if (!IsServerStoped)
+            if (!IsServerStopped)
             {
                 Process = process;
                 // Marks the process as pending so the next Start call starts it.
@@ -297,7 +297,7 @@ namespace Api
         /// </summary>
         public void Start()
         {
-            if (!IsServerStoped)
+            if (!IsServerStopped)
             {
 
                 // With no process yet, an Auth is created first so there is something to start.
@@ -333,7 +333,7 @@ namespace Api
         {
             LogDebug("Stop the client and timers");
             // Set first, so any Start, Reconnect or InitConnection call from here on does nothing.
-            IsServerStoped = true;
+            IsServerStopped = true;
             WakeupTimer.Stop();
             Process.Stop();
             WakeupTimer.Enabled = false;
@@ -345,19 +345,19 @@ namespace Api
         /// </summary>
         /// <param name="message">Сообщение.</param>
         /// <returns>Форматированное сообщение.</returns>
-        string FormatLogSting(string message) => $"{Description} {message}";
+        string FormatLogString(string message) => $"{Description} {message}";
 
         /// <summary>
         /// Отладка.
         /// </summary>
         /// <param name="message">Сообщение.</param>
-        public void LogDebug(string message) => MainForm.Log.Debug(FormatLogSting(message));
+        public void LogDebug(string message) => MainForm.Log.Debug(FormatLogString(message));
 
         /// <summary>
         /// Ошибки.
         /// </summary>
         /// <param name="message">Сообщение.</param>
-        public void LogError(string message) => MainForm.Log.Error(FormatLogSting(message));
+        public void LogError(string message) => MainForm.Log.Error(FormatLogString(message));
 
         /// <summary>
         /// Обработать ответ сервера.
@@ -409,7 +409,7 @@ namespace Api
                     showDebug = true;
                 }
 
-                DoReceveMessage(new MessageReceivedEventArgs() { Message = message, LastRequestTime = lastRequestTime });
+                DoReceiveMessage(new MessageReceivedEventArgs() { Message = message, LastRequestTime = lastRequestTime });
             }
         }
 
@@ -417,7 +417,7 @@ namespace Api
         /// Обработать событие с сообщением.
         /// </summary>
         /// <param name="args">Сообщение.</param>
-        void DoReceveMessage(MessageReceivedEventArgs args)
+        void DoReceiveMessage(MessageReceivedEventArgs args)
         {
             // Each pass is delivered on its own. A failing handler is logged, and the later passes
             // in the same reply are still delivered.
