@@ -173,8 +173,7 @@ namespace DdiZalvevikEditor
             }
             catch (DataException e)
             {
-                string mess = string.Format("DDI, AddObject - trying to add duplicate object {0}", objectName);
-                Program.Log.Warn(e, mess);
+                Program.Log.Warn(e, string.Format("DDI, AddObject - trying to add duplicate object {0}", objectName));
             }
         }
 
@@ -216,8 +215,7 @@ namespace DdiZalvevikEditor
                 }
                 catch (DataException e)
                 {
-                    string mess = string.Format("DDI, AddItemForAllObjects - trying to add duplicate item for object {0}", objectRow.ObjectName);
-                    Program.Log.Warn(e, mess);
+                    Program.Log.Warn(e, string.Format("DDI, AddItemForAllObjects - trying to add duplicate item for object {0}", objectRow.ObjectName));
                 }
 
             }
@@ -604,15 +602,15 @@ namespace DdiZalvevikEditor
             string queryString = string.Format("ObjectName = '{0}'", objectName.Replace("'", "''"));
             // The second key column holds the item name; this assumes the key is (ObjectName, item
             // name).
-            DataColumn col = srcTable.PrimaryKey[1];
+            DataColumn column = srcTable.PrimaryKey[1];
 
-            StringCollection rv = new StringCollection();
+            StringCollection names = new StringCollection();
             foreach (DataRow objRow in srcTable.Select(queryString))
             {
-                rv.Add((string)objRow[col]);
+                names.Add((string)objRow[column]);
             }
 
-            return rv;
+            return names;
         }
 
         public override void ClearLog()

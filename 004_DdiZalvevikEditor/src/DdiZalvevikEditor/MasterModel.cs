@@ -226,15 +226,14 @@ namespace DdiZalvevikEditor
                     {
                                     key.Add(row[column.ColumnName].ToString());
                     }
-                DataRow r = table.Rows.Find(key.ToArray());
-                if (r != null)
-                    table.Rows.Remove(r);
-                object[] arr2 = row.ItemArray.ToArray();
+                DataRow existing = table.Rows.Find(key.ToArray());
+                if (existing != null)
+                    table.Rows.Remove(existing);
 
                 // Load mode suspends notifications and constraint checks while the row is loaded;
                 // EndLoadData checks them again.
                 table.BeginLoadData();
-                table.LoadDataRow(arr2, true);
+                table.LoadDataRow(row.ItemArray, true);
                 table.EndLoadData();
             }
             catch (DataException ex)
