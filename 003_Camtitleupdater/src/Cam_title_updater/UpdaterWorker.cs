@@ -226,7 +226,7 @@ namespace Cam_title_updater
                                         TitleRow row = new TitleRow()
                                         {
                                             Text = sqlReader["text"].ToString(),
-                                            DateTime = Cam_title.Utils.FromDateTime(Convert.ToDateTime(time))
+                                            DateTime = Cam_title.Utils.FromDateTime(time)
                                         };
                                         rows.Add(row);
                                     }
