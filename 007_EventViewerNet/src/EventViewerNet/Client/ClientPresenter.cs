@@ -180,9 +180,9 @@ namespace EventViewerNet.Client
 			DateTimeInterval init = new DateTimeInterval();
 			try
 			{
-				// Throws when the event table is empty. The outer catch then logs the default From
-				// and To values.
-				init.From = init.To = (DateTime)Model.Events.Rows[0]["DateAndTime"];
+				// With no events loaded the range starts at the current time.
+				init.From = init.To = Model.Events.Rows.Count > 0 ?
+					(DateTime)Model.Events.Rows[0]["DateAndTime"] : DateTime.Now;
 				// Starts the range from the first row's time and widens it to the earliest and
 				// latest event times.
 				foreach (DataRow dr in Model.Events.Rows)
