@@ -238,8 +238,7 @@ namespace EventViewerNet.Client
                         data.SetParam("initial_date", initial);
                         data.SetParam("final_date", final);
                         CSU.Call<Msg>(this, this.OnClientMsg, data);
-                        // Returning here skips the final Reporter = null, so Reporter keeps the
-                        // form and later Setup, Activate and Deactivate still act on it.
+                        Reporter = null;
                         return;
                     }
                     else
