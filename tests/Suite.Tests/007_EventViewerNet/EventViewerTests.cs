@@ -94,6 +94,18 @@ namespace Suite.Tests.EventViewer
         }
 
         [Fact]
+        public void InOneLastModeTheReplacedRowStaysWhenTheFiltersAreSetAgain()
+        {
+            ClientPresenter presenter = Viewer(Setup + ",only_last<OneLast>", out ClientForm view, out Model model);
+            presenter.AddEvent(new Msg(Event("g1", "Camera 1", "CAM", "14:07:09")));
+            presenter.AddEvent(new Msg(Event("g2", "Camera 1", "CAM", "14:08:00")));
+            presenter.SetFilters(new Msg("EVENT_VIEWER|1|SET_FILTERS|filter0<Cameras>"));
+
+            Assert.Equal(1, view.dataEvents.RowCount);
+            Assert.Equal("g2", view.GetDataRowFromIndex(0)["pk"]);
+        }
+
+        [Fact]
         public void OldEventsAreRemovedBeyondTheDaysAndRowsLimits()
         {
             ClientPresenter presenter = Viewer(Setup.Replace("days<30000>", "days<1>") + ",max_rows<2>", out ClientForm view, out Model model);
