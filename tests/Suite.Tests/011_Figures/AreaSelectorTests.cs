@@ -141,6 +141,21 @@ namespace Suite.Tests.AreaSelector
         }
 
         [Fact]
+        public void DrawingWithNoCellSelectedKeepsTheFigureOfTheDefaultTypesCell()
+        {
+            var cells = new Dictionary<int, ICell> { { 0, new Cell { Caption = "A" } }, { 1, new Cell { Caption = "B" } } };
+            var area = new AreaVideoControl { Size = new Size(200, 100) };
+            var controller = new FigureController<int>(cells, area);
+            controller.OnNeedFigure += (s, e) => { if (e.Cell != null) e.Figure = new RectangleFigure(); };
+
+            cells[0].IsSelected = true;
+            drag(area, 20, 20, 60, 60);
+            cells[0].IsSelected = false;
+            drag(area, 100, 20, 140, 60);
+            Assert.Equal(0.1, ((RectangleFigure)controller[0]).Min.X, 6);
+        }
+
+        [Fact]
         public void FormShowsTheCamerasPictureFromTheVideoServer()
         {
             var lines = new List<string>();
