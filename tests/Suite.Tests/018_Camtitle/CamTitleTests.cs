@@ -92,6 +92,16 @@ namespace Suite.Tests.CamTitle
         }
 
         [Fact]
+        public void AFailedIndexUpdateFailsTheBatchSoItIsFetchedAgain()
+        {
+            Settings.Default["ElasticSearchPort"] = Port + 7; // no search server there
+            var update = typeof(IndexingService).GetMethod("updateIndexes", Any);
+            var error = Assert.Throws<TargetInvocationException>(() =>
+                update.Invoke(new IndexingService(NoSql), new object[] { new[] { Block("A", "7", 1, T0, "Open drawer") } }));
+            Assert.Equal("updateElasticIndex", error.InnerException.Message);
+        }
+
+        [Fact]
         public void SqlSearchAndBlockTextReportTheSqlError()
         {
             var search = new SearchService(NoSql);
