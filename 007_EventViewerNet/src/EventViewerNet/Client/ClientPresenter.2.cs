@@ -332,7 +332,7 @@ namespace EventViewerNet.Client
         /// </summary>
         public void Setup(Msg msg)
         {
-            // см. [#39059]:  вычислим адрес Next-шлюза для получения 
+            // вычислим адрес Next-шлюза для получения 
             // URL видео запрашиваемой в событии камеры
             m_nextGate = new Msg(System.Text.Encoding.UTF8.GetString(
                 System.Convert.FromBase64String(msg.GetParam("next_gate"))));
