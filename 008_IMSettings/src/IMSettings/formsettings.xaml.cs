@@ -459,9 +459,9 @@ namespace IMSettings
 
             // Assumes ItemsSource is an Event[], which holds for both host answers and filter
             // results. When no event is left checked, the selected ids are unchecked locally.
-            var isAnyItemChecked = (EventList.ItemsSource as Event[])
-                                   .FirstOrDefault(o => o.isChecked == true);
-            if (isAnyItemChecked == null)
+            var checkedEvent = (EventList.ItemsSource as Event[])
+                               .FirstOrDefault(o => o.isChecked == true);
+            if (checkedEvent == null)
             {
                 foreach (var objId in objIds)
                 {
@@ -758,9 +758,9 @@ namespace IMSettings
         /// </summary>
         private void ApplyValue(string valueFromControl, string action, bool applyForSelected = false)
         {
-            var selObjType = Objects.SelectedItem as Object;
+            var selObj = Objects.SelectedItem as Object;
             if (valueFromControl == null || 
-                selObjType == null)
+                selObj == null)
             {
                 return;
             }
@@ -787,7 +787,7 @@ namespace IMSettings
                     paramAction = "set",
                     body = new FullObject
                     {
-                        objectType = selObjType.objectType,
+                        objectType = selObj.objectType,
                         value = valueFromControl,
                         objectIds = selObjIds != null ? String.Join(",", selObjIds.Select(o => o.id)) : String.Empty,
                         eventNames = selEvents != null ? String.Join(",", selEvents.Select(o => o.event_name)) : String.Empty
