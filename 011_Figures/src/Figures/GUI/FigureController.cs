@@ -47,23 +47,23 @@ namespace Figures.GUI
         {
           if (figure != null)
           {
-            bool isParase = false;
+            bool isParsed = false;
             T parsedType;
 
             // Enums parse the type name and other types parse a number. Figures whose Id does not
             // parse are left out.
             if (typeof(T).IsEnum)
             {
-              isParase = Enum.TryParse(figure.Id, out parsedType);
+              isParsed = Enum.TryParse(figure.Id, out parsedType);
             }
             else
             {
               int number;
-              isParase = int.TryParse(figure.Id, out number);
+              isParsed = int.TryParse(figure.Id, out number);
               parsedType = (T)(object)number;
             }
             
-            if (isParase)
+            if (isParsed)
             {
               _figures[parsedType] = figure;
               _areaControl.Figures.Add(figure);
