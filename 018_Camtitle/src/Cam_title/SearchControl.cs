@@ -37,8 +37,8 @@ namespace Cam_title
             try
             {
                 string indexName = "titles";
-                var s_bulkPost = System.String.Format(@"http://localhost:{0}/{1}/_count", Properties.Settings.Default.ElasticSearchPort, indexName);
-                var request = (HttpWebRequest)WebRequest.Create(s_bulkPost);
+                var s_countUrl = System.String.Format(@"http://localhost:{0}/{1}/_count", Properties.Settings.Default.ElasticSearchPort, indexName);
+                var request = (HttpWebRequest)WebRequest.Create(s_countUrl);
                 request.Method = "GET";
                 request.ContentType = "application/x-www-form-urlencoded";
                 using (var response = request.GetResponse())
@@ -379,8 +379,8 @@ namespace Cam_title
             {
                 string indexName = "titles";
 
-                var s_bulkPost = System.String.Format(@"http://localhost:{0}/{1}/_settings", Properties.Settings.Default.ElasticSearchPort, indexName);
-                var request = (HttpWebRequest)WebRequest.Create(s_bulkPost);
+                var s_settingsUrl = System.String.Format(@"http://localhost:{0}/{1}/_settings", Properties.Settings.Default.ElasticSearchPort, indexName);
+                var request = (HttpWebRequest)WebRequest.Create(s_settingsUrl);
                 request.Method = "PUT";
                 request.ContentType = "application/json";
 
@@ -497,8 +497,8 @@ namespace Cam_title
                 };
                 
                 var indexName = "titles";
-                var s_bulkPost = System.String.Format(@"http://localhost:{0}/{1}/_search", Properties.Settings.Default.ElasticSearchPort, indexName);
-                var request1 = (HttpWebRequest)WebRequest.Create(s_bulkPost);
+                var s_searchUrl = System.String.Format(@"http://localhost:{0}/{1}/_search", Properties.Settings.Default.ElasticSearchPort, indexName);
+                var request1 = (HttpWebRequest)WebRequest.Create(s_searchUrl);
                 request1.Method = "POST";
                 request1.ContentType = "application/json";
 
