@@ -321,7 +321,7 @@ namespace EventViewerNet.Client
             Columns[obj_slave_idColumnName].Visible = false;
 			
             Columns[SourceColumnName].HeaderText = ResourceConstants.COLUMN_SOURCE;
-            Columns[ActionColumnName].HeaderText = ResourceConstants.СOLUMN_ACTION;
+            Columns[ActionColumnName].HeaderText = ResourceConstants.COLUMN_ACTION;
             Columns[RegionColumnName].HeaderText = ResourceConstants.COLUMN_REGION;
             Columns[CommentColumnName].HeaderText = ResourceConstants.COLUMN_COMMENT;
             Columns[DateAndTimeColumnName].HeaderText = ResourceConstants.COLUMN_DATE_AND_TIME;

@@ -502,12 +502,12 @@ namespace EventViewerNet.Client
             var table = report.Table.AddTableRow(body);
             var thead = report.THead.AddTHeadRow(table);
             report.Source.AddSourceRow(thead, ResourceConstants.COLUMN_SOURCE);
-            report.Action.AddActionRow(thead, ResourceConstants.СOLUMN_ACTION);
+            report.Action.AddActionRow(thead, ResourceConstants.COLUMN_ACTION);
             report.Region.AddRegionRow(thead, ResourceConstants.COLUMN_REGION);
             report.Comment.AddCommentRow(thead, ResourceConstants.COLUMN_COMMENT);
             report.Date.AddDateRow(thead, ResourceConstants.COLUMN_DATE);
             report.Time.AddTimeRow(thead, ResourceConstants.COLUMN_TIME);
-            report.Card.AddCardRow(thead, ResourceConstants.СOLUMN_CARD);
+            report.Card.AddCardRow(thead, ResourceConstants.COLUMN_CARD);
             var tbody = report.TBody.AddTBodyRow(table);
 
             DataTable CurrentDataSource = GetCurrentDataSource();
