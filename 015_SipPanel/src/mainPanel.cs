@@ -51,7 +51,7 @@ namespace SipPanel
         
         private PageBtController m_pageBtController;
 
-        private bool m_firtСhooseOperator;
+        private bool m_firstChooseOperator;
         private Msg m_setupMsg;
 
         private SipAuthorizationPanel m_authorizationCtrl;
@@ -516,7 +516,7 @@ namespace SipPanel
                     m_showInterfaceElements.showArchive = msg.GetParamAsInt32("show_archive") > 0;
                     m_showInterfaceElements.showButtonsManageCall = msg.GetParamAsInt32("show_buttons_manage_call") > 0;
                     // This arms the auto-selection of the operator on the next ADD_OPERATORS.
-                    m_firtСhooseOperator = true;
+                    m_firstChooseOperator = true;
 
                     var operatorName = getMessageParam(msg, "user_id");
                     // "by_start" restores the operator saved by OnSelectedOperator.
@@ -569,9 +569,9 @@ namespace SipPanel
 
                     // The remembered operator is auto-selected only for the first operator list
                     // after each SETUP.
-                    if (m_firtСhooseOperator && !string.IsNullOrEmpty(m_abonent))
+                    if (m_firstChooseOperator && !string.IsNullOrEmpty(m_abonent))
                     {
-                        m_firtСhooseOperator = false;
+                        m_firstChooseOperator = false;
                         OnSelectedOperator(m_abonent);
                     }
                 }
