@@ -90,6 +90,34 @@ namespace Suite.Tests.DisplayManagerPart
         }
 
         [Fact]
+        public void UpdatesKeepTheSlavesCamerasAndDisplaysWithoutDuplicates()
+        {
+            WithMainForm(form =>
+            {
+                Process(form, PackedAll);
+                Process(form, "DISPLAY_MANAGER|1|UPDATE_SLAVE|id<1>,name<Wall 2>");
+                Process(form, "DISPLAY_MANAGER|1|SEND_PACKED_SLAVE|id.count<1>,id.0<1>,name.0<Wall 3>");
+                Process(form, "DISPLAY_MANAGER|1|UPDATE_CAM|id<5>,guid<" + Guid.NewGuid() + ">,name<Gate>,ip<127.0.0.2>,slave<1>");
+                Slave slave = form.AllSlaves.Single();
+                Assert.Equal("Wall 3", slave.Name);
+                Assert.Single(slave.Displays);
+                Assert.Equal(new[] { "Gate", "Hall" }, slave.Cameras.Select(c => c.Name).OrderBy(n => n));
+            });
+        }
+
+        [Fact]
+        public void EraseCameraClearsEveryCellOfARepeatedCamera()
+        {
+            var cams = new[] { "5", "6", "5", "7" }.Select(id => (ICamera)new CameraRelease { Id = id }).ToArray();
+            var setting = new Setting { Cells = new[] { C("5", 0, 0), C("6", 1, 0), C("5", 2, 0), C("7", 3, 0) } };
+            var monitor = new Monitor { LayoutSettings = new[] { setting }, Cameras = cams };
+            monitor.EraseCamera("5");
+            Assert.Equal(new[] { "6", "7" }, monitor.Cameras.Select(c => c.Id));
+            Assert.True(setting.Cells[2].IsEmpty());
+            Assert.Equal(new[] { 0, 1 }, new[] { setting.Cells[1].Order, setting.Cells[3].Order });
+        }
+
+        [Fact]
         public void SetupOpensAWindowWhoseActionsReachTheCore()
         {
             var server = new Iidk.Server(Port, Iidk.Client.ResponceType.ResponceTypeRaw);
