@@ -774,28 +774,27 @@ namespace DisplayManager.UserControls
 		#region Helper methods
 
 		/// <summary>
-		/// Cells are built row by row, so a cell's index is rowIndex * columns + columnIndex,
-		/// despite the loop variable names; Span indices refer to this order before any cell is
-		/// removed.
+		/// Cells are built row by row, so a cell's index is row * columns + column; Span indices
+		/// refer to this order before any cell is removed.
 		/// </summary>
 		public DisplayManager.Layout.Cell[] CreateCells(int rows, int columns, params Span[] values)
 		{
 			RowCountMax = Math.Max(RowCountMax, rows);
 			ColumnCountMax = Math.Max(ColumnCountMax, columns);
 
-			List<DisplayManager.Layout.Cell> rrr = new List<DisplayManager.Layout.Cell>();
+			List<DisplayManager.Layout.Cell> cells = new List<DisplayManager.Layout.Cell>();
 			float widthPersentage = 1f / columns;
 			float heightPersentage = 1f / rows;
-			for(int column = 0; column < rows; column++)
+			for(int row = 0; row < rows; row++)
 			{
-				for(int row = 0; row < columns; row++)
+				for(int column = 0; column < columns; column++)
 				{
-					rrr.Add(new DisplayManager.Layout.Cell
+					cells.Add(new DisplayManager.Layout.Cell
 					{
 						Position = new DisplayManager.Layout.Position
 						(
-							row * widthPersentage,
-							column * heightPersentage,
+							column * widthPersentage,
+							row * heightPersentage,
 							widthPersentage,
 							heightPersentage
 						)
@@ -813,12 +812,12 @@ namespace DisplayManager.UserControls
 				int[] arr = i.spans;
 				if(arr.Length > 1)
 				{
-					RectangleF rc = new RectangleF(rrr[arr[0]].Position.X, rrr[arr[0]].Position.Y, rrr[arr[0]].Position.Width, rrr[arr[0]].Position.Height);
+					RectangleF rc = new RectangleF(cells[arr[0]].Position.X, cells[arr[0]].Position.Y, cells[arr[0]].Position.Width, cells[arr[0]].Position.Height);
 					for(int j = 1; j < arr.Length; j++)
 					{
-						rc = RectangleF.Union(rc, new RectangleF(rrr[arr[j]].Position.X, rrr[arr[j]].Position.Y, rrr[arr[j]].Position.Width, rrr[arr[j]].Position.Height));
+						rc = RectangleF.Union(rc, new RectangleF(cells[arr[j]].Position.X, cells[arr[j]].Position.Y, cells[arr[j]].Position.Width, cells[arr[j]].Position.Height));
 					}
-					rrr[arr[0]].Position = new Position(rc.X, rc.Y, rc.Width, rc.Height);
+					cells[arr[0]].Position = new Position(rc.X, rc.Y, rc.Width, rc.Height);
 
 					for(int j = arr.Length - 1; j > 0; j--)
 					{
@@ -830,10 +829,10 @@ namespace DisplayManager.UserControls
 			// Removing in descending order keeps the lower indices still to be removed valid.
 			foreach(int index in from o in remove orderby o descending select o)
 			{
-				rrr.RemoveAt(index);
+				cells.RemoveAt(index);
 			}
 
-			return rrr.ToArray();
+			return cells.ToArray();
 		}
 
         #endregion
