@@ -106,7 +106,7 @@ namespace DisplayManager
         {
             using (Image imgCollage = imageIn.Clone() as Image)
             {
-                using (JBAMemoryStream stream = new JBAMemoryStream())
+                using (MemoryStream stream = new MemoryStream())
                 {
                     ImageCodecInfo jgpEncoder = GetEncoder(ImageFormat.Jpeg);
                     using (EncoderParameters parameters = new EncoderParameters(1))
@@ -191,11 +191,6 @@ namespace DisplayManager
                 "DoubleBuffered",
                  BindingFlags.SetProperty | BindingFlags.Instance | BindingFlags.NonPublic,
                  null, control, new object[] { true });
-        }
-
-        private class JBAMemoryStream: MemoryStream
-        {
-            public JBAMemoryStream() { }
         }
 
         public class ImageMetadata

@@ -309,7 +309,7 @@ namespace DisplayManager.UserControls
                 {
                     // The stream stays open for the lifetime of the image, as the image reads
                     // from it while drawing.
-                    pictureBox.Image = Image.FromStream(new CCMemoryStream(_image));
+                    pictureBox.Image = Image.FromStream(new MemoryStream(_image));
                 }
                 else
                     pictureBox.Image = null;
@@ -567,14 +567,6 @@ namespace DisplayManager.UserControls
             this.panelBack.ResumeLayout(false);
             ((ISupportInitialize)(this.pictureBox)).EndInit();
             this.ResumeLayout(false);
-        }
-
-        private class CCMemoryStream : MemoryStream
-        {
-            public CCMemoryStream(byte[] data)
-                : base(data)
-            {
-            }
         }
     }
 }
