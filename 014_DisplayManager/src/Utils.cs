@@ -291,23 +291,23 @@ namespace DisplayManager
         {
             string[] sizes = { "b", "KB", "MB", "GB", "TB" };
             int order = 0;
-            double lastModifiedTime = sourceSize;
+            double size = sourceSize;
             // Uses > rather than >=, so exactly 1024 bytes prints as "1024 b"; sizes at or above
             // 1024 TB would index past the array.
-            while (lastModifiedTime > 1024)
+            while (size > 1024)
             {
-                lastModifiedTime = (double)lastModifiedTime / 1024;
+                size = size / 1024;
                 order++;
             }
             if (order == 0)
             {
                 // Whole bytes are shown with no decimals; larger units get one decimal, e.g. 1536
                 // gives "1.5 KB" (separator depends on the current culture).
-                return string.Format("{0:0} {1}", lastModifiedTime, sizes[order]);
+                return string.Format("{0:0} {1}", size, sizes[order]);
             }
             else
             {
-                return string.Format("{0:0.0} {1}", lastModifiedTime, sizes[order]);
+                return string.Format("{0:0.0} {1}", size, sizes[order]);
             }
         }
     }

@@ -717,13 +717,13 @@ namespace DisplayManager.Forms
 		/// </summary>
 		public void DoLLog(object message)
 		{
-			Msg the = message as Msg;
-			if (the != null)
-				DoLLog(the);
+			Msg msg = message as Msg;
+			if (msg != null)
+				DoLLog(msg);
 
-			string svc = message as string;
-			if (!string.IsNullOrEmpty(svc))
-				DoLLog(svc);
+			string text = message as string;
+			if (!string.IsNullOrEmpty(text))
+				DoLLog(text);
 		}
 
 		/// <summary>
@@ -773,18 +773,16 @@ namespace DisplayManager.Forms
 				monitorSize = screens[monitorId].Bounds.Size;
 				monitorWorkingArea = screens[monitorId].WorkingArea;
 			}
-			Int32 mon0width = monitorSize.Width;
-			Int32 mon0height = monitorSize.Height;
 
 			Rectangle relativePos = new Rectangle(message.X, message.Y, message.Width, message.Height);
 			// The server sends X, Y, Width and Height as percentages of the chosen monitor,
 			// measured from its working area. Width is at least 720 px and height at least 240 px.
 			// Example on a 1920x1080 monitor with X=50, Y=0, W=25, H=50: left = 960, width =
 			// max(720, 480) = 720, height = max(240, 540) = 540.
-			var actualBounds = new Rectangle(monitorWorkingArea.Location.X + relativePos.X * mon0width / 100,
-				monitorWorkingArea.Location.Y + relativePos.Y * mon0height / 100,
-				Math.Max(720, relativePos.Width * mon0width / 100),
-				Math.Max(240, relativePos.Height * mon0height / 100));
+			var actualBounds = new Rectangle(monitorWorkingArea.Location.X + relativePos.X * monitorSize.Width / 100,
+				monitorWorkingArea.Location.Y + relativePos.Y * monitorSize.Height / 100,
+				Math.Max(720, relativePos.Width * monitorSize.Width / 100),
+				Math.Max(240, relativePos.Height * monitorSize.Height / 100));
 
 			// Clamps the window into the box that spans every screen. If it runs past the right or
 			// bottom edge it is shifted back, and the left and top edges then win. A window wider
