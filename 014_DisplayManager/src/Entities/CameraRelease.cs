@@ -72,7 +72,7 @@ namespace DisplayManager.Entities
                     // repeats.
                     _lastProessedToken = reqToken;
                     // Рескейл
-                    using (Bitmap img = MakeBitmap(new Size(120, (int)Math.Round((double)image.Height * ((double)120 / (double)image.Width)))))
+                    using (Bitmap img = MakeBitmap(new Size(120, (int)Math.Round(image.Height * ((double)120 / image.Width)))))
                     {
                         using (Graphics g = Graphics.FromImage(img))
                         {

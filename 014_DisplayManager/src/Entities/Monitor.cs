@@ -89,7 +89,7 @@ namespace DisplayManager.Entities {
 			// LayoutSettings is null.
 			ICamera[] camerasClone = new ICamera[Cameras.Length];
 			for (int i = 0; i < Cameras.Length; i++) {
-				camerasClone[i] = (ICamera)Cameras[i].Clone();
+				camerasClone[i] = Cameras[i].Clone();
 			}
 
 			Layout.Setting[] layouts = new Layout.Setting[LayoutSettings.Length];

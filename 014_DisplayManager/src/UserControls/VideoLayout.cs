@@ -359,7 +359,7 @@ namespace DisplayManager.UserControls
 				{
 					result.Add(new Cell
                     {
-                        Rect = new RectangleF(cell.Rect.Left + ((float)h * minSize.Width), cell.Rect.Top + ((float)v * minSize.Height), minSize.Width, minSize.Height)
+                        Rect = new RectangleF(cell.Rect.Left + (h * minSize.Width), cell.Rect.Top + (v * minSize.Height), minSize.Width, minSize.Height)
 					});
 				}
 			}
@@ -414,7 +414,7 @@ namespace DisplayManager.UserControls
 				int c = (int)Math.Round(1d / minSize.Height);
 				for (int i = 0; i < c; )
 				{
-					RectangleF rect = new RectangleF(dir == Direction.Right ? 1 - minSize.Width : 0, (float)(i++) * minSize.Height, minSize.Width, minSize.Height);
+					RectangleF rect = new RectangleF(dir == Direction.Right ? 1 - minSize.Width : 0, (i++) * minSize.Height, minSize.Width, minSize.Height);
 					newCells.Add(new Cell { Rect = rect });
 				}
 			}
@@ -423,7 +423,7 @@ namespace DisplayManager.UserControls
 				int c = (int)Math.Round(1d / minSize.Width);
 				for (int i = 0; i < c; )
 				{
-					RectangleF rect = new RectangleF((float)(i++) * minSize.Width, dir == Direction.Bottom ? 1 - minSize.Height : 0, minSize.Width, minSize.Height);
+					RectangleF rect = new RectangleF((i++) * minSize.Width, dir == Direction.Bottom ? 1 - minSize.Height : 0, minSize.Width, minSize.Height);
 					newCells.Add(new Cell { Rect = rect });
 				}
 			}

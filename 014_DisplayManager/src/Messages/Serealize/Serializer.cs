@@ -71,7 +71,7 @@ namespace DisplayManager.Messages.Serealize
 
         private static Msg prcessSerialize(React react, MessageType type, PropertyInfo[] myPropertyInfo, IBuilder builder)
         {
-            prcessSerialize((Msg)react, myPropertyInfo, builder);
+            prcessSerialize(react, myPropertyInfo, builder);
             if (type == MessageType.CoreReact) return Msg.ConvertReactToCoreEvent(react);
 
             return react;
