@@ -197,7 +197,7 @@ namespace RenraFen.Manitou.FepClasses
                 xmlPacket.SetAttribute("SDnis", SDnis);
             }
 
-            int m_Int;
+            int argIndex;
 
             // Line is nullable; null leaves the attribute out, while 0 is written as "0".
             if (Line != null)
@@ -454,32 +454,32 @@ namespace RenraFen.Manitou.FepClasses
             // puts the value as an attribute on Packet. A tag path such as "A/B" walks or creates
             // nested elements under Packet. The param "<body>" means "set the element text" rather
             // than "set an attribute".
-            for (m_Int = 0; m_Int < ArgumentsParams.Count; m_Int++)
+            for (argIndex = 0; argIndex < ArgumentsParams.Count; argIndex++)
             {
                 // Comparison is with String.Empty only. A null tag does not take this branch and
                 // fails at Split.
-                if (ArgumentsTags[m_Int] == String.Empty)
+                if (ArgumentsTags[argIndex] == String.Empty)
                 {
                     // Packet text cannot be set through an argument, so "<body>" with no tag is
                     // rejected.
-                    if (ArgumentsParams[m_Int] == "<body>")
+                    if (ArgumentsParams[argIndex] == "<body>")
                     {
                         throw (new Exception("Empty Tag in param \"<body>\""));
                     }
 
-                    xmlPacket.SetAttribute(ArgumentsParams[m_Int], ArgumentsValues[m_Int]);
+                    xmlPacket.SetAttribute(ArgumentsParams[argIndex], ArgumentsValues[argIndex]);
                 }
                 else
                 {
-                    string[] strTags = ArgumentsTags[m_Int].Split('/');
+                    string[] strTags = ArgumentsTags[argIndex].Split('/');
                     XmlElement tmpXmlElement = xmlPacket;
-                    for (int x1 = 0; x1 < strTags.Length; x1++)
+                    for (int tagIndex = 0; tagIndex < strTags.Length; tagIndex++)
                     {
                         // GetElementsByTagName searches all descendants, not only direct children,
                         // and the first match in document order is reused. A name already used
                         // deeper in the tree, such as "Zone" inside Signal, is therefore found
                         // there, not created under the current element.
-                        XmlNodeList xmlNodeList = tmpXmlElement.GetElementsByTagName(strTags[x1]);
+                        XmlNodeList xmlNodeList = tmpXmlElement.GetElementsByTagName(strTags[tagIndex]);
                         if (xmlNodeList.Count == 0)
                         {
                             // A new child is only added to an element that has children or no
@@ -487,20 +487,20 @@ namespace RenraFen.Manitou.FepClasses
                             // elements.
                             if (tmpXmlElement.HasChildNodes || tmpXmlElement.InnerText == string.Empty)
                             {
-                                XmlElement xmlElement = xmlDoc.CreateElement(strTags[x1]);
+                                XmlElement xmlElement = xmlDoc.CreateElement(strTags[tagIndex]);
                                 tmpXmlElement.AppendChild(xmlElement);
-                                if (x1 == (strTags.Length - 1))
+                                if (tagIndex == (strTags.Length - 1))
                                 {
-                                    if (ArgumentsParams[m_Int] == "<body>")
+                                    if (ArgumentsParams[argIndex] == "<body>")
                                     {
                                         // A newly created last segment gets the value as its text
                                         // for "<body>", or as an attribute named by the param
                                         // otherwise.
-                                        xmlElement.InnerText = ArgumentsValues[m_Int];
+                                        xmlElement.InnerText = ArgumentsValues[argIndex];
                                     }
                                     else
                                     {
-                                        xmlElement.SetAttribute(ArgumentsParams[m_Int], ArgumentsValues[m_Int]);
+                                        xmlElement.SetAttribute(ArgumentsParams[argIndex], ArgumentsValues[argIndex]);
                                     }
                                 }
                                 // Descend so that the next path segment is looked up and created
@@ -517,22 +517,22 @@ namespace RenraFen.Manitou.FepClasses
                             tmpXmlElement = (XmlElement)xmlNodeList.Item(0);
                             // Only the last path segment receives the value; intermediate existing
                             // elements are only walked through.
-                            if (x1 == (strTags.Length - 1))
+                            if (tagIndex == (strTags.Length - 1))
                             {
-                                if (ArgumentsParams[m_Int] == "<body>")
+                                if (ArgumentsParams[argIndex] == "<body>")
                                 {
                                     // Setting InnerText would replace the existing children, so an
                                     // element that already has children refuses "<body>".
                                     if (tmpXmlElement.SelectSingleNode("*") != null)
                                     {
-                                        throw (new Exception(string.Format("Tag \"{0}\" with param \"<body>\" has child nodes", ArgumentsTags[m_Int])));
+                                        throw (new Exception(string.Format("Tag \"{0}\" with param \"<body>\" has child nodes", ArgumentsTags[argIndex])));
                                     }
 
-                                    tmpXmlElement.InnerText = ArgumentsValues[m_Int];
+                                    tmpXmlElement.InnerText = ArgumentsValues[argIndex];
                                 }
                                 else
                                 {
-                                    tmpXmlElement.SetAttribute(ArgumentsParams[m_Int], ArgumentsValues[m_Int]);
+                                    tmpXmlElement.SetAttribute(ArgumentsParams[argIndex], ArgumentsValues[argIndex]);
                                 }
                             }
                         }
@@ -573,7 +573,7 @@ namespace RenraFen.Manitou.FepClasses
                 xmlDocument.DocumentElement.AppendChild(binaryElement);
                 binaryElement.SetAttribute("Type", BinaryType.ToString());
                 // The Binary Length is BinaryUnencodedLength, the size before encoding. The Data
-                // Length on line 510 is the count of encoded chars actually held. The two normally
+                // Length below is the count of encoded chars actually held. The two normally
                 // differ.
                 binaryElement.SetAttribute("Length", BinaryUnencodedLength.ToString());
                 XmlElement xmlData = xmlDocument.CreateElement("Data");
