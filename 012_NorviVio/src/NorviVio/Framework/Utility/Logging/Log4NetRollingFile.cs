@@ -361,8 +361,8 @@ namespace NorviVio.Framework.Utility.Logging
         {
             if (!string.IsNullOrEmpty(configFile))
                 m_ConfigFile = configFile;
-            if (!string.IsNullOrEmpty(m_ConfigFile) && File.Exists(m_ConfigFile))
-                XmlConfigurator.ConfigureAndWatch(new FileInfo(m_ConfigFile));
+            if (IsEnabled && !string.IsNullOrEmpty(m_ConfigFile) && File.Exists(m_ConfigFile))
+                XmlConfigurator.ConfigureAndWatch(_logger.Logger.Repository, new FileInfo(m_ConfigFile));
         }
 
         /// <summary>
