@@ -445,9 +445,9 @@ namespace NorviVio.Framework.Utility.Logging
 
             // Nothing happens when the file is absent; when present, its changes are reloaded
             // while the process runs.
-            if (!String.IsNullOrEmpty(m_ConfigFile) && File.Exists(m_ConfigFile))
+            if (IsEnabled && !String.IsNullOrEmpty(m_ConfigFile) && File.Exists(m_ConfigFile))
             {
-                log4net.Config.XmlConfigurator.ConfigureAndWatch(new FileInfo(m_ConfigFile));
+                log4net.Config.XmlConfigurator.ConfigureAndWatch(_logger.Logger.Repository, new FileInfo(m_ConfigFile));
             }
         }
         
