@@ -125,7 +125,7 @@ namespace DRAREREX.Misc
             string value;
             if (fullPath != null)
             {
-                value = DRAREREXRegInfo.GetValueUsingFullPath(fullPath, name, defaultValue, true, viewType);
+                value = DRAREREXRegInfo.GetValueUsingFullPath(fullPath, name, defaultValue, false, viewType);
             }
             else if (string.IsNullOrEmpty(path))
             {
