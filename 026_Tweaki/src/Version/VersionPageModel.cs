@@ -125,7 +125,7 @@ namespace Tweaki.Version
         private static string getOCXFileName(string regKey)
         {
             string keyPath = Path.Combine(@"Software\Classes", regKey);
-            return DRAREREXRegInfo.GetValueUsingFullPath(keyPath, null, string.Empty, true, RegistryView.Registry32);
+            return DRAREREXRegInfo.GetValueUsingFullPath(keyPath, null, string.Empty, false, RegistryView.Registry32);
         }
 
         private static string getDriverFileName(string driverName)
