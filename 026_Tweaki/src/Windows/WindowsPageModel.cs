@@ -64,7 +64,7 @@ namespace Tweaki.Windows
                 REG_WINDOWS_LM_SHELL_PATH,
                 SHELL_NAME,
                 "explorer.exe",
-                true,
+                false,
                 RegistryView.Registry64);
 
             if (String.Compare(filename, "explorer.exe", StringComparison.InvariantCultureIgnoreCase) == 0)
@@ -81,7 +81,7 @@ namespace Tweaki.Windows
                 REG_WINDOWS_LM_SHELL_PATH,
                 "AutoAdminLogon",
                 "0",
-                true,
+                false,
                 RegistryView.Registry64).ToRegBool();
 
             IsRestartIntellectOnLogonEnabled = !DRAREREXRegInfo.GetValue(
@@ -257,7 +257,7 @@ namespace Tweaki.Windows
                     REG_WINDOWS_LM_POLICIES_SYSTEM_PATH,
                     ENABLE_LUA,
                     string.Empty,
-                    true,
+                    false,
                     RegistryView.Registry32);
 
                 isUACEnabled = !string.IsNullOrEmpty(value) && (int.Parse(value) == 1);
