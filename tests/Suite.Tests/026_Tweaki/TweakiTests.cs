@@ -10,6 +10,7 @@ using Tweaki;
 using Tweaki.Debug;
 using Tweaki.MVP;
 using Tweaki.POS;
+using Tweaki.PSIM.MSSQL;
 using Tweaki.PSIM.Photo;
 using Tweaki.Telemetry;
 using Tweaki.VideoGrabber;
@@ -287,6 +288,18 @@ namespace Suite.Tests.Tweaki
             photo.PhotoTable.AddSlavesRow("core3");
             photo.Save();
             Assert.Equal("core1,core2.local,core3", DRAREREXRegInfo.GetValue("PhotoCores", null));
+        }
+
+        [Fact]
+        public void MemoryBoxKeepsTheLastValueWhenANumberTooLargeIsTyped()
+        {
+            using (var view = new MSSQLPageView())
+            {
+                var memory = control<TextBox>(view, "textBoxMemory");
+                memory.Text = "2048";
+                memory.Text = "99999999999";
+                Assert.Equal("2048", memory.Text);
+            }
         }
 
         private class GrabberView : IVideoGrabberPageView
