@@ -256,6 +256,6 @@ namespace Tweaki
         public const int SQL_MIN_ALLOWED_SERVER_MEMORY = 50;
         public const string VALUE_PROVIDER_SQL = "SQLOLEDB.1";
         public const string VALUE_PROVIDER_SQLNCLI = "SQLNCLI.1";
-        public const string VALUE_PORVIDER_SQLNCLI11 = "SQLNCLI11";
+        public const string VALUE_PROVIDER_SQLNCLI11 = "SQLNCLI11";
     }
 }

@@ -48,8 +48,8 @@ namespace Tweaki.PSIM.MSSQL {
         /// </summary>
         private void pageViewViewLoadedAction(object sender, EventArgs e) {
             string currentConnectionString = NorviVio.IIDK.DrarerexConnectionString.Get("data");
-            bool connetionIsSet = Tweaki.Helpers.ConnectionStringHelper.IsSQLConnectionString(currentConnectionString);
-            View.EnableCurrentDatabaseSelection(connetionIsSet);
+            bool connectionIsSet = Tweaki.Helpers.ConnectionStringHelper.IsSQLConnectionString(currentConnectionString);
+            View.EnableCurrentDatabaseSelection(connectionIsSet);
 
             pageViewSelectCurrentDatabaseAction(sender, e);
         }

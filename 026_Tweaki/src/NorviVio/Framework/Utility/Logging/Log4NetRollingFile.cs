@@ -320,9 +320,9 @@ namespace NorviVio.Framework.Utility.Logging
             // Index 0 gives "name.ext"; later indices give "name1.ext", "name2.ext" and so on.
             string spIndex = index == 0 ? string.Empty : index.ToString();
 
-            string lileName = string.Format("{0}{1}.{2}", nameLogger, spIndex, DebugExtension);
+            string fileName = string.Format("{0}{1}.{2}", nameLogger, spIndex, DebugExtension);
 
-            return Path.Combine(DebugPath, lileName);
+            return Path.Combine(DebugPath, fileName);
         }
 
         private string getAvailableLogFilePath(string name)
