@@ -177,12 +177,12 @@ namespace Tweaki.Version
 
         private void updateMainVersions()
         {
-            string iva = IntellectVersionRow != null ? IntellectVersionRow.Version : ResourceConstants.MSG_UNKNOWN;
-            string vmd = VideoVersionRow != null ? VideoVersionRow.Version : ResourceConstants.MSG_UNKNOWN;
+            string intellectVersion = IntellectVersionRow != null ? IntellectVersionRow.Version : ResourceConstants.MSG_UNKNOWN;
+            string videoVersion = VideoVersionRow != null ? VideoVersionRow.Version : ResourceConstants.MSG_UNKNOWN;
 
             MainVersions =
-                string.Format(ResourceConstants.MSG_INTELLECT_VERSION_FORMAT, iva) + Environment.NewLine +
-                string.Format(ResourceConstants.MSG_VIDEO_VERSION_FORMAT, vmd);
+                string.Format(ResourceConstants.MSG_INTELLECT_VERSION_FORMAT, intellectVersion) + Environment.NewLine +
+                string.Format(ResourceConstants.MSG_VIDEO_VERSION_FORMAT, videoVersion);
         }
 
         #endregion

@@ -105,20 +105,20 @@ namespace Tweaki.VideoGrabber
 
             string message;
             Color color;
-            bool ena;
+            bool enabled;
             // Every GrabberState must appear in all three maps; a state missing from any of them
             // throws.
             if (!STATE_MESSAGES.TryGetValue(state, out message) ||
                 !STATE_COLORS.TryGetValue(state, out color) ||
-                !STATE_ENABLES.TryGetValue(state, out ena))
+                !STATE_ENABLES.TryGetValue(state, out enabled))
                 throw new ArgumentException(state.ToString());
 
             lblResult.Text = message;
             lblResult.ForeColor = color;
             // InProgress and NoGrabbers lock grabber selection and the grid. The test button is
             // left as it is.
-            cmbGrabber.Enabled = ena;
-            dataChannels.Enabled = ena;
+            cmbGrabber.Enabled = enabled;
+            dataChannels.Enabled = enabled;
         }
         #endregion
 

@@ -97,13 +97,13 @@ namespace Tweaki.PSIM.DNS
         {
             IsDirty = false;
             DNSTable.Clear();
-            var arVals = RegistryHelper.GetValueNames("DNS");
+            var valueNames = RegistryHelper.GetValueNames("DNS");
             // Keyed by name. XML entries read later replace registry entries with the same name,
             // and a repeated name keeps only its last IP.
             var dic = new Dictionary<string, string>();
-            if (arVals != null)
+            if (valueNames != null)
             {
-                foreach (var name in arVals)
+                foreach (var name in valueNames)
                 {
                     var val = DRAREREXRegInfo.GetValue("DNS", name, String.Empty);
                     try
