@@ -102,7 +102,7 @@ namespace NorviVio.Framework.Utility.Logging
             UInt32 options = 0;
             UInt32.TryParse(debugOptions, out options);
 
-            var trs = new Dictionary<string, EDebugLevel>()
+            var debugLevels = new Dictionary<string, EDebugLevel>()
 			{
 				{"0", EDebugLevel.Disabled},
 				{"1", EDebugLevel.Error},
@@ -114,7 +114,7 @@ namespace NorviVio.Framework.Utility.Logging
             // Logging turns on only when bit 0 of DebugOptions is set and DebugLevel is one of "0"
             // to "4". For example DebugOptions=1 with DebugLevel=3 gives Warning; DebugOptions=2
             // gives Disabled whatever the level.
-            if ((options & 0x1) == 0 || !trs.TryGetValue(debugLevel, out DebugLevel))
+            if ((options & 0x1) == 0 || !debugLevels.TryGetValue(debugLevel, out DebugLevel))
                 DebugLevel = EDebugLevel.Disabled;
         }
 
