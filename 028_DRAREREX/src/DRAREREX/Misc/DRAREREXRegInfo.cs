@@ -45,7 +45,7 @@ namespace DRAREREX.Misc {
 		/// <param name="keyName">Name of the key.</param>
 		/// <param name="defaultValue">The default value.</param>
 		/// <returns>string - the value read</returns>
-		public static string GetValueUsingFullPath(string keyPath, string keyName, string defaultValue = null, bool openWrittable = false, RegistryView regPlatform = RegistryView.Registry32) {
+		public static string GetValueUsingFullPath(string keyPath, string keyName, string defaultValue = null, bool openWritable = false, RegistryView regPlatform = RegistryView.Registry32) {
 			bool found = false;
 			// Throws ArgumentNullException for an empty path; only the registry access below is
 			// guarded.
@@ -54,7 +54,7 @@ namespace DRAREREX.Misc {
 			string value = defaultValue;
 			try {
 				//open local machine node
-				using(var key = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, regPlatform).OpenSubKey(keyPath, openWrittable))
+				using(var key = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, regPlatform).OpenSubKey(keyPath, openWritable))
 					if(key != null) {
 						var result = key.GetValue(keyName);
 						value = result != null ? result.ToString() : defaultValue;
@@ -74,7 +74,7 @@ namespace DRAREREX.Misc {
 			if(!found) {
 				try {
 					//open current user node
-					using(var key = RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, regPlatform).OpenSubKey(keyPath, openWrittable)) {
+					using(var key = RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, regPlatform).OpenSubKey(keyPath, openWritable)) {
 						if(key != null) {
 							// If the current-user key exists but lacks the value, defaultValue is
 							// returned through GetValue's fallback.
