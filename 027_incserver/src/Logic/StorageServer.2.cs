@@ -560,8 +560,8 @@ namespace inc_server.Logic
         }
 
         /// <summary>
-        /// A 30-second cache of single-value lookups, keyed by the full SQL text only. Two servers
-        /// issuing identical SQL share one entry. Empty results are cached as well.
+        /// A 30-second cache of single-value lookups, keyed by the server id and the SQL text, so
+        /// each server keeps its own entries. Empty results are cached as well.
         /// </summary>
         private string scalarSql(string sql, string paramName, string incServerId)
         {
@@ -570,7 +570,7 @@ namespace inc_server.Logic
 
             lock (_objnames)
             {
-                if (!_objnames.TryGetValue(sql, out cacheResult))
+                if (!_objnames.TryGetValue(incServerId + "|" + sql, out cacheResult))
                 {
                     cacheResult = new CacheResult()
                     {
@@ -601,7 +601,7 @@ namespace inc_server.Logic
                 cacheResult.Value = scalarSqlValue(sql, paramName, incServerId);
                 lock (_objnames)
                 {
-                    _objnames[sql] = cacheResult;
+                    _objnames[incServerId + "|" + sql] = cacheResult;
                 }
             }
 
@@ -993,12 +993,12 @@ namespace inc_server.Logic
                     }
                 }
 
-                if (readParams.onlyIds)
+                if (!conditions.Any())
                 {
                     if (conditions2.Any())
                     {
-                        // The onlyIds path is the only one that runs without a key list. It
-                        // returns at most (page + 1) * pageSize rows, newest first.
+                        // Without a key list one query runs. It returns at most
+                        // (page + 1) * pageSize rows, newest first.
                         queries.Add("WHERE " + Environment.NewLine + string.Join(Environment.NewLine + "AND ", conditions2));
                     }
 
@@ -1009,8 +1009,7 @@ namespace inc_server.Logic
                 }
                 else
                 {
-                    // Without onlyIds, a query runs once per pk chunk. If no pk list was given,
-                    // the chunk list is empty, nothing is queried, and the result is empty.
+                    // With a pk list, a query runs once per pk chunk.
                     foreach (var str_ids in conditions)
                     {
                         var c1 = conditions2.ToList();
