@@ -36,6 +36,7 @@ namespace Suite.Tests.Replication
     class Tables : IIntellectProtocolFinder
     {
         public readonly List<string> Restored = new List<string>();
+        public int Rows = 1;
         public bool Open(string data) { return false; }
         public bool Close() { return true; }
         public bool BackupTable(Stream xml, Stream xsd, string table, DateTime from, DateTime to, string field)
@@ -44,7 +45,8 @@ namespace Suite.Tests.Replication
             var t = ds.Tables.Add(table);
             t.Columns.Add("pk", typeof(int));
             t.Columns.Add(field, typeof(DateTime));
-            t.Rows.Add(1, from);
+            for (int i = 1; i <= Rows; i++)
+                t.Rows.Add(i, from);
             ds.WriteXmlSchema(xsd);
             ds.WriteXml(xml);
             return true;
@@ -240,6 +242,23 @@ namespace Suite.Tests.Replication
                 Assert.Equal("first", File.ReadAllText(Path.Combine(d.Target, "VIDEO", "05-03-21 14", "0._05")));
                 Assert.Equal(new[] { "protocol:1", "subtitles:1" }, tables.Restored.OrderBy(s => s).ToArray());
                 Assert.Equal(new[] { "05-03-21 14" }, toIndex.ToArray());
+            }
+        }
+
+        [Fact]
+        public void PackingAnHourAgainReplacesItsLargerTableFiles()
+        {
+            using (var d = new Drives())
+            {
+                string psim = Path.Combine(d.Stick, "PSIMBackup");
+                var logger = new Logger(Path.Combine(psim, "r"), Path.Combine(psim, "work_result.xml"));
+                Worker(HourOfVideo(d), new Gui(), logger, new Tables { Rows = 50 }).Arch(Job());
+                Worker(HourOfVideo(d), new Gui(), logger, new Tables()).Arch(Job());
+
+                var tables = new Tables();
+                JobList list = LogSHolder.GetLog(Path.Combine(psim, "work_result.xml"));
+                Assert.True(Worker(new Finder(), new Gui(), new LogLines(), tables).UnArch(list[list.Count - 1], "U", new HashSet<string>()));
+                Assert.Equal(new[] { "protocol:1", "subtitles:1" }, tables.Restored.OrderBy(s => s).ToArray());
             }
         }
 
