@@ -92,6 +92,15 @@ namespace Suite.Tests.IncidentServer
         }
 
         [Fact]
+        public void AProcessorWithoutLinkedCamerasStillNotifiesTheIncident()
+        {
+            var p = Processor();
+            p.LinkedCameras = null;
+            _server.AddEvent(p, new Msg("CAM|5|MD_START|guid_pk<" + EventGuid + ">"));
+            Assert.Empty(Assert.Single(Assert.Single(_notified).Data).LinkedCameras);
+        }
+
+        [Fact]
         public void AControlWithoutTypeRejectsTheEvent()
         {
             var p = Processor(firstType: "");
@@ -157,6 +166,15 @@ namespace Suite.Tests.IncidentServer
                 var updated = Assert.Single(_notified);
                 Assert.Equal("m1", updated.RequestedByIncManagerId);
                 Assert.Equal(Status.IN_WORK, Assert.Single(updated.Data).Status);
+
+                // a row as Read sends it for an event without source message and control logic
+                var bare = await Console.Instance.Update(srv, new
+                {
+                    controlActionId = "", groups = (Guid[])null, incManagerId = "m1",
+                    row = new C.Row { Pk = Guid.NewGuid(), IncServerId = "S1", IncServerProcessor = new C.IncServerProcessor { id = "P1" }, Status = C.Status.IN_WORK }
+                });
+                Assert.Equal("OK", bare.Result.status);
+                Assert.Equal(2, _notified.Count);
 
                 Assert.Equal("OK", (await Console.Instance.Assign(srv, new C.AssigneeParams { incServerId = "S1", pk = Guid.NewGuid() })).Result.status);
                 Assert.Equal("OK", (await Console.Instance.Escalate(srv, new C.EscalateParams { incServerId = "S1", pk = new Guid[0] })).Result.status);
