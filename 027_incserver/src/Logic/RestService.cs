@@ -34,8 +34,8 @@ namespace inc_server.Logic
 
     SerialzedData read(StorageServer.ReadParams readParams)
     {
-      var rr = StorageServer.Instance.Read(readParams);
-      return EventsToSerializedData(rr.EventDatas, rr.Total);
+      var readResult = StorageServer.Instance.Read(readParams);
+      return EventsToSerializedData(readResult.EventDatas, readResult.Total);
     }
 
     public static SerialzedData EventsToSerializedData(EventData[] events, int total)
@@ -193,11 +193,11 @@ namespace inc_server.Logic
 
     public Task<Stream> Status(Stream stream)
     {
-      var rr = Utils.FromStream<StatusParams>(stream);
+      var statusParams = Utils.FromStream<StatusParams>(stream);
       try
       {
-        var ls = LogicActions.GetLogicServer(rr.id);
-        return Task.FromResult(new { status = "OK", logicProcessors = ls.LogicProcessors.Values.Select(o => new LogicProcessor { Id = o.Id, Name = o.Name }).ToArray() }.ToStream());
+        var logicServer = LogicActions.GetLogicServer(statusParams.id);
+        return Task.FromResult(new { status = "OK", logicProcessors = logicServer.LogicProcessors.Values.Select(o => new LogicProcessor { Id = o.Id, Name = o.Name }).ToArray() }.ToStream());
       }
       catch (Exception e)
       {
@@ -261,8 +261,8 @@ namespace inc_server.Logic
 
     public Task<Stream> IncidentReportFullData(Stream stream)
     {
-      var iiParams = Utils.FromStream<IncidentReportFullDataParams>(stream);
-      var incidentData = StorageServer.Instance.IncidentReportFullData(iiParams);
+      var reportParams = Utils.FromStream<IncidentReportFullDataParams>(stream);
+      var incidentData = StorageServer.Instance.IncidentReportFullData(reportParams);
       return Task.FromResult(incidentData.ToStream());
     }
   }
