@@ -29,7 +29,7 @@ namespace Log
 
         public new DBFile this[int index]
         {
-            get { return (DBFile)base[(int)index]; }
+            get { return (DBFile)base[index]; }
 
             set { base[index] = value; }
         }

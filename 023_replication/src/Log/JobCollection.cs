@@ -29,7 +29,7 @@ namespace Log
 
         public new Job this[int index]
         {
-            get { return (Job)base[(int)index]; }
+            get { return (Job)base[index]; }
 
             set { base[index] = value; }
         }

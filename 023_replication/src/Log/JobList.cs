@@ -28,7 +28,7 @@ namespace Log
         [XmlIgnore()]
         public Job this[int index]
         {
-            get { return this.JobCollection[(int)index];}
+            get { return this.JobCollection[index];}
         }
 
         [XmlIgnore()]
@@ -44,7 +44,7 @@ namespace Log
 
         public Job Remove(int index)
         {
-            Job obj = this.JobCollection[(int)index];
+            Job obj = this.JobCollection[index];
             this.JobCollection.Remove(obj);
             return obj;
         }
