@@ -547,9 +547,9 @@ namespace inc_server.Logic
                 // text_info is stored as "name|sourceId|action". Read's filterString searches this
                 // column. item.HumanValues must already be set here, because ResolveInfo below
                 // refreshes it only after the row is written.
-                string[] objA = { item.HumanValues.Name, item.SourceMsg.SourceId, item.HumanValues.Action };
+                string[] textInfo = { item.HumanValues.Name, item.SourceMsg.SourceId, item.HumanValues.Action };
                 cmd.Command.Parameters
-                    .Add("@text_info", SqlDbType.NVarChar).Value = string.Join("|", objA);
+                    .Add("@text_info", SqlDbType.NVarChar).Value = string.Join("|", textInfo);
 
                 cmd.ExecuteNonQuery();
 
