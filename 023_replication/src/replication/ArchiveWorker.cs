@@ -163,8 +163,8 @@ namespace replication
         private string[] SaveDatabase(DateTime startTime, string directoryName, string stationName, Log.Hour hour)
         {
             ArrayList arrayList = new ArrayList();
-            string[] personalFiles = saveOneTable("protocol", m_bdWorker, startTime, directoryName, stationName, hour);
-            arrayList.AddRange(personalFiles);
+            string[] protocolFiles = saveOneTable("protocol", m_bdWorker, startTime, directoryName, stationName, hour);
+            arrayList.AddRange(protocolFiles);
             string[] titleFiles = saveOneTable("subtitles", m_dbTitles, startTime, directoryName, stationName, hour);
             arrayList.AddRange(titleFiles);
             return (String[])arrayList.ToArray(typeof(string));
@@ -173,11 +173,11 @@ namespace replication
         {
             string BasePath = DrivePath.Local(String.Format(@"{0}:\PSIMBackup\{1}\", LogicalDiskName,stationName));
             Directory.CreateDirectory(BasePath);
-            Log.DBFile personal = new Log.DBFile();
-            personal.name =  String.Format("{0}.{1}.xml",tableName, directoryName);
-            Log.DBFile scheme = new Log.DBFile();
-            scheme.name =  String.Format("{0}.xsd", tableName);
-            string[] filePaths = new string[2] { BasePath + personal.name,    BasePath + scheme.name};
+            Log.DBFile dataFile = new Log.DBFile();
+            dataFile.name =  String.Format("{0}.{1}.xml",tableName, directoryName);
+            Log.DBFile schemaFile = new Log.DBFile();
+            schemaFile.name =  String.Format("{0}.xsd", tableName);
+            string[] filePaths = new string[2] { BasePath + dataFile.name,    BasePath + schemaFile.name};
             using (Stream stream = new FileStream(filePaths[0], FileMode.Create, FileAccess.ReadWrite))
             {
                 using (Stream schemeStream = new FileStream(filePaths[1], FileMode.Create, FileAccess.ReadWrite))
@@ -186,10 +186,10 @@ namespace replication
                     finder.BackupTable(stream, schemeStream, tableName, startTime, endTime, "time");
                 }
             }
-            personal.md5 = m_copy.GetMd5OfFile(filePaths[0]);
-            scheme.md5 = m_copy.GetMd5OfFile(filePaths[1]);
-            hour.DBFileCollection.Add(personal);
-            hour.DBFileCollection.Add(scheme);
+            dataFile.md5 = m_copy.GetMd5OfFile(filePaths[0]);
+            schemaFile.md5 = m_copy.GetMd5OfFile(filePaths[1]);
+            hour.DBFileCollection.Add(dataFile);
+            hour.DBFileCollection.Add(schemaFile);
             return filePaths;
 
         }
