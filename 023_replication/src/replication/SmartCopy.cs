@@ -39,7 +39,7 @@ namespace replication
             
             int counter = 0;
             #region
-            foreach (string port in part.SrcFiles)
+            foreach (string srcFile in part.SrcFiles)
             {
                 // A positive stop flag abandons the part. Files already copied stay, and so do
                 // their entries in hour.
@@ -49,19 +49,18 @@ namespace replication
                 }
                 // Files are renamed to their position in hex plus the original extension, e.g. the
                 // 11th ".dat" file becomes "A.dat".
-                string DestFile = DrivePath.Local(string.Format(@"{0}\{1:X}{2}", strPathOut, counter++, Path.GetExtension(port)));
+                string DestFile = DrivePath.Local(string.Format(@"{0}\{1:X}{2}", strPathOut, counter++, Path.GetExtension(srcFile)));
                 try
                 {
-                    FileCopy(port, DestFile);
+                    FileCopy(srcFile, DestFile);
                     // The hash is taken from the copy. The timestamps come from the source, in UTC
                     // round-trip "o" format.
-                    string md5out = GetMd5OfFile(DestFile);
                     Log.VideoFile log_video_file = new Log.VideoFile() {
                         name = Path.GetFileName(DestFile),
-                        md5 = md5out,
-                        creationTime = File.GetCreationTimeUtc( port ).ToString( "o" ),
-                        lastAccessTime = File.GetLastAccessTimeUtc( port ).ToString( "o" ),
-                        lastWriteTime = File.GetLastWriteTimeUtc( port ).ToString( "o" )
+                        md5 = GetMd5OfFile(DestFile),
+                        creationTime = File.GetCreationTimeUtc( srcFile ).ToString( "o" ),
+                        lastAccessTime = File.GetLastAccessTimeUtc( srcFile ).ToString( "o" ),
+                        lastWriteTime = File.GetLastWriteTimeUtc( srcFile ).ToString( "o" )
                     };
                     hour.VideoFileCollection.Add( log_video_file );
                 }
