@@ -104,6 +104,19 @@ namespace Suite.Tests.ArchPanelPart
         }
 
         [Fact]
+        public void ASetupWithoutTheArchiveTurnsThePanelsControlsOff()
+        {
+            using (var program = new Program())
+            {
+                program.Send(Setup);
+                program.Send("ARCH_PANEL|1|ACTIVATE");
+                program.Send(Setup.Replace("arch_id<7>,arch_name<Main>,", ""));
+                program.Send("ARCH_PANEL|1|ACTIVATE");
+                Assert.False(Ctl<Button>(program.View, "btnStart").Enabled);
+            }
+        }
+
+        [Fact]
         public void AFixedPanelSitsWhereSetupPlacesIt()
         {
             using (var program = new Program())
