@@ -154,6 +154,13 @@ namespace Suite.Tests.Norvivio
                 var msg = convert(EEventType.EtDetectorEvent, spec);
                 Assert.Equal("CAM|Ngp.NODE1.1|CUSTOM_EVENT", msg.Head);
                 Assert.Equal(("g7", "FC1", 2, EEvasion.FULL_FACE_MASK, 2, 1), (got.Id, got.CamFaceCaptureId, got.Attributes.Gender, got.Attributes.Evasion, got.Image.Length, got.Fir.Length));
+
+                // A face from a camera that measures no temperature is captured too.
+                convert(EEventType.EtDetectorEvent, half(DetectorEvent.Types.AlertState.Unspecified, new DetectorEvent.Types.Details { ByteVector = new DetectorEvent.Types.ByteVector { Guid = "g8", ImageData = ByteString.CopyFrom(1) } }));
+                var noTemperature = half(DetectorEvent.Types.AlertState.Specified, new DetectorEvent.Types.Details { ByteVector = new DetectorEvent.Types.ByteVector { Guid = "g8", Data = ByteString.CopyFrom(9) } });
+                noTemperature.Details.Add(new DetectorEvent.Types.Details { FaceRecognitionResult = new DetectorEvent.Types.FaceRecognitionResult { Age = 30 } });
+                convert(EEventType.EtDetectorEvent, noTemperature);
+                Assert.Equal(("g8", 30d, 0d), (got.Id, got.Attributes.Age, got.Attributes.Temperature));
             }
             finally
             {
@@ -184,6 +191,18 @@ namespace Suite.Tests.Norvivio
             Assert.Contains(deleted, p => p.Contains("objid<Ngp.N3.4>"));   // node no longer in the cluster
             var update = packets.Single(p => p.Contains("objtype<CAM>,flags<0>,objid<Ngp.N1.1>"));
             Assert.Contains("guid<{" + video_ngp::video_ngp.Utils.GuidId("Ngp.N1.1") + "}>", update);
+        }
+
+        [Fact]
+        public void SyncWithoutClusterNodesKeepsTheCamerasStillListed()
+        {
+            var me = Environment.MachineName;
+            var exist = new[] { cam("hosts/N1/DeviceIpint.1/SourceEndpoint.video:0:0", "Ngp.N1.1", me), cam("hosts/N1/DeviceIpint.2/SourceEndpoint.video:0:0", "Ngp.N1.2", me) };
+            foreach (var c in exist) c.GrabberId = c.Id;
+            var packets = LegacyPlatform.Instance.SyncCameras(new[] { cam("hosts/N1/DeviceIpint.1/SourceEndpoint.video:0:0", "1", "N1") }, exist);
+
+            Assert.Equal(new[] { "CORE||DELETE_OBJECT|objtype<CAM>,objid<Ngp.N1.2>", "CORE||DELETE_OBJECT|objtype<GRABBER>,objid<Ngp.N1.2>" }, packets.Where(p => p.Contains("DELETE_OBJECT")));
+            Assert.Contains(packets, p => p.Contains("objtype<CAM>,flags<0>,objid<Ngp.N1.1>"));
         }
 
         [Fact]
