@@ -80,7 +80,7 @@ namespace video_ngp.Legacy
                         }
                     }
                     break;
-                case EEventType.EtCameraChangedEvent: // AXX-26076
+                case EEventType.EtCameraChangedEvent:
                     if (evt.Body.TryUnpack(out CameraChangedEvent cameraChanged))
                         return toMsg(cameraChanged);
                     break;
@@ -88,11 +88,11 @@ namespace video_ngp.Legacy
                     if (evt.Body.TryUnpack(out CameraArmStateEvent cameraArmState))
                         return toMsg(cameraArmState, startEventTime);
                     break;
-                case EEventType.EtMacroEvent: // AXX-26371
+                case EEventType.EtMacroEvent:
                     if (evt.Body.TryUnpack(out MacroEvent macro))
                         return toMsg(macro, startEventTime);
                     break;
-                case EEventType.EtAlert:// AXX-28396
+                case EEventType.EtAlert:
                     if (evt.Body.TryUnpack(out Alert alert))
                         return toMsg(alert, startEventTime, evt.Localization.Text);
                     break;
@@ -140,7 +140,7 @@ namespace video_ngp.Legacy
                 // the notice; the returned message is always the ToString form.
                 if (evt.Operation == AuditEvent.Types.EAuditEventType.AeMacroSetup || evt.Operation == AuditEvent.Types.EAuditEventType.AeMacroRemove)
                 {
-                    if (NextPlatform.Instance.Macros.FirstOrDefault(o => o.Id == evt.Macro.Guid) != null) // NGP-3469
+                    if (NextPlatform.Instance.Macros.FirstOrDefault(o => o.Id == evt.Macro.Guid) != null)
                     {
                         CSU.Call(this, OnMacroConfigurationChanged, evt);
                     }
@@ -260,7 +260,6 @@ namespace video_ngp.Legacy
                             var firserver = NextPlatform.Instance.Firservers.FirstOrDefault(o => o.Id == faceCapture.FirserverId);
                             if (firserver != null)
                             {
-                                //AXX-19404
                                 FaceDetectorData data = null;
                                 // The Specified event must carry both a byte vector and a
                                 // recognition result, otherwise nothing is stored.
@@ -303,7 +302,6 @@ namespace video_ngp.Legacy
                                 if (data != null && data.Image != null && data.Fir != null)
                                 {
                                     CSU.Call(this, OnFaceDetectorData, data);
-                                    // AX-1822
                                     var timeoutInMinutes = 3;
                                     lock (_faceDetectorData)
                                     {
@@ -380,7 +378,6 @@ namespace video_ngp.Legacy
                         }
                         else if (evt.EventType == "plateRecognized" && evt.Details.Any())
                         { 
-                            // AXX-25250
                             var ars = evt.Details.Select(o => o.AutoRecognitionResult).Where(o => o != null).ToArray();
                             // Hypotheses of all recognition results are flattened and only the
                             // first is used; with none, the event falls through to the ToString
@@ -400,7 +397,7 @@ namespace video_ngp.Legacy
                                 // Direction comes from the first recognition result, which need
                                 // not be the one holding the chosen hypothesis: 1 for Incoming, 0
                                 // for any other value.
-                                msg.SetParamInt("Direction", ars.FirstOrDefault().Direction == DetectorEvent.Types.AutoRecognitionResult.Types.EDirection.Incoming ? 1 : 0); // NOTE: AXX-25664
+                                msg.SetParamInt("Direction", ars.FirstOrDefault().Direction == DetectorEvent.Types.AutoRecognitionResult.Types.EDirection.Incoming ? 1 : 0);
                                 var detect = new
                                 {
                                     x = (float)hypotheses.PlateRectangle.X,
@@ -473,7 +470,7 @@ namespace video_ngp.Legacy
                 var msg = new Msg("MACRO", evt.Macro.Guid, "RUN");
                 msg.SetParam("param0", $"{Logic.Localization.Macro} \"{evt.Macro.FriendlyName}\". {IntellectSerializer.ToString(evt.Phase)}");
                 msg.SetParam("macro_guid", evt.Macro.Guid);
-                msg.SetParam("action_type", evt.ActionType.ToString()); //NOTE: AX-1810 ActionExecutor
+                msg.SetParam("action_type", evt.ActionType.ToString());
                 msg.SetParamInt("from_ngp", 1);
                 setDateTime(msg, timestamp);
                 return msg;
