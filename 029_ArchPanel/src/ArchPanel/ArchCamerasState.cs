@@ -56,13 +56,13 @@ namespace ArchPanel
                     {
                         foreach (CameraInfo camInfo in archInfo.CamerasLink.Values)
                         {
-                            ArchCameraInfo _archCameraInfo_ci;
-                            if (_archCameraInfo.TryGetValue(camInfo.Id, out _archCameraInfo_ci))
+                            ArchCameraInfo scheduled;
+                            if (_archCameraInfo.TryGetValue(camInfo.Id, out scheduled))
                             {
                                 var cameraState = _archCameraState.Find(x => x.CameraId.Equals(camInfo.Id));
                                 if (cameraState == null)
                                 {
-                                    cameraState = new ArchCameraState() { CameraId = _archCameraInfo_ci.CameraId, CameraName = _archCameraInfo_ci.CameraName };
+                                    cameraState = new ArchCameraState() { CameraId = scheduled.CameraId, CameraName = scheduled.CameraName };
                                     // Inserts the row before the first id that is equal or
                                     // greater. SortTable then reorders all rows with RowComparer.
                                     var index = _archCameraState.FindIndex(x => x.CameraId.CompareTo(cameraState.CameraId) >= 0);
@@ -240,13 +240,13 @@ namespace ArchPanel
             lock (_archCameraState)
             {
                 // Only an existing row is updated. State for an unknown camera is ignored.
-                var _state = _archCameraState.Where(o => o.CameraId.Equals(state.CameraId)).FirstOrDefault();
-                if (_state != null)
+                var row = _archCameraState.Where(o => o.CameraId.Equals(state.CameraId)).FirstOrDefault();
+                if (row != null)
                 {
-                    _state.EndDate = state.EndDate;
-                    _state.PresentDate = state.PresentDate;
-                    _state.Remaining = state.Remaining;
-                    _state.IsRunning = state.IsRunning;
+                    row.EndDate = state.EndDate;
+                    row.PresentDate = state.PresentDate;
+                    row.Remaining = state.Remaining;
+                    row.IsRunning = state.IsRunning;
                 }
             }
             SortTable();

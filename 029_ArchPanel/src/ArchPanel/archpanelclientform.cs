@@ -347,7 +347,7 @@ namespace ArchPanel
                 // The low four bits of WParam are used by the system, so they are masked off
                 // before comparing.
                 if ((((int)m.WParam) & 0xFFF0) /*Mask out lower order bits*/ ==
-                    (int)0xF060 /*SC_CLOSE*/)
+                    0xF060 /*SC_CLOSE*/)
                 {
                     return;
                 }
