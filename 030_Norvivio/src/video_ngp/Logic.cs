@@ -281,12 +281,9 @@ namespace video_ngp
             var connectionInfo = await NextPlatform.Instance.ResolveConnectionInfo(
                 NextPlatform.Instance.IpAddress, NextPlatform.Instance.Port, NextPlatform.Instance.IsCloud,
                 NextPlatform.Instance.Login, NextPlatform.Instance.Pwd, string.Empty, NextPlatform.Instance.AccessToken, NextPlatform.Instance.RefreshToken);
-            {
-                var info = connectionInfo;
-                // Cloud connection entries that are not "online" are dropped, while null entries
-                // are kept.
-                info.CloudConnectionData = info.CloudConnectionData.Where(o => o == null || o.Status == "online").ToArray();
-            }
+            // Cloud connection entries that are not "online" are dropped, while null entries
+            // are kept.
+            connectionInfo.CloudConnectionData = connectionInfo.CloudConnectionData.Where(o => o == null || o.Status == "online").ToArray();
             return connectionInfo;
         }
 
@@ -976,17 +973,16 @@ namespace video_ngp
             }
             catch (NextPlatform.ConnectionException ex)
             {
-                var msg2 = responceMsg;
-                msg2.SetParam("status", "error");
-                msg2.SetParam("description", ex.Message);
+                responceMsg.SetParam("status", "error");
+                responceMsg.SetParam("description", ex.Message);
                 // On a connection error, tokens stay in the reply only for HTTP 404. Any other
                 // status, or any other exception, strips them.
                 if (ex.HttpStatusCode != HttpStatusCode.NotFound)
                 {
-                    msg2.RemoveParam("access_token");
-                    msg2.RemoveParam("refresh_token");
+                    responceMsg.RemoveParam("access_token");
+                    responceMsg.RemoveParam("refresh_token");
                 }
-                _client.SendMsgAsync(msg2.ToString());
+                _client.SendMsgAsync(responceMsg.ToString());
             }
             catch (Exception ex)
             {
@@ -997,12 +993,11 @@ namespace video_ngp
                 }
                 errorToMonitor($"syncNgpSources: {exceptionMessage}");
 
-                var msg2 = responceMsg;
-                msg2.SetParam("status", "error");
-                msg2.SetParam("description", exceptionMessage);
-                msg2.RemoveParam("access_token");
-                msg2.RemoveParam("refresh_token");
-                _client.SendMsgAsync(msg2.ToString());
+                responceMsg.SetParam("status", "error");
+                responceMsg.SetParam("description", exceptionMessage);
+                responceMsg.RemoveParam("access_token");
+                responceMsg.RemoveParam("refresh_token");
+                _client.SendMsgAsync(responceMsg.ToString());
             }
         }
 
