@@ -748,7 +748,7 @@ namespace video_ngp
             _client.SendMsgAsync(m.ToString());
         }
 
-        private bool _locSyncNextNgpSources = false;
+        private bool _lockSyncNextNgpSources = false;
 
         private System.Threading.Timer _checkSyncTimer;
         private int _timerRepeats;
@@ -758,11 +758,11 @@ namespace video_ngp
             // Only one SYNC_NEXT_NGP_SOURCES runs at a time and repeats are dropped. The flag is
             // cleared when 2FA is required, on any exception, or by checkSync once the timer
             // finishes. A successful pass keeps it set until then.
-            if (_locSyncNextNgpSources)
+            if (_lockSyncNextNgpSources)
             {
                 return;
             }
-            _locSyncNextNgpSources = true;
+            _lockSyncNextNgpSources = true;
             try
             {
                 string ip = msg.GetParam("ip_address");
@@ -779,7 +779,7 @@ namespace video_ngp
                 {
                     if (connectionInfo.CloudCredential.Is2FARequired)
                     {
-                        _locSyncNextNgpSources = false;
+                        _lockSyncNextNgpSources = false;
                         return;
                     }
                     accessToken = connectionInfo.CloudCredential.AccessToken;
@@ -821,7 +821,7 @@ namespace video_ngp
                 responceMsg.SetParam("description", ex.Message);
 
                 _client.SendMsgAsync(responceMsg.ToString());
-                _locSyncNextNgpSources = false;
+                _lockSyncNextNgpSources = false;
             }
             catch (Exception ex)
             {
@@ -837,7 +837,7 @@ namespace video_ngp
                 responceMsg.SetParam("description", exceptionMessage);
 
                 _client.SendMsgAsync(responceMsg.ToString());
-                _locSyncNextNgpSources = false;
+                _lockSyncNextNgpSources = false;
             }
         }
 
@@ -855,14 +855,14 @@ namespace video_ngp
                 // Either way the lock is released.
                 if (cameras.Any(c => c.Cam.DisplayId.Contains("Ngp.")) || _timerRepeats > 10)
                 {
-                    _locSyncNextNgpSources = false;
+                    _lockSyncNextNgpSources = false;
                     _checkSyncTimer.Dispose();
                 }
             }
             catch (Exception ex)
             {
                 errorToMonitor($"checkSync: {ex.Message}");
-                _locSyncNextNgpSources = false;
+                _lockSyncNextNgpSources = false;
                 _checkSyncTimer?.Dispose();
             }
         }
