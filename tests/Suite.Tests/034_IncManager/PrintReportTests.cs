@@ -63,5 +63,24 @@ namespace Suite.Tests.IncManager
             }
             finally { AppDomain.Unload(domain); }
         }
+
+        [Fact]
+        public void PrintWithNoViewerToStartFailsAndLeavesNoData()
+        {
+            // The test host has no viewer beside it, so starting one fails: the caller is told, and the data file is gone.
+            string root = Path.Combine(Path.GetTempPath(), "print034_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            try
+            {
+                Type type = typeof(PrintReport).Assembly.GetType("DRAREREX.Misc.PrintWorker");
+                object worker = Activator.CreateInstance(type, Path.Combine(root, "work"));
+                var print = type.GetMethod("Print").MakeGenericMethod(typeof(PrintReport));
+                var error = Assert.Throws<System.Reflection.TargetInvocationException>(() =>
+                    print.Invoke(worker, new object[] { new PrintReport(), "Inc_single_report.rst", "en" }));
+                Assert.IsType<System.ComponentModel.Win32Exception>(error.InnerException);
+                Assert.Empty(Directory.GetFiles(root, "*", SearchOption.AllDirectories));
+            }
+            finally { Directory.Delete(root, true); }
+        }
     }
 }
