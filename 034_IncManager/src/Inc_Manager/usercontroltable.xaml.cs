@@ -434,8 +434,8 @@ namespace Inc_Manager
 
         public UserControlInterface GetLastControl(object item)
         {
-            var seleciton = item as EventData;
-            var ctrl = GetControlGraph(seleciton);
+            var selection = item as EventData;
+            var ctrl = GetControlGraph(selection);
             if (ctrl == null)
                 return null;
             var controls = ctrl.GetUserControls();
@@ -448,9 +448,8 @@ namespace Inc_Manager
         {
             if (selection == null)
                 return null;
-            var iigr = Stack4ControlGraph.Children.OfType<UserControlGraph>()
+            return Stack4ControlGraph.Children.OfType<UserControlGraph>()
                 .FirstOrDefault(o => o.m_my_event.Pk == selection.Pk);
-            return iigr;
         }
 
         public void OnAddControls(MainWindow.AddControlCommand[] cmds)
@@ -458,14 +457,14 @@ namespace Inc_Manager
             if (cmds.Any())
             {
                 var pk = cmds[0].pk;
-                var iigr = GetControlByGuid(pk);
-                if (iigr != null)
+                var graph = GetControlByGuid(pk);
+                if (graph != null)
                 {
-                    iigr.OnAddControls(cmds);
+                    graph.OnAddControls(cmds);
                     // update the grid and bring the scroll to bottom
                     MainVertScroll.UpdateLayout();
                     MainVertScroll.ScrollToBottom();
-                    iigr.UpdateLayout();
+                    graph.UpdateLayout();
                 }
             }
         }
@@ -473,14 +472,14 @@ namespace Inc_Manager
         public void OnAddControl(MainWindow.AddControlCommand cmd)
         {
             var pk = cmd.pk;
-            var iigr = GetControlByGuid(pk);
-            if (iigr != null)
+            var graph = GetControlByGuid(pk);
+            if (graph != null)
             {
-                iigr.OnAddControl(cmd);
+                graph.OnAddControl(cmd);
                 // update the grid and bring the scroll to bottom
                 MainVertScroll.UpdateLayout();
                 MainVertScroll.ScrollToBottom();
-                iigr.UpdateLayout();
+                graph.UpdateLayout();
             }
         }
 
@@ -761,20 +760,20 @@ namespace Inc_Manager
             {
                 MainWindow.Me.RestoreControls(selection);
             }
-            var iigr = Stack4ControlGraph.Children.OfType<UserControlGraph>()
+            var graph = Stack4ControlGraph.Children.OfType<UserControlGraph>()
                 .FirstOrDefault(o => o.m_my_event.Pk == selection?.Pk);
-            // hiding all controls except iigr
+            // hiding all controls except graph
             Stack4ControlGraph.Children.OfType<UserControlGraph>()
-                .Where(o => o != iigr).ToList()
+                .Where(o => o != graph).ToList()
                 .ForEach(o => o.Visibility = Visibility.Collapsed);
 
-            if (iigr != null && selection != null)
+            if (graph != null && selection != null)
             {
                 // The graph accepts input only for this operator's own event while it is in work;
                 // others may only see it, with observe rights, and never while its status is NONE.
-                iigr.IsEnabled = selection.IsLocalAssigneeEvent && selection.Status == Status.IN_WORK;
+                graph.IsEnabled = selection.IsLocalAssigneeEvent && selection.Status == Status.IN_WORK;
                 var show = selection.Status != Status.NONE && (selection.IsLocalAssigneeEvent || MainWindow.Me.AllowObserve);
-                showGraph(iigr, show);
+                showGraph(graph, show);
             }
         }
 
@@ -815,8 +814,8 @@ namespace Inc_Manager
                 return;
             var wMod = LOWORD(dw_hk);
             var vk = HIWORD(dw_hk);
-            int good_olc_cpp_key = KeyInterop.VirtualKeyFromKey(e.Key);
-            if (vk == good_olc_cpp_key)
+            int pressedKey = KeyInterop.VirtualKeyFromKey(e.Key);
+            if (vk == pressedKey)
             {
                 if ((wMod & HOTKEYF_ALT) > 0)
                 {
