@@ -1790,17 +1790,17 @@ namespace Inc_Manager
                 PresentationSource ps = PresentationSource.FromVisual(this);
                 if (ps != null)
                 {
-                    int rr = 0; int bb = 0;
+                    int right = 0; int bottom = 0;
                     System.Windows.Point p1 = new System.Windows.Point(withPerc.X + withPerc.Width, withPerc.Y + withPerc.Height);
                     System.Windows.Point p2 = ps.CompositionTarget.TransformFromDevice.Transform(p1);
-                    rr = (int)(p2.X);
-                    bb = (int)(p2.Y);
+                    right = (int)(p2.X);
+                    bottom = (int)(p2.Y);
                     System.Windows.Point p22 = new System.Windows.Point(withPerc.X, withPerc.Y);
                     System.Windows.Point p23 = ps.CompositionTarget.TransformFromDevice.Transform(p22);
                     withPerc.X = (int)(p23.X);
                     withPerc.Y = (int)(p23.Y);
-                    withPerc.Width = rr - withPerc.X;
-                    withPerc.Height = bb - withPerc.Y;
+                    withPerc.Width = right - withPerc.X;
+                    withPerc.Height = bottom - withPerc.Y;
                 }
                 Window w = this;
                 // The minimum size equals the computed size, so the user cannot shrink the window
