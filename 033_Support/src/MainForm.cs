@@ -1686,9 +1686,9 @@ namespace Support
                 OleDbCommand cmdp = new OleDbCommand("select top 1 count(*) from protocol", connection);
                 cmdp.CommandTimeout = 0;
 
-                int aa = (int)cmdp.ExecuteScalar();
+                int rows = (int)cmdp.ExecuteScalar();
 
-                if (aa > 0)
+                if (rows > 0)
                 {
                     // Finds the time of the count-th newest row. Example: 25000 rows and count
                     // 10000 give the 10000th newest time, and the DELETE removes the 15000 older
@@ -2192,19 +2192,19 @@ namespace Support
         public string LengthToStr(long length)
         {
             string strLength = length.ToString();
-            int bt = 0;
+            int digits = 0;
             string result = "";
 
             for(int i = strLength.Length - 1; i > -1; i--)
             {
                 result = strLength[i] + result;
 
-                if (bt == 2 && i != 0)
+                if (digits == 2 && i != 0)
                 {
                     result = "," + result;
-                    bt = 0;
+                    digits = 0;
                 }
-                else bt++;
+                else digits++;
             }
 
             return result;
