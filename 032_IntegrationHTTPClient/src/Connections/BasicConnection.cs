@@ -64,8 +64,7 @@ namespace IntegrationHTTPClient.Connections
 
     private ConnectionStatus SetRealStatus(ConnectionStatus status)
     {
-      var r = Interlocked.Exchange(ref realStatus, ToInt(status));
-      return ToStatus(r);
+      return ToStatus(Interlocked.Exchange(ref realStatus, ToInt(status)));
     }
 
     private static long ToInt(ConnectionStatus status)
