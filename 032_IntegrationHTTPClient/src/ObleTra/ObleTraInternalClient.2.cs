@@ -13,10 +13,10 @@ namespace IntegrationHTTPClient.ObleTra
     /// </summary>
     internal class ObleTraInternalClient: BasicConnection
     {
-        private long _dispossed;
+        private long _disposed;
         private ReceiverServiceResponseClient _client;
         private Task _changeStatusTask;
-        private CancellationTokenSource _changeStatusTaskCalnellationToken;
+        private CancellationTokenSource _changeStatusTaskCancellationToken;
         private string _url { get; set; }
 
 
@@ -25,11 +25,11 @@ namespace IntegrationHTTPClient.ObleTra
             var result = true;
             lock (this)
             {
-                if (_changeStatusTaskCalnellationToken != null)
+                if (_changeStatusTaskCancellationToken != null)
                 {
-                    _changeStatusTaskCalnellationToken.Cancel();
+                    _changeStatusTaskCancellationToken.Cancel();
                     result = !_changeStatusTask.IsCanceled;
-                    _changeStatusTaskCalnellationToken = null;
+                    _changeStatusTaskCancellationToken = null;
                     _changeStatusTask = null;
                 }
             }
@@ -61,20 +61,20 @@ namespace IntegrationHTTPClient.ObleTra
                 // While a delayed change is pending, later requests are ignored, so the first
                 // scheduled status wins. For example, with the default of 5, a burst of successful
                 // calls sets the status once, 5 seconds after the first one.
-                if (_changeStatusTaskCalnellationToken == null)
+                if (_changeStatusTaskCancellationToken == null)
                 {
-                    _changeStatusTaskCalnellationToken = new CancellationTokenSource();
+                    _changeStatusTaskCancellationToken = new CancellationTokenSource();
                     _changeStatusTask = Task
-                        .Delay(TimeSpan.FromSeconds(double.Parse(DRAREREXRegInfo.GetValue("SetDisconnectedStatusDelay", "5"))), _changeStatusTaskCalnellationToken.Token)
-                        .ContinueWith((task, sender) => { if (!task.IsCanceled) Status = status; }, _changeStatusTaskCalnellationToken);
+                        .Delay(TimeSpan.FromSeconds(double.Parse(DRAREREXRegInfo.GetValue("SetDisconnectedStatusDelay", "5"))), _changeStatusTaskCancellationToken.Token)
+                        .ContinueWith((task, sender) => { if (!task.IsCanceled) Status = status; }, _changeStatusTaskCancellationToken);
                 }
             }
         }
 
         public bool Disposed
         {
-            get { return Interlocked.Read(ref _dispossed) == 1; }
-            set { Interlocked.Exchange(ref _dispossed, value ? 1 : 0); }
+            get { return Interlocked.Read(ref _disposed) == 1; }
+            set { Interlocked.Exchange(ref _disposed, value ? 1 : 0); }
         }
 
         private ReceiverServiceResponseClient Client

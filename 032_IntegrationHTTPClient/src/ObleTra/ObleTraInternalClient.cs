@@ -26,11 +26,11 @@ namespace IntegrationHTTPClient.ObleTra
         /// <summary>
         /// Kept as a long so Interlocked can read and write it; 1 means disposed.
         /// </summary>
-        long _dispossed;
+        long _disposed;
         public bool Disposed
         {
-            get { return (Interlocked.Read(ref _dispossed)) == 1; }
-            set { Interlocked.Exchange(ref _dispossed, value ? 1 : 0); }
+            get { return (Interlocked.Read(ref _disposed)) == 1; }
+            set { Interlocked.Exchange(ref _disposed, value ? 1 : 0); }
         }
         string _url { get; set; }
         ReceiverServiceResponseClient _client = null;
@@ -75,15 +75,15 @@ namespace IntegrationHTTPClient.ObleTra
         {
             lock (this)
             {
-                var cl = _client;
+                var client = _client;
                 // Closes a still-usable proxy before it is replaced.
-                if (!IsInvalid(cl))
-                    cl.Close();
-                cl = null;
+                if (!IsInvalid(client))
+                    client.Close();
+                client = null;
                 // Once Disposed is set, no new proxy is created and _client stays null.
                 if (!Disposed)
-                    cl = new ReceiverServiceResponseClient("WSHttpBinding_IReceiverServiceResponse", _url);
-                _client = cl;
+                    client = new ReceiverServiceResponseClient("WSHttpBinding_IReceiverServiceResponse", _url);
+                _client = client;
                 Status = ConnectionStatus.Connected;
             }
         }
@@ -104,18 +104,18 @@ namespace IntegrationHTTPClient.ObleTra
         }
 
         Task _changeStatusTask = null;
-        CancellationTokenSource _changeStatusTaskCalnellationToken = null;
+        CancellationTokenSource _changeStatusTaskCancellationToken = null;
 
         bool CancelChangeStatusInDisconnected()
         {
             var result = true;
             lock (this)
             {
-                if (_changeStatusTaskCalnellationToken != null)
+                if (_changeStatusTaskCancellationToken != null)
                 {
-                    _changeStatusTaskCalnellationToken.Cancel();
+                    _changeStatusTaskCancellationToken.Cancel();
                     result = !_changeStatusTask.IsCanceled;
-                    _changeStatusTaskCalnellationToken = null;
+                    _changeStatusTaskCancellationToken = null;
                     _changeStatusTask = null;
                 }
             }
@@ -137,14 +137,14 @@ namespace IntegrationHTTPClient.ObleTra
             {
                 lock (this)
                 {
-                    if (_changeStatusTaskCalnellationToken == null)
+                    if (_changeStatusTaskCancellationToken == null)
                     {
-                        _changeStatusTaskCalnellationToken = new CancellationTokenSource();
+                        _changeStatusTaskCancellationToken = new CancellationTokenSource();
                         // Applies a non-disconnected status only after the delay read from
                         // "SetDisconnectedStatusDelay" (seconds, default "5"). double.Parse throws
                         // if that value is not a number. While one change is pending, later calls
                         // add no second one.
-                        _changeStatusTask = Task.Delay(TimeSpan.FromSeconds(double.Parse(DRAREREXRegInfo.GetValue("SetDisconnectedStatusDelay", "5"))), _changeStatusTaskCalnellationToken.Token).ContinueWith(
+                        _changeStatusTask = Task.Delay(TimeSpan.FromSeconds(double.Parse(DRAREREXRegInfo.GetValue("SetDisconnectedStatusDelay", "5"))), _changeStatusTaskCancellationToken.Token).ContinueWith(
                             (task, sender) =>
                         {
                             // The continuation also runs after the delay is cancelled by a disconnect;
@@ -152,7 +152,7 @@ namespace IntegrationHTTPClient.ObleTra
                             if (!task.IsCanceled)
                                 Status = status;
                         }, 
-                        _changeStatusTaskCalnellationToken);
+                        _changeStatusTaskCancellationToken);
                     }
                 }
             }
