@@ -20,23 +20,30 @@ namespace Suite.Tests.LivePlayerPart
         static void Call(Form1 form, string name, params object[] args) => typeof(Form1).GetMethod(name, Any).Invoke(form, args);
         static T Field<T>(Form1 form, string name) => (T)typeof(Form1).GetField(name, Any).GetValue(form);
 
+        // The form, shown and talking to a test core on Port that collects each line the form sends.
+        static Form1 ShowConnected(List<string> got, out Iidk.Server server, out Iidk.Client client)
+        {
+            server = new Iidk.Server(Port, Iidk.Client.ResponceType.ResponceTypeRaw);
+            server.OnMessage += (s, e) => { lock (got) got.Add(e.Message); };
+            server.Listen();
+            client = new Iidk.Client("7", "127.0.0.1", Port, Iidk.Client.ResponceType.ResponceTypeRaw);
+            client.Connect();
+            var form = new Form1();
+            form.Show();
+            // Form1_Load made a client for the core's port 2199; the test's core listens on its own port.
+            Field<Iidk.Client>(form, "_connector").Dispose();
+            typeof(Form1).GetField("_connector", Any).SetValue(form, client);
+            for (int i = 0; i < 100 && !client.IsConnected; i++) Thread.Sleep(50);
+            return form;
+        }
+
         [Fact]
         public void SetupNewLayoutSaveAndStartSendTheCoreMessages()
         {
             var got = new List<string>();
-            var server = new Iidk.Server(Port, Iidk.Client.ResponceType.ResponceTypeRaw);
-            server.OnMessage += (s, e) => { lock (got) got.Add(e.Message); };
-            server.Listen();
-            var client = new Iidk.Client("7", "127.0.0.1", Port, Iidk.Client.ResponceType.ResponceTypeRaw);
-            client.Connect();
-            var form = new Form1();
+            var form = ShowConnected(got, out var server, out var client);
             try
             {
-                form.Show();
-                // Form1_Load made a client for the core's port 2199; the test's core listens on its own port.
-                Field<Iidk.Client>(form, "_connector").Dispose();
-                typeof(Form1).GetField("_connector", Any).SetValue(form, client);
-                for (int i = 0; i < 100 && !client.IsConnected; i++) Thread.Sleep(50);
                 Call(form, "OnSafeMsg", "LIVE_PLAYER|7|SETUP|objname<Live 7>,speaker_order_mode<0>,mic_order_mode<1>,objects<" + Objects + ">");
                 var speakers = Field<TreeView>(form, "treeViewSpeakers");
                 var mics = Field<TreeView>(form, "treeViewMics");
@@ -107,6 +114,32 @@ namespace Suite.Tests.LivePlayerPart
             finally
             {
                 form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void StartPressedTwiceStopsTheFirstFilesToo()
+        {
+            var got = new List<string>();
+            var form = ShowConnected(got, out var server, out var client);
+            try
+            {
+                Call(form, "OnSafeMsg", "LIVE_PLAYER|7|SETUP|objects<" + Objects + ">,layout<{\"LayoutSettings\":[{\"Name\":\"L1\",\"SelectObjects\":"
+                    + "[{\"Id\":\"1\",\"Type\":\"SPEAKER\"},{\"Id\":\"1\",\"Type\":\"FILE\",\"FileParams\":{\"slaveId\":\"1\",\"filePaths\":[\"/a/one.wav\"]}}]}]}>");
+                Call(form, "onStartAudio");
+                Call(form, "onStartAudio");
+                Call(form, "onStopAudio");
+                Func<string, int> count = action => { lock (got) return got.Count(m => m.Contains("action<" + action + ">")); };
+                for (int i = 0; i < 100 && (count("START_PLAY_FILE") < 2 || count("STOP_PLAY_FILE") < 2); i++) Thread.Sleep(50);
+                // Each playback that was started is stopped: the first one when Start is pressed again.
+                Assert.Equal(2, count("START_PLAY_FILE"));
+                Assert.Equal(2, count("STOP_PLAY_FILE"));
+            }
+            finally
+            {
+                form.Dispose();
+                client.Dispose();
+                server.Disconnect();
             }
         }
 
