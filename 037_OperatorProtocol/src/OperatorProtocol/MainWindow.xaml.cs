@@ -138,20 +138,17 @@ namespace OperatorProtocol
 
             _timer.Interval = TimeSpan.FromMilliseconds(1000);
             _timer.Start();
-            // feature #27800
             m_scroll_timer.Interval = new System.TimeSpan(0, 0, 0, 0, 500); // миллисекунды
             m_scroll_timer.Tick += new EventHandler(Timer_Tick);
 
             me = this;
 
-            //start Feature #27610
             try
             {
                 ArchShift = Convert.ToInt32(DRAREREXRegInfo.GetValueUsingFullPath(MyRegPath, "ArchShift", "0", true, RegistryView.Registry32));
                 DRAREREXRegInfo.SetValueUsingFullPath(MyRegPath, "ArchShift", ArchShift.ToString(), false, null, RegistryView.Registry32, RegistryHive.LocalMachine);
             }
             catch (Exception) { }
-            // end
             stackPanel1 = new WrapPanel();
         }
 
@@ -1201,7 +1198,6 @@ namespace OperatorProtocol
             return DateTime.MinValue;
         }
 
-        //start Feature #27610
         public ParamFilter GetBestParamFilter(OPItemControl last)
         {
             ParamFilter best = null;
@@ -1315,7 +1311,6 @@ namespace OperatorProtocol
         private System.Windows.Threading.DispatcherTimer m_scroll_timer = new System.Windows.Threading.DispatcherTimer();
         private Boolean isAutoScroll = false;
 
-        //feature #27800 - start
         private Boolean m_ScrollMouseDown = false;
 
         void Timer_Tick(object sender, EventArgs e)
@@ -1332,8 +1327,6 @@ namespace OperatorProtocol
                         ScrollViewer1.ScrollToVerticalOffset(newOffset);
                 }
         }
-
-        //feature #27800 - end
 
         private void ScrollViewer1_ScrollChanged(object sender, ScrollChangedEventArgs e)
         {
