@@ -734,10 +734,10 @@ namespace OperatorProtocol
             Msg person_msg = _array[2] as Msg;
             bool? IsGroup = _array[3] as bool?;
 
-            List<ReportModel1> ssss = null;
+            List<ReportModel1> reportModels = null;
             try
             {
-                ssss = BuildReportModel(list1, ex, person_msg,IsGroup);// длительный процесс
+                reportModels = BuildReportModel(list1, ex, person_msg,IsGroup);// длительный процесс
             }
             catch (Exception ex2)
             {
@@ -746,10 +746,10 @@ namespace OperatorProtocol
             }
             // A failed build is passed on to the completed handler, which closes the alert and
             // shows the error instead of opening the report window.
-            if (ssss == null)
-                ssss = new List<ReportModel1>();
+            if (reportModels == null)
+                reportModels = new List<ReportModel1>();
 
-            e.Result = ssss;
+            e.Result = reportModels;
         }
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
