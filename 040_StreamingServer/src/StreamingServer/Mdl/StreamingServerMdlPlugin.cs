@@ -78,23 +78,23 @@ namespace StreamingServer.Mdl
             var gate_pair_coll = gate_list_as_str_string.Split(new char[] { ';' });
             _mdlPanelUI.GateListItemBindingSource.Clear();
             var bs = _mdlPanelUI.GateListItemBindingSource;
-            var l_guid = new ObjNames();
-            bs.Add(l_guid);
+            var name_entry = new ObjNames();
+            bs.Add(name_entry);
             CamListItem.m_gate_dic.Clear();
             // The empty id maps to a blank entry so a camera with no gateway validates and shows
             // an empty choice in the combo.
-            CamListItem.m_gate_dic[string.Empty] = l_guid;
+            CamListItem.m_gate_dic[string.Empty] = name_entry;
 
             foreach (var tok in gate_pair_coll)
             {
-                var lok = tok.Split(new char[] { ':' });
-                if (lok.Length == 2)
+                var id_name = tok.Split(new char[] { ':' });
+                if (id_name.Length == 2)
                 {
-                    l_guid = new ObjNames() { obj_id = lok[0], obj_name = lok[1] };
+                    name_entry = new ObjNames() { obj_id = id_name[0], obj_name = id_name[1] };
                     // A repeated id overwrites the dictionary entry but still adds a second row to
                     // the binding source.
-                    CamListItem.m_gate_dic[lok[0]] = l_guid;
-                    bs.Add(l_guid);
+                    CamListItem.m_gate_dic[id_name[0]] = name_entry;
+                    bs.Add(name_entry);
 
                 }
             }
@@ -103,19 +103,19 @@ namespace StreamingServer.Mdl
             
             _mdlPanelUI.ArchListItemBindingSource.Clear();
             bs = _mdlPanelUI.ArchListItemBindingSource;
-            l_guid = new ObjNames();
-            bs.Add(l_guid);
+            name_entry = new ObjNames();
+            bs.Add(name_entry);
             CamListItem.m_arch_dic.Clear();
-            CamListItem.m_arch_dic[string.Empty] = l_guid;
+            CamListItem.m_arch_dic[string.Empty] = name_entry;
 
             foreach (var tok in arch_pair_coll)
             {
-                var lok = tok.Split(new char[] { ':' });
-                if (lok.Length == 2)
+                var id_name = tok.Split(new char[] { ':' });
+                if (id_name.Length == 2)
                 {
-                    l_guid = new ObjNames() { obj_id = lok[0], obj_name = lok[1] };
-                    CamListItem.m_arch_dic[lok[0]] = l_guid;
-                    bs.Add(l_guid);
+                    name_entry = new ObjNames() { obj_id = id_name[0], obj_name = id_name[1] };
+                    CamListItem.m_arch_dic[id_name[0]] = name_entry;
+                    bs.Add(name_entry);
 
                 }
             }
