@@ -244,7 +244,7 @@ namespace LivePlayer.FileProgress
         private void timerSinc_Tick(object sender, EventArgs e)
         {
             // Assumes playback runs in real time between sync messages.
-            m_currentTimePlay = m_currentTimePlay.AddMilliseconds(Convert.ToDouble(timerSinc.Interval));
+            m_currentTimePlay = m_currentTimePlay.AddMilliseconds(timerSinc.Interval);
             
             double fullMiliSec = (m_endFileTime - m_startFileTime).TotalMilliseconds;
             double fragmentTimeMiliSec = fullMiliSec / progressBar1.Maximum;
