@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace inc_server
@@ -47,8 +48,13 @@ namespace inc_server
             // Set type to POST
             request.Method = "POST";
             request.ContentType = "application/json";
+            CancellationTokenSource abortTimer = null;
             if (timeout > 0)
+            {
                 request.Timeout = timeout;
+                abortTimer = new CancellationTokenSource(timeout);
+                abortTimer.Token.Register(request.Abort);
+            }
 
             // SourceRequest starts as the URL, then gets the JSON body and the duration appended,
             // so it reads as a log entry.
@@ -89,6 +95,7 @@ namespace inc_server
                     }
                 }
             }
+            if (abortTimer != null) abortTimer.Dispose();
             // Duration covers the whole round trip, from building the request to deserializing the
             // reply.
             result.Duration = (DateTime.UtcNow - DtBeg);
