@@ -82,8 +82,8 @@ namespace NorviVio.AppSetting
 				}
 
 				// A later duplicate key overwrites an earlier one. A file with no <add> elements
-				// leaves item null, and the loop then throws.
-				foreach(IAppConfigItem i in s.item)
+				// leaves item null.
+				foreach(IAppConfigItem i in s.item ?? new IAppConfigItem[0])
 				{
 					AppConfig[i.Key] = i.Value;
 				}
