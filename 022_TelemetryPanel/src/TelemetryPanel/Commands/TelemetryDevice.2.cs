@@ -67,7 +67,7 @@ namespace TelemetryPanel.Commands
                 // Falls back to "5" when the value is missing; a stored non-numeric value makes
                 // Convert throw.
                 return System.Convert.ToInt32(DRAREREXRegInfo.GetValueUsingFullPath(TelemetryPanelReg,
-                    SpeedKeyName, "5", true, RegistryView.Registry32));
+                    SpeedKeyName, "5", false, RegistryView.Registry32));
             }
             set
             {
