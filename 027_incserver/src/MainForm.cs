@@ -55,7 +55,7 @@ namespace inc_server
         /// <summary>
         /// The 32-bit registry view is read on every access, and only "1" enables it.
         /// </summary>
-        public static bool IsLogDbQueryDuration => DRAREREXRegInfo.GetValueUsingFullPath(@"SOFTWARE\NorviVio\PSIM\Inc_Server", "LogDbQueryDuration", "0", true, RegistryView.Registry32) == "1";
+        public static bool IsLogDbQueryDuration => DRAREREXRegInfo.GetValueUsingFullPath(@"SOFTWARE\NorviVio\PSIM\Inc_Server", "LogDbQueryDuration", "0", false, RegistryView.Registry32) == "1";
         private void startEventTimer()
         {
             _countdownStopEventTimer = -1;
