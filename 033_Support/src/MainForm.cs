@@ -2472,7 +2472,7 @@ namespace Support
                 var masks = new[] { ".log", ".json", ".dmp", ".dml" };
                 // The paths are read from the 32-bit registry view. Only the server folder also
                 // gets .db files.
-                var folderPath = DRAREREXRegInfo.GetValueUsingFullPath(MainForm.UpdateServiceRegistryPath, "InstallPathServer", "", true, RegistryView.Registry32);
+                var folderPath = DRAREREXRegInfo.GetValueUsingFullPath(MainForm.UpdateServiceRegistryPath, "InstallPathServer", "", false, RegistryView.Registry32);
 
                 if (!String.IsNullOrEmpty(folderPath))
                 {
@@ -2486,7 +2486,7 @@ namespace Support
                     AddLog("Update Service support: can't read 'server install path' from registry", false);
                 }
 
-                folderPath = DRAREREXRegInfo.GetValueUsingFullPath(MainForm.UpdateServiceRegistryPath, "InstallPathAgent", "", true, RegistryView.Registry32);
+                folderPath = DRAREREXRegInfo.GetValueUsingFullPath(MainForm.UpdateServiceRegistryPath, "InstallPathAgent", "", false, RegistryView.Registry32);
 
                 if (!String.IsNullOrEmpty(folderPath))
                 {
