@@ -278,7 +278,7 @@ namespace Inc_Manager
             Color color = Colors.Red;
             try
             {
-                string rectColorStr = DRAREREXRegInfo.GetValueUsingFullPath("SOFTWARE\\NorviVio\\PSIM\\Inc_Manager", "RectColor", "Red", true, RegistryView.Registry32);
+                string rectColorStr = DRAREREXRegInfo.GetValueUsingFullPath("SOFTWARE\\NorviVio\\PSIM\\Inc_Manager", "RectColor", "Red", false, RegistryView.Registry32);
                 color = (Color)ColorConverter.ConvertFromString(rectColorStr);
             } catch (Exception)
             {
@@ -292,7 +292,7 @@ namespace Inc_Manager
             int lineThickness = 3;
             try
             {
-                lineThickness = Convert.ToInt32(DRAREREXRegInfo.GetValueUsingFullPath("SOFTWARE\\NorviVio\\PSIM\\Inc_Manager", "RectLineThickness", "3", true, RegistryView.Registry32));
+                lineThickness = Convert.ToInt32(DRAREREXRegInfo.GetValueUsingFullPath("SOFTWARE\\NorviVio\\PSIM\\Inc_Manager", "RectLineThickness", "3", false, RegistryView.Registry32));
             }
             catch (Exception)
             {
