@@ -72,11 +72,11 @@ namespace OperatorProtocol
             // Only the string "1" turns old-style monitor mode on.
             IsOldStyleMonitor = DRAREREX.Misc.DRAREREXRegInfo.GetValueUsingFullPath(
                 "SOFTWARE\\NorviVio\\PSIM\\OperatorProtocol",
-                "OldStyleMonitor", "0", true, Microsoft.Win32.RegistryView.Registry32) == Convert.ToString(1);
+                "OldStyleMonitor", "0", false, Microsoft.Win32.RegistryView.Registry32) == Convert.ToString(1);
 
             var guiLayoutModeString = DRAREREX.Misc.DRAREREXRegInfo.GetValueUsingFullPath(
                 "SOFTWARE\\NorviVio\\PSIM\\OperatorProtocol",
-                "GuiLayoutMode", "0", true, Microsoft.Win32.RegistryView.Registry32);
+                "GuiLayoutMode", "0", false, Microsoft.Win32.RegistryView.Registry32);
             // A non-numeric GuiLayoutMode makes Convert.ToInt32 throw in the constructor. A number
             // other than 0 or 1 is still cast, because enum casts do not check the value.
             var guiLayoutMode = (InterfaceLayoutMode)Convert.ToInt32(guiLayoutModeString);
