@@ -145,7 +145,7 @@ namespace OperatorProtocol
 
             try
             {
-                ArchShift = Convert.ToInt32(DRAREREXRegInfo.GetValueUsingFullPath(MyRegPath, "ArchShift", "0", true, RegistryView.Registry32));
+                ArchShift = Convert.ToInt32(DRAREREXRegInfo.GetValueUsingFullPath(MyRegPath, "ArchShift", "0", false, RegistryView.Registry32));
                 DRAREREXRegInfo.SetValueUsingFullPath(MyRegPath, "ArchShift", ArchShift.ToString(), false, null, RegistryView.Registry32, RegistryHive.LocalMachine);
             }
             catch (Exception) { }
@@ -1387,7 +1387,7 @@ namespace OperatorProtocol
             state = WindowState.Normal;
             try
             {
-                String value = DRAREREXRegInfo.GetValueUsingFullPath(MyRegPath + @"\rect"+DebugForm.GetIdOfSlave(), key, "", true, RegistryView.Registry32);
+                String value = DRAREREXRegInfo.GetValueUsingFullPath(MyRegPath + @"\rect"+DebugForm.GetIdOfSlave(), key, "", false, RegistryView.Registry32);
                 String[] splitted = value.Split(';');
                 rect = new Rect(Convert.ToDouble(splitted[0]), Convert.ToDouble(splitted[1]), Convert.ToDouble(splitted[2]), Convert.ToDouble(splitted[3]));
                 Rect desktop = GetDesktopRect();
@@ -1408,7 +1408,7 @@ namespace OperatorProtocol
 
             try
             {
-                String value = DRAREREXRegInfo.GetValueUsingFullPath(MyRegPath + @"\state" + DebugForm.GetIdOfSlave(), key, "", true, RegistryView.Registry32);
+                String value = DRAREREXRegInfo.GetValueUsingFullPath(MyRegPath + @"\state" + DebugForm.GetIdOfSlave(), key, "", false, RegistryView.Registry32);
                 state = (WindowState)Convert.ToInt32(value);
             }
             catch (Exception)
