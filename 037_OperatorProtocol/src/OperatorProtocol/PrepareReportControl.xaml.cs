@@ -37,7 +37,7 @@ namespace OperatorProtocol
             {
                 // The group setting is read from the 32-bit registry view with a default of "0"
                 // and written straight back; any failure is ignored and the checkbox stays unset.
-                checkBoxGroup.IsChecked=(DRAREREXRegInfo.GetValueUsingFullPath(@"SOFTWARE\NorviVio\PSIM\OperatorProtocol", "GroupSimilarEvents", "0", true, Microsoft.Win32.RegistryView.Registry32) == "1");
+                checkBoxGroup.IsChecked=(DRAREREXRegInfo.GetValueUsingFullPath(@"SOFTWARE\NorviVio\PSIM\OperatorProtocol", "GroupSimilarEvents", "0", false, Microsoft.Win32.RegistryView.Registry32) == "1");
               
                 DRAREREXRegInfo.SetValueUsingFullPath(@"SOFTWARE\NorviVio\PSIM\OperatorProtocol", "GroupSimilarEvents", (checkBoxGroup.IsChecked == true) ? "1":"0",false,null,Microsoft.Win32.RegistryView.Registry32);
             }
