@@ -258,7 +258,7 @@ namespace OperatorProtocol
             {
                 comboBoxGroup.Visibility = Visibility.Visible;
                 comboBoxGroup.SelectedIndex = Convert.ToInt32(DRAREREXRegInfo.GetValueUsingFullPath("SOFTWARE\\NorviVio\\PSIM\\OperatorProtocol\\" + DebugForm.GetIdOfSlave(), 
-                    "group_by", "0", true, RegistryView.Registry32));
+                    "group_by", "0", false, RegistryView.Registry32));
             }
             else
             {
@@ -274,7 +274,7 @@ namespace OperatorProtocol
             {
                 CheckView.Visibility = Visibility.Visible;
                 CheckView.IsChecked = "1" == DRAREREXRegInfo.GetValueUsingFullPath("SOFTWARE\\NorviVio\\PSIM\\OperatorProtocol\\" + DebugForm.GetIdOfSlave(),
-                    "simple_view", "0", true, RegistryView.Registry32);
+                    "simple_view", "0", false, RegistryView.Registry32);
             }
             else
             {
