@@ -13,14 +13,14 @@ namespace Setup
         {
             get
             {
-                DataGridViewCellStyle _errorStyle = new DataGridViewCellStyle();
-                _errorStyle.ForeColor = Color.Red;
+                DataGridViewCellStyle errorStyle = new DataGridViewCellStyle();
+                errorStyle.ForeColor = Color.Red;
                 // Keeping the selection color red means an error stays visible while its row is
                 // highlighted.
-                _errorStyle.SelectionForeColor = Color.Red;
-                _errorStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-                _errorStyle.WrapMode = DataGridViewTriState.False;
-                return _errorStyle;
+                errorStyle.SelectionForeColor = Color.Red;
+                errorStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+                errorStyle.WrapMode = DataGridViewTriState.False;
+                return errorStyle;
             }
         }
 
@@ -28,15 +28,15 @@ namespace Setup
         {
             get
             {
-                DataGridViewCellStyle _readOnlyStyle = new DataGridViewCellStyle();
-                _readOnlyStyle.ForeColor = Color.Gray;
-                _readOnlyStyle.SelectionForeColor = Color.Gray;
-                _readOnlyStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-                _readOnlyStyle.WrapMode = DataGridViewTriState.False;
+                DataGridViewCellStyle readOnlyStyle = new DataGridViewCellStyle();
+                readOnlyStyle.ForeColor = Color.Gray;
+                readOnlyStyle.SelectionForeColor = Color.Gray;
+                readOnlyStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+                readOnlyStyle.WrapMode = DataGridViewTriState.False;
                 // The gray style uses regular 8pt Tahoma, so read-only rows do not inherit a bold
                 // or italic grid font.
-                _readOnlyStyle.Font = new Font(new FontFamily("Tahoma"), 8, FontStyle.Regular);
-                return _readOnlyStyle;
+                readOnlyStyle.Font = new Font(new FontFamily("Tahoma"), 8, FontStyle.Regular);
+                return readOnlyStyle;
             }
         }
 
@@ -44,11 +44,11 @@ namespace Setup
         {
             get
             {
-                DataGridViewCellStyle _InstalledStyle = new DataGridViewCellStyle();
+                DataGridViewCellStyle installedStyle = new DataGridViewCellStyle();
                 // Only the font is set here; colors and alignment come from the grid's inherited
                 // style.
-                _InstalledStyle.Font = new Font(new FontFamily("Tahoma"), 8, FontStyle.Italic);
-                return _InstalledStyle;
+                installedStyle.Font = new Font(new FontFamily("Tahoma"), 8, FontStyle.Italic);
+                return installedStyle;
             }
         }
     }
