@@ -40,11 +40,11 @@ namespace IIDK_COMLib
         /// OnMessage and the other OnX methods copy nothing and catch nothing, so any exception
         /// thrown by a handler propagates back into the COM call that raised the event.
         /// </summary>
-        public void OnMessage(string a)
+        public void OnMessage(string msg)
         {
             if ((this.m_OnMessageDelegate != null))
             {
-                this.m_OnMessageDelegate(a);
+                this.m_OnMessageDelegate(msg);
             }
         }
         
@@ -65,23 +65,23 @@ namespace IIDK_COMLib
         }
         
         /// <summary>
-        /// The single-letter parameters follow the order of _DIIDK_COMEvents.OnVideoFrame, from
+        /// The parameters follow the order of _DIIDK_COMEvents.OnVideoFrame, from
         /// Channel to bColor; reordering them here would hand the wrong value to each handler
         /// argument.
         /// </summary>
-        public void OnVideoFrame(int a, string b, int c, int d, int e, int f, int g, int h, string i, int j)
+        public void OnVideoFrame(int Channel, string m_sFileId, int nCurrentFrame, int nTotalFrames, int pImage, int Width, int Height, int SysTime, string Subtitle, int bColor)
         {
             if ((this.m_OnVideoFrameDelegate != null))
             {
-                this.m_OnVideoFrameDelegate(a, b, c, d, e, f, g, h, i, j);
+                this.m_OnVideoFrameDelegate(Channel, m_sFileId, nCurrentFrame, nTotalFrames, pImage, Width, Height, SysTime, Subtitle, bColor);
             }
         }
 
-        public void OnUserData(int a, int b, int c)
+        public void OnUserData(int Ident, int Data, int Size)
         {
             if ((this.m_OnUserDataDelegate != null))
             {
-                this.m_OnUserDataDelegate(a, b, c);
+                this.m_OnUserDataDelegate(Ident, Data, Size);
             }
         }
 
@@ -89,11 +89,11 @@ namespace IIDK_COMLib
         /// Same ordering rule as OnVideoFrame, except nFormat comes second, just after Channel, and
         /// the rest shift by one.
         /// </summary>
-        public void OnVideoFrameEx(int a, int b, string c, int d, int e, int f, int g, int h, int i, string j, int k)
+        public void OnVideoFrameEx(int Channel, int nFormat, string m_sFileId, int nCurrentFrame, int nTotalFrames, int pImage, int Width, int Height, int SysTime, string Subtitle, int bColor)
         {
             if ((this.m_OnVideoFrameExDelegate != null))
             {
-                this.m_OnVideoFrameExDelegate(a, b, c, d, e, f, g, h, i, j, k);
+                this.m_OnVideoFrameExDelegate(Channel, nFormat, m_sFileId, nCurrentFrame, nTotalFrames, pImage, Width, Height, SysTime, Subtitle, bColor);
             }
         }
 
