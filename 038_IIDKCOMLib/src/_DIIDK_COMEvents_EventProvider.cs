@@ -17,7 +17,7 @@ namespace IIDK_COMLib
 			// Interface ID of the event interface, built from its 16-byte form.
 			Guid eventsGuid = new Guid(new byte[] { 0xe1, 0xe8, 0x78, 0x56, 0x72, 0xd6, 160, 0x4a, 0xa1, 0x37, 0xb2, 0xbb, 0xa3, 0x63, 8, 0x79 });
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out pCP);
-			this.m_ConnectionPoint = (IConnectionPoint) pCP;
+			this.m_ConnectionPoint = pCP;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 		
