@@ -1,4 +1,4 @@
-// The two interop types that Interop.IIDK_COMLib.cs names and the first commit lacks, written in the form its
+// The two interop types that Interop.IIDK_COMLib.cs names but does not declare, written in the form its
 // declarations imply: IIDK_COMClass implements IIDK_COM, and IIDK_COMClass and _DIIDK_COMEvents_EventProvider implement
 // the event interface, one event per _DIIDK_COMEvents_On*EventHandler delegate.
 namespace IIDK_COMLib
