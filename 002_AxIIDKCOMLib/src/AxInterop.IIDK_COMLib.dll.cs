@@ -228,7 +228,7 @@ namespace AxIIDK_COMLib
                 do
                 {
                     handler2 = handler;
-                    _DIIDK_COMEvents_OnMessageEventHandler handler3 = (_DIIDK_COMEvents_OnMessageEventHandler)System.Delegate.Combine((System.Delegate)handler2, (System.Delegate)value);
+                    _DIIDK_COMEvents_OnMessageEventHandler handler3 = (_DIIDK_COMEvents_OnMessageEventHandler)System.Delegate.Combine(handler2, value);
                     handler = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnMessageEventHandler>(ref this.onMessageEvent, handler3, handler2);
                 }
                 while (handler != handler2);
@@ -243,7 +243,7 @@ namespace AxIIDK_COMLib
                     // Remove returns null once the last handler is taken off, and that null is
                     // what the RaiseOn methods test for. Removing a handler that was never added
                     // leaves the list unchanged, so the exchange succeeds on the first pass.
-                    _DIIDK_COMEvents_OnMessageEventHandler handler3 = (_DIIDK_COMEvents_OnMessageEventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
+                    _DIIDK_COMEvents_OnMessageEventHandler handler3 = (_DIIDK_COMEvents_OnMessageEventHandler)System.Delegate.Remove(handler2, value);
                     handler = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnMessageEventHandler>(ref this.onMessageEvent, handler3, handler2);
                 }
                 while (handler != handler2);
@@ -260,7 +260,7 @@ namespace AxIIDK_COMLib
                 do
                 {
                     handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Combine((System.Delegate)handler2, (System.Delegate)value);
+                    EventHandler handler3 = (EventHandler)System.Delegate.Combine(handler2, value);
                     handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.onConnectEvent, handler3, handler2);
                 }
                 while (handler != handler2);
@@ -272,7 +272,7 @@ namespace AxIIDK_COMLib
                 do
                 {
                     handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
+                    EventHandler handler3 = (EventHandler)System.Delegate.Remove(handler2, value);
                     handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.onConnectEvent, handler3, handler2);
                 }
                 while (handler != handler2);
@@ -289,7 +289,7 @@ namespace AxIIDK_COMLib
                 do
                 {
                     handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Combine((System.Delegate)handler2, (System.Delegate)value);
+                    EventHandler handler3 = (EventHandler)System.Delegate.Combine(handler2, value);
                     handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.onDisconnectEvent, handler3, handler2);
                 }
                 while (handler != handler2);
@@ -301,7 +301,7 @@ namespace AxIIDK_COMLib
                 do
                 {
                     handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
+                    EventHandler handler3 = (EventHandler)System.Delegate.Remove(handler2, value);
                     handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.onDisconnectEvent, handler3, handler2);
                 }
                 while (handler != handler2);
@@ -318,7 +318,7 @@ namespace AxIIDK_COMLib
                 do
                 {
                     handler2 = handler;
-                    _DIIDK_COMEvents_OnVideoFrameEventHandler handler3 = (_DIIDK_COMEvents_OnVideoFrameEventHandler)System.Delegate.Combine((System.Delegate)handler2, (System.Delegate)value);
+                    _DIIDK_COMEvents_OnVideoFrameEventHandler handler3 = (_DIIDK_COMEvents_OnVideoFrameEventHandler)System.Delegate.Combine(handler2, value);
                     handler = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnVideoFrameEventHandler>(ref this.onVideoFrameEvent, handler3, handler2);
                 }
                 while (handler != handler2);
@@ -330,7 +330,7 @@ namespace AxIIDK_COMLib
                 do
                 {
                     handler2 = handler;
-                    _DIIDK_COMEvents_OnVideoFrameEventHandler handler3 = (_DIIDK_COMEvents_OnVideoFrameEventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
+                    _DIIDK_COMEvents_OnVideoFrameEventHandler handler3 = (_DIIDK_COMEvents_OnVideoFrameEventHandler)System.Delegate.Remove(handler2, value);
                     handler = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnVideoFrameEventHandler>(ref this.onVideoFrameEvent, handler3, handler2);
                 }
                 while (handler != handler2);
@@ -347,7 +347,7 @@ namespace AxIIDK_COMLib
                 do
                 {
                     handler2 = handler;
-                    _DIIDK_COMEvents_OnUserDataEventHandler handler3 = (_DIIDK_COMEvents_OnUserDataEventHandler)System.Delegate.Combine((System.Delegate)handler2, (System.Delegate)value);
+                    _DIIDK_COMEvents_OnUserDataEventHandler handler3 = (_DIIDK_COMEvents_OnUserDataEventHandler)System.Delegate.Combine(handler2, value);
                     handler = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnUserDataEventHandler>(ref this.onUserDataEvent, handler3, handler2);
                 }
                 while (handler != handler2);
@@ -359,7 +359,7 @@ namespace AxIIDK_COMLib
                 do
                 {
                     handler2 = handler;
-                    _DIIDK_COMEvents_OnUserDataEventHandler handler3 = (_DIIDK_COMEvents_OnUserDataEventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
+                    _DIIDK_COMEvents_OnUserDataEventHandler handler3 = (_DIIDK_COMEvents_OnUserDataEventHandler)System.Delegate.Remove(handler2, value);
                     handler = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnUserDataEventHandler>(ref this.onUserDataEvent, handler3, handler2);
                 }
                 while (handler != handler2);
@@ -376,7 +376,7 @@ namespace AxIIDK_COMLib
                 do
                 {
                     handler2 = handler;
-                    _DIIDK_COMEvents_OnVideoFrameExEventHandler handler3 = (_DIIDK_COMEvents_OnVideoFrameExEventHandler)System.Delegate.Combine((System.Delegate)handler2, (System.Delegate)value);
+                    _DIIDK_COMEvents_OnVideoFrameExEventHandler handler3 = (_DIIDK_COMEvents_OnVideoFrameExEventHandler)System.Delegate.Combine(handler2, value);
                     handler = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnVideoFrameExEventHandler>(ref this.onVideoFrameExEvent, handler3, handler2);
                 }
                 while (handler != handler2);
@@ -388,7 +388,7 @@ namespace AxIIDK_COMLib
                 do
                 {
                     handler2 = handler;
-                    _DIIDK_COMEvents_OnVideoFrameExEventHandler handler3 = (_DIIDK_COMEvents_OnVideoFrameExEventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
+                    _DIIDK_COMEvents_OnVideoFrameExEventHandler handler3 = (_DIIDK_COMEvents_OnVideoFrameExEventHandler)System.Delegate.Remove(handler2, value);
                     handler = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnVideoFrameExEventHandler>(ref this.onVideoFrameExEvent, handler3, handler2);
                 }
                 while (handler != handler2);
