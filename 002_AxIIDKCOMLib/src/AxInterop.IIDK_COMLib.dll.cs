@@ -223,30 +223,30 @@ namespace AxIIDK_COMLib
                 // holds what was read; otherwise it retries with the newer value. Concurrent
                 // subscribers therefore cannot overwrite each other. Combine with a null current
                 // value yields just the new handler.
-                _DIIDK_COMEvents_OnMessageEventHandler handler = this.onMessageEvent;
-                _DIIDK_COMEvents_OnMessageEventHandler handler2;
+                _DIIDK_COMEvents_OnMessageEventHandler current = this.onMessageEvent;
+                _DIIDK_COMEvents_OnMessageEventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    _DIIDK_COMEvents_OnMessageEventHandler handler3 = (_DIIDK_COMEvents_OnMessageEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnMessageEventHandler>(ref this.onMessageEvent, handler3, handler2);
+                    expected = current;
+                    _DIIDK_COMEvents_OnMessageEventHandler updated = (_DIIDK_COMEvents_OnMessageEventHandler)System.Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnMessageEventHandler>(ref this.onMessageEvent, updated, expected);
                 }
-                while (handler != handler2);
+                while (current != expected);
             }
             remove
             {
-                _DIIDK_COMEvents_OnMessageEventHandler handler = this.onMessageEvent;
-                _DIIDK_COMEvents_OnMessageEventHandler handler2;
+                _DIIDK_COMEvents_OnMessageEventHandler current = this.onMessageEvent;
+                _DIIDK_COMEvents_OnMessageEventHandler expected;
                 do
                 {
-                    handler2 = handler;
+                    expected = current;
                     // Remove returns null once the last handler is taken off, and that null is
                     // what the RaiseOn methods test for. Removing a handler that was never added
                     // leaves the list unchanged, so the exchange succeeds on the first pass.
-                    _DIIDK_COMEvents_OnMessageEventHandler handler3 = (_DIIDK_COMEvents_OnMessageEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnMessageEventHandler>(ref this.onMessageEvent, handler3, handler2);
+                    _DIIDK_COMEvents_OnMessageEventHandler updated = (_DIIDK_COMEvents_OnMessageEventHandler)System.Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnMessageEventHandler>(ref this.onMessageEvent, updated, expected);
                 }
-                while (handler != handler2);
+                while (current != expected);
             }
         }
 
@@ -255,27 +255,27 @@ namespace AxIIDK_COMLib
             add
             {
                 // This uses the same compare-and-swap subscription loop as OnMessage.
-                EventHandler handler = this.onConnectEvent;
-                EventHandler handler2;
+                EventHandler current = this.onConnectEvent;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.onConnectEvent, handler3, handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.onConnectEvent, updated, expected);
                 }
-                while (handler != handler2);
+                while (current != expected);
             }
             remove
             {
-                EventHandler handler = this.onConnectEvent;
-                EventHandler handler2;
+                EventHandler current = this.onConnectEvent;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.onConnectEvent, handler3, handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.onConnectEvent, updated, expected);
                 }
-                while (handler != handler2);
+                while (current != expected);
             }
         }
 
@@ -284,27 +284,27 @@ namespace AxIIDK_COMLib
             add
             {
                 // This uses the same compare-and-swap subscription loop as OnMessage.
-                EventHandler handler = this.onDisconnectEvent;
-                EventHandler handler2;
+                EventHandler current = this.onDisconnectEvent;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.onDisconnectEvent, handler3, handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.onDisconnectEvent, updated, expected);
                 }
-                while (handler != handler2);
+                while (current != expected);
             }
             remove
             {
-                EventHandler handler = this.onDisconnectEvent;
-                EventHandler handler2;
+                EventHandler current = this.onDisconnectEvent;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.onDisconnectEvent, handler3, handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.onDisconnectEvent, updated, expected);
                 }
-                while (handler != handler2);
+                while (current != expected);
             }
         }
 
@@ -313,27 +313,27 @@ namespace AxIIDK_COMLib
             add
             {
                 // This uses the same compare-and-swap subscription loop as OnMessage.
-                _DIIDK_COMEvents_OnVideoFrameEventHandler handler = this.onVideoFrameEvent;
-                _DIIDK_COMEvents_OnVideoFrameEventHandler handler2;
+                _DIIDK_COMEvents_OnVideoFrameEventHandler current = this.onVideoFrameEvent;
+                _DIIDK_COMEvents_OnVideoFrameEventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    _DIIDK_COMEvents_OnVideoFrameEventHandler handler3 = (_DIIDK_COMEvents_OnVideoFrameEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnVideoFrameEventHandler>(ref this.onVideoFrameEvent, handler3, handler2);
+                    expected = current;
+                    _DIIDK_COMEvents_OnVideoFrameEventHandler updated = (_DIIDK_COMEvents_OnVideoFrameEventHandler)System.Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnVideoFrameEventHandler>(ref this.onVideoFrameEvent, updated, expected);
                 }
-                while (handler != handler2);
+                while (current != expected);
             }
             remove
             {
-                _DIIDK_COMEvents_OnVideoFrameEventHandler handler = this.onVideoFrameEvent;
-                _DIIDK_COMEvents_OnVideoFrameEventHandler handler2;
+                _DIIDK_COMEvents_OnVideoFrameEventHandler current = this.onVideoFrameEvent;
+                _DIIDK_COMEvents_OnVideoFrameEventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    _DIIDK_COMEvents_OnVideoFrameEventHandler handler3 = (_DIIDK_COMEvents_OnVideoFrameEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnVideoFrameEventHandler>(ref this.onVideoFrameEvent, handler3, handler2);
+                    expected = current;
+                    _DIIDK_COMEvents_OnVideoFrameEventHandler updated = (_DIIDK_COMEvents_OnVideoFrameEventHandler)System.Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnVideoFrameEventHandler>(ref this.onVideoFrameEvent, updated, expected);
                 }
-                while (handler != handler2);
+                while (current != expected);
             }
         }
 
@@ -342,27 +342,27 @@ namespace AxIIDK_COMLib
             add
             {
                 // This uses the same compare-and-swap subscription loop as OnMessage.
-                _DIIDK_COMEvents_OnUserDataEventHandler handler = this.onUserDataEvent;
-                _DIIDK_COMEvents_OnUserDataEventHandler handler2;
+                _DIIDK_COMEvents_OnUserDataEventHandler current = this.onUserDataEvent;
+                _DIIDK_COMEvents_OnUserDataEventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    _DIIDK_COMEvents_OnUserDataEventHandler handler3 = (_DIIDK_COMEvents_OnUserDataEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnUserDataEventHandler>(ref this.onUserDataEvent, handler3, handler2);
+                    expected = current;
+                    _DIIDK_COMEvents_OnUserDataEventHandler updated = (_DIIDK_COMEvents_OnUserDataEventHandler)System.Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnUserDataEventHandler>(ref this.onUserDataEvent, updated, expected);
                 }
-                while (handler != handler2);
+                while (current != expected);
             }
             remove
             {
-                _DIIDK_COMEvents_OnUserDataEventHandler handler = this.onUserDataEvent;
-                _DIIDK_COMEvents_OnUserDataEventHandler handler2;
+                _DIIDK_COMEvents_OnUserDataEventHandler current = this.onUserDataEvent;
+                _DIIDK_COMEvents_OnUserDataEventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    _DIIDK_COMEvents_OnUserDataEventHandler handler3 = (_DIIDK_COMEvents_OnUserDataEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnUserDataEventHandler>(ref this.onUserDataEvent, handler3, handler2);
+                    expected = current;
+                    _DIIDK_COMEvents_OnUserDataEventHandler updated = (_DIIDK_COMEvents_OnUserDataEventHandler)System.Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnUserDataEventHandler>(ref this.onUserDataEvent, updated, expected);
                 }
-                while (handler != handler2);
+                while (current != expected);
             }
         }
 
@@ -371,27 +371,27 @@ namespace AxIIDK_COMLib
             add
             {
                 // This uses the same compare-and-swap subscription loop as OnMessage.
-                _DIIDK_COMEvents_OnVideoFrameExEventHandler handler = this.onVideoFrameExEvent;
-                _DIIDK_COMEvents_OnVideoFrameExEventHandler handler2;
+                _DIIDK_COMEvents_OnVideoFrameExEventHandler current = this.onVideoFrameExEvent;
+                _DIIDK_COMEvents_OnVideoFrameExEventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    _DIIDK_COMEvents_OnVideoFrameExEventHandler handler3 = (_DIIDK_COMEvents_OnVideoFrameExEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnVideoFrameExEventHandler>(ref this.onVideoFrameExEvent, handler3, handler2);
+                    expected = current;
+                    _DIIDK_COMEvents_OnVideoFrameExEventHandler updated = (_DIIDK_COMEvents_OnVideoFrameExEventHandler)System.Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnVideoFrameExEventHandler>(ref this.onVideoFrameExEvent, updated, expected);
                 }
-                while (handler != handler2);
+                while (current != expected);
             }
             remove
             {
-                _DIIDK_COMEvents_OnVideoFrameExEventHandler handler = this.onVideoFrameExEvent;
-                _DIIDK_COMEvents_OnVideoFrameExEventHandler handler2;
+                _DIIDK_COMEvents_OnVideoFrameExEventHandler current = this.onVideoFrameExEvent;
+                _DIIDK_COMEvents_OnVideoFrameExEventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    _DIIDK_COMEvents_OnVideoFrameExEventHandler handler3 = (_DIIDK_COMEvents_OnVideoFrameExEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnVideoFrameExEventHandler>(ref this.onVideoFrameExEvent, handler3, handler2);
+                    expected = current;
+                    _DIIDK_COMEvents_OnVideoFrameExEventHandler updated = (_DIIDK_COMEvents_OnVideoFrameExEventHandler)System.Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DIIDK_COMEvents_OnVideoFrameExEventHandler>(ref this.onVideoFrameExEvent, updated, expected);
                 }
-                while (handler != handler2);
+                while (current != expected);
             }
         }
 
