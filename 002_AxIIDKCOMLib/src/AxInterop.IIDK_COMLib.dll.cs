@@ -404,8 +404,7 @@ namespace AxIIDK_COMLib
             }
             // The control's status code is returned unchanged. This wrapper gives its values no
             // meaning, and the other methods below pass their results through the same way.
-            int retVal = ocx.Connect(ip_address, port, id);
-            return retVal;
+            return ocx.Connect(ip_address, port, id);
         }
 
         public virtual int Disconnect()
@@ -414,8 +413,7 @@ namespace AxIIDK_COMLib
             {
                 throw new AxHost.InvalidActiveXStateException("Disconnect", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = ocx.Disconnect();
-            return retVal;
+            return ocx.Disconnect();
         }
 
         public virtual int SendMsg(System.String msg)
@@ -424,8 +422,7 @@ namespace AxIIDK_COMLib
             {
                 throw new AxHost.InvalidActiveXStateException("SendMsg", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = ocx.SendMsg(msg);
-            return retVal;
+            return ocx.SendMsg(msg);
         }
 
         public virtual int IsConnected()
@@ -434,8 +431,7 @@ namespace AxIIDK_COMLib
             {
                 throw new AxHost.InvalidActiveXStateException("IsConnected", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = ocx.IsConnected();
-            return retVal;
+            return ocx.IsConnected();
         }
 
         public virtual int AsyncConnect(System.String ip_address, System.Int32 port, System.String id)
@@ -444,8 +440,7 @@ namespace AxIIDK_COMLib
             {
                 throw new AxHost.InvalidActiveXStateException("AsyncConnect", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = ocx.AsyncConnect(ip_address, port, id);
-            return retVal;
+            return ocx.AsyncConnect(ip_address, port, id);
         }
 
         public virtual int DoReact(System.String msg)
@@ -454,8 +449,7 @@ namespace AxIIDK_COMLib
             {
                 throw new AxHost.InvalidActiveXStateException("DoReact", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = ocx.DoReact(msg);
-            return retVal;
+            return ocx.DoReact(msg);
         }
 
         public virtual int AsyncConnectUnique(System.String ip_address, System.Int32 port)
@@ -464,8 +458,7 @@ namespace AxIIDK_COMLib
             {
                 throw new AxHost.InvalidActiveXStateException("AsyncConnectUnique", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = ocx.AsyncConnectUnique(ip_address, port);
-            return retVal;
+            return ocx.AsyncConnectUnique(ip_address, port);
         }
 
         public virtual int SaveToBitmap(System.Int32 pImage, System.String filename)
@@ -474,8 +467,7 @@ namespace AxIIDK_COMLib
             {
                 throw new AxHost.InvalidActiveXStateException("SaveToBitmap", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = ocx.SaveToBitmap(pImage, filename);
-            return retVal;
+            return ocx.SaveToBitmap(pImage, filename);
         }
 
         public virtual int SendFrame(System.Int32 channel, System.String m_sFileId, System.Int32 nCurrentFrame, System.Int32 nTotalFrames, System.Int32 pImage, System.Int32 bufSize, System.Int32 width, System.Int32 height, System.Int32 sysTime, System.String subtitle, System.Int32 bColor, System.Int32 m_nFormat)
@@ -486,8 +478,7 @@ namespace AxIIDK_COMLib
             }
             // The arguments are handed to the control in exactly the declared order. Reordering
             // parameters here would silently swap values of the same type.
-            int retVal = ocx.SendFrame(channel, m_sFileId, nCurrentFrame, nTotalFrames, pImage, bufSize, width, height, sysTime, subtitle, bColor, m_nFormat);
-            return retVal;
+            return ocx.SendFrame(channel, m_sFileId, nCurrentFrame, nTotalFrames, pImage, bufSize, width, height, sysTime, subtitle, bColor, m_nFormat);
         }
 
         /// <summary>
@@ -499,8 +490,7 @@ namespace AxIIDK_COMLib
             {
                 throw new AxHost.InvalidActiveXStateException("tGetMsg", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = ocx.tGetMsg(ref msg);
-            return retVal;
+            return ocx.tGetMsg(ref msg);
         }
 
         /// <summary>
@@ -513,8 +503,7 @@ namespace AxIIDK_COMLib
             {
                 throw new AxHost.InvalidActiveXStateException("tReleaseMsg", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = ocx.tReleaseMsg(ref msg);
-            return retVal;
+            return ocx.tReleaseMsg(ref msg);
         }
 
         public virtual void AboutBox()
