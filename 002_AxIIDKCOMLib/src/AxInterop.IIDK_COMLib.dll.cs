@@ -5,26 +5,26 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 namespace AxIIDK_COMLib
 {
-    /// <sumary>
+    /// <summary>
     /// 接收消息的回调函数事件。
-    /// </sumary>
+    /// </summary>
     public delegate void _DIIDK_COMEvents_OnMessageEventHandler(object sender, _DIIDK_COMEvents_OnMessageEvent e);
-    /// <sumary>
+    /// <summary>
     /// 来自自定义消息的回调函数事件。
-    /// </sumary>
+    /// </summary>
     public delegate void _DIIDK_COMEvents_OnUserDataEventHandler(object sender, _DIIDK_COMEvents_OnUserDataEvent e);
-    /// <sumary>
+    /// <summary>
     /// 收到视频帧数据的回调函数事件。
-    /// </sumary>
+    /// </summary>
     public delegate void _DIIDK_COMEvents_OnVideoFrameEventHandler(object sender, _DIIDK_COMEvents_OnVideoFrameEvent e);
-    /// <sumary>
+    /// <summary>
     /// 收到视频帧数据的回调函数事件。
-    /// </sumary>
+    /// </summary>
     public delegate void _DIIDK_COMEvents_OnVideoFrameExEventHandler(object sender, _DIIDK_COMEvents_OnVideoFrameExEvent e);
 
-    /// <sumary>
+    /// <summary>
     /// 接收消息的回调函数事件。
-    /// </sumary>
+    /// </summary>
     public class _DIIDK_COMEvents_OnMessageEvent
     {
         /// <summary>
@@ -38,9 +38,9 @@ namespace AxIIDK_COMLib
             this.msg = msg;
         }
     }
-    /// <sumary>
+    /// <summary>
     /// 来自自定义消息的回调函数事件。
-    /// </sumary>
+    /// </summary>
     public class _DIIDK_COMEvents_OnUserDataEvent
     {
         public int ident;
@@ -58,9 +58,9 @@ namespace AxIIDK_COMLib
             this.size = size;
         }
     }
-    /// <sumary>
+    /// <summary>
     /// 收到视频帧数据的回调函数事件。
-    /// </sumary>
+    /// </summary>
     public class _DIIDK_COMEvents_OnVideoFrameEvent
     {
         public int channel;
@@ -92,9 +92,9 @@ namespace AxIIDK_COMLib
             this.bColor = bColor;
         }
     }
-    /// <sumary>
+    /// <summary>
     /// 收到视频帧数据的回调函数事件。
-    /// </sumary>
+    /// </summary>
     public class _DIIDK_COMEvents_OnVideoFrameExEvent
     {
         public int channel;
