@@ -311,8 +311,8 @@ namespace DRAREREX.Misc
                 {
                     for (int i = 0; i < _maxNumberOfFiles; i++)
                     {
-                        string value = REG_ENTRY_NAME + i;
-                        string file = (string)key.GetValue(value, "");
+                        string valueName = REG_ENTRY_NAME + i;
+                        string file = (string)key.GetValue(valueName, "");
 
                         // A missing value reads as empty and stops the load, so entries after a
                         // gap are dropped.
@@ -341,10 +341,10 @@ namespace DRAREREX.Misc
         {
             ParameterHelper.CheckString(fullName);
 
-            var mfi = new FileInfo(fullName);
+            var fileInfo = new FileInfo(fullName);
             // The directory match is an exact string comparison; any difference falls back to the
             // full path.
-            return getShortDisplayName(mfi.DirectoryName == _currentDirectory ? mfi.Name : fullName, _maxDisplayLength);
+            return getShortDisplayName(fileInfo.DirectoryName == _currentDirectory ? fileInfo.Name : fullName, _maxDisplayLength);
         }
 
         /// <summary>
