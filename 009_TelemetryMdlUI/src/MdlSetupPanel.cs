@@ -118,7 +118,7 @@ namespace Telemetry.Mdl.UI
                 dataGridViewCalibration.NotifyCurrentCellDirty(true);
 
                 NewMsgCallback d = new NewMsgCallback(OnSafeMsg);
-                Invoke(d, new object[] { (string)cds.lpData });
+                Invoke(d, new object[] { cds.lpData });
             }
             
             base.WndProc(ref m); 
