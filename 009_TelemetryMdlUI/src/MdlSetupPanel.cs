@@ -175,16 +175,16 @@ namespace Telemetry.Mdl.UI
                     // updated once, after filling.
                     _ignoreChangeCheckbox = true;
 
-                    foreach (Preset el in value)
+                    foreach (Preset preset in value)
                     {
                         DataGridViewRow row = dataGridViewPresets.Rows[dataGridViewPresets.Rows.Add()];
                         // Mono makes the new row current and opens its check box for editing (EditOnEnter); that edit
                         // would be committed over the value set below when the next row is added.
                         dataGridViewPresets.CurrentCell = null;
 
-                        row.Cells[COLUMN_NUMBER].Value = el.Number;
-                        row.Cells[COLUMN_NAME].Value = el.Name;
-                        row.Cells[COLUMN_ENABLED].Value = el.Enabled;
+                        row.Cells[COLUMN_NUMBER].Value = preset.Number;
+                        row.Cells[COLUMN_NAME].Value = preset.Name;
+                        row.Cells[COLUMN_ENABLED].Value = preset.Enabled;
                     }
 
                     _ignoreChangeCheckbox = false;
@@ -223,12 +223,12 @@ namespace Telemetry.Mdl.UI
         {
             if (_ignoreChangeCheckbox)   return;
             // Any state other than Unchecked enables every row.
-            bool state = checkBoxSelect.CheckState != CheckState.Unchecked;
+            bool enabled = checkBoxSelect.CheckState != CheckState.Unchecked;
             // Suppresses the per-row recount. The select-all box already shows the result.
             _ignoreChangeCheckbox = true;
             foreach (DataGridViewRow row in dataGridViewPresets.Rows)
             {
-                row.Cells[COLUMN_ENABLED].Value = state;
+                row.Cells[COLUMN_ENABLED].Value = enabled;
             }
             _ignoreChangeCheckbox = false;
         }
