@@ -127,9 +127,9 @@ namespace AnalogChart
             
             // А теперь корригируем координату X конечной точки для всех линий этого графика...
             double xmax = this.chartArea1.AxisX.Minimum;
-            // Despite its name this becomes true when any series has two or more points;
-            // auto-scrolling is suppressed only when no series has.
-            bool all_with_2_points = false;
+            // Becomes true when any series has two or more points; auto-scrolling is suppressed
+            // only when no series has.
+            bool any_with_2_points = false;
             foreach (Series series in this.chart1.Series)
             {
                 if (series.Points.Count > 0 && series.Points[series.Points.Count - 1].XValue > xmax)
@@ -138,10 +138,10 @@ namespace AnalogChart
                 }
                 if (series.Points.Count >= 2)
                 {
-                    all_with_2_points = true;
+                    any_with_2_points = true;
                 }
             }
-            if (!all_with_2_points)
+            if (!any_with_2_points)
             {
                 bToRightBorder = false;
             }
