@@ -242,7 +242,7 @@ namespace AnalogChart
                 ObjectFilter of = null;
                 if (this.m_dicObjFilter.TryGetValue(objid, out of))
                 {
-                    state.text_color = of.color;
+                    state.line_color = of.color;
                 }
                 //
                 if (react.IsExists("date") && react.IsExists("time"))

@@ -11,7 +11,7 @@ namespace AnalogChart
     {
         public string objid;
         public double objval;
-        public Color text_color;
+        public Color line_color;
         public DateTime time_stamp;
 
         public ObjectStates(string objid, double objval)

@@ -168,7 +168,7 @@ namespace AnalogChart
                 {
                     Name = series_key,
                     //
-                    Color = System.Drawing.Color.FromArgb(230, val.text_color.R, val.text_color.G, val.text_color.B),
+                    Color = System.Drawing.Color.FromArgb(230, val.line_color.R, val.line_color.G, val.line_color.B),
                     IsVisibleInLegend = true,
                     IsXValueIndexed = false,
                     ChartType = SeriesChartType.StepLine,
