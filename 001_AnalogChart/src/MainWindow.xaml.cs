@@ -361,7 +361,7 @@ namespace AnalogChart
                 ObjectFilter of = null;
                 if (!this.m_dicObjFilter.TryGetValue(objid, out of))
                 {
-                    this.m_dicObjFilter.Add(objid, new ObjectFilter() { objid_ = objid, objname = objname, color = System.Windows.Media.Color.FromRgb(rgba[0], rgba[1], rgba[2]), border_width = border_width });
+                    this.m_dicObjFilter.Add(objid, new ObjectFilter() { objid = objid, objname = objname, color = System.Windows.Media.Color.FromRgb(rgba[0], rgba[1], rgba[2]), border_width = border_width });
                 }
             }
             //

@@ -8,7 +8,7 @@ namespace AnalogChart
     /// </summary>
     public class ObjectFilter
     {
-        public string objid_ { get; set; }
+        public string objid { get; set; }
         public string objname { get; set; }
         public Color color { get; set; }
         public int border_width { get; set; }
