@@ -450,10 +450,10 @@ namespace AnalogChart
             }
 
             // Получаем значения из настроек
-            int proc_x = setup_msg.GetParamAsInt32("x");
-            int proc_y = setup_msg.GetParamAsInt32("y");
-            int proc_w = setup_msg.GetParamAsInt32("w");
-            int proc_h = setup_msg.GetParamAsInt32("h");
+            int percent_x = setup_msg.GetParamAsInt32("x");
+            int percent_y = setup_msg.GetParamAsInt32("y");
+            int percent_w = setup_msg.GetParamAsInt32("w");
+            int percent_h = setup_msg.GetParamAsInt32("h");
             // A monitor index beyond the number of screens falls back to the primary screen.
             int monitor = setup_msg.GetParamAsInt32("monitor");
 
@@ -467,10 +467,10 @@ namespace AnalogChart
             workingArea_ = new System.Drawing.Rectangle();
             // x, y, w and h are percentages of the chosen screen. For example, x = 50 on a
             // 1920-pixel-wide screen at Left 0 gives X = 960.
-            workingArea_.X = (screen.Width * proc_x) / 100 + screen.Left;
-            workingArea_.Y = (screen.Height * proc_y) / 100 + screen.Top;
-            workingArea_.Width = (screen.Width * proc_w) / 100;
-            workingArea_.Height = (screen.Height * proc_h) / 100;
+            workingArea_.X = (screen.Width * percent_x) / 100 + screen.Left;
+            workingArea_.Y = (screen.Height * percent_y) / 100 + screen.Top;
+            workingArea_.Width = (screen.Width * percent_w) / 100;
+            workingArea_.Height = (screen.Height * percent_h) / 100;
             // Корректируем область окна с помощью DPI
             PresentationSource source = PresentationSource.FromVisual(this);
             if (source != null)
