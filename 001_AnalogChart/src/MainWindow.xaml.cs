@@ -478,19 +478,19 @@ namespace AnalogChart
                 int width = 0;
                 int height = 0;
                 // Корректируем ширину/высоту окна
-                System.Windows.Point point = new System.Windows.Point(workingArea_.X + workingArea_.Width, workingArea_.Y + workingArea_.Height);
+                System.Windows.Point bottomRight = new System.Windows.Point(workingArea_.X + workingArea_.Width, workingArea_.Y + workingArea_.Height);
                 {
-                    System.Windows.Point correctPoint = source.CompositionTarget.TransformFromDevice.Transform(point);
-                    width = (int)correctPoint.X;
-                    height = (int)correctPoint.Y;
+                    System.Windows.Point correctBottomRight = source.CompositionTarget.TransformFromDevice.Transform(bottomRight);
+                    width = (int)correctBottomRight.X;
+                    height = (int)correctBottomRight.Y;
 
                     // Корректируем левую верхнюю (x и y) координаты
                     {
-                        System.Windows.Point point_ = new System.Windows.Point(workingArea_.X, workingArea_.Y);
+                        System.Windows.Point topLeft = new System.Windows.Point(workingArea_.X, workingArea_.Y);
                         {
-                            System.Windows.Point _correctPoint = source.CompositionTarget.TransformFromDevice.Transform(point_);
-                            workingArea_.X = (int)_correctPoint.X;
-                            workingArea_.Y = (int)_correctPoint.Y;
+                            System.Windows.Point correctTopLeft = source.CompositionTarget.TransformFromDevice.Transform(topLeft);
+                            workingArea_.X = (int)correctTopLeft.X;
+                            workingArea_.Y = (int)correctTopLeft.Y;
                             workingArea_.Width = width - workingArea_.X;
                             workingArea_.Height = height - workingArea_.Y;
                         }
