@@ -475,14 +475,14 @@ namespace AnalogChart
             PresentationSource source = PresentationSource.FromVisual(this);
             if (source != null)
             {
-                int width = 0;
-                int height = 0;
+                int right = 0;
+                int bottom = 0;
                 // Корректируем ширину/высоту окна
                 System.Windows.Point bottomRight = new System.Windows.Point(workingArea_.X + workingArea_.Width, workingArea_.Y + workingArea_.Height);
                 {
                     System.Windows.Point correctBottomRight = source.CompositionTarget.TransformFromDevice.Transform(bottomRight);
-                    width = (int)correctBottomRight.X;
-                    height = (int)correctBottomRight.Y;
+                    right = (int)correctBottomRight.X;
+                    bottom = (int)correctBottomRight.Y;
 
                     // Корректируем левую верхнюю (x и y) координаты
                     {
@@ -491,8 +491,8 @@ namespace AnalogChart
                             System.Windows.Point correctTopLeft = source.CompositionTarget.TransformFromDevice.Transform(topLeft);
                             workingArea_.X = (int)correctTopLeft.X;
                             workingArea_.Y = (int)correctTopLeft.Y;
-                            workingArea_.Width = width - workingArea_.X;
-                            workingArea_.Height = height - workingArea_.Y;
+                            workingArea_.Width = right - workingArea_.X;
+                            workingArea_.Height = bottom - workingArea_.Y;
                         }
                     }
                 }
