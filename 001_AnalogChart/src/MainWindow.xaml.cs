@@ -119,8 +119,7 @@ namespace AnalogChart
             this.notifyIcon.DoubleClick += new EventHandler(notifyIcon_DoubleClick);
             this.notifyIcon.Text = "AnalogChart " + object_id;
 
-            IntPtr icoh2 = Properties.Resources.Main.Handle;
-            this.notifyIcon.Icon = System.Drawing.Icon.FromHandle(icoh2);
+            this.notifyIcon.Icon = System.Drawing.Icon.FromHandle(Properties.Resources.Main.Handle);
             this.notifyIcon.Visible = true;
         }
         /// <summary>
