@@ -430,8 +430,6 @@ namespace AnalogChart
         }
         private void SetWindowPos(Msg setup_msg)
         {
-            MainWindow window = this;
-
             // Position supplied by the monitor helper is applied in raw device pixels through
             // MoveWindow and skips the percentage layout below.
             if (SetWindowPosFromSlave(ref setup_msg))
@@ -499,15 +497,15 @@ namespace AnalogChart
 
             // Minimum size is pinned to the computed size so the layout cannot shrink the window
             // below its assigned area.
-            window.MinWidth = workingArea_.Width;
-            window.MinHeight = workingArea_.Height;
-            window.Left = workingArea_.X;
-            window.Top = workingArea_.Y;
-            window.Width = workingArea_.Width;
-            window.Height = workingArea_.Height;
+            this.MinWidth = workingArea_.Width;
+            this.MinHeight = workingArea_.Height;
+            this.Left = workingArea_.X;
+            this.Top = workingArea_.Y;
+            this.Width = workingArea_.Width;
+            this.Height = workingArea_.Height;
 
             // Название окна - берем из настроек(но потом можно и переопределить)
-            window.Title = setup_msg.GetParam("name");
+            this.Title = setup_msg.GetParam("name");
         }
         #endregion TransputMessage
         private void Window_Loaded(object sender, RoutedEventArgs e)
