@@ -244,7 +244,7 @@ namespace MainNamespace.ImplementClient
                 if (searchResultEntry == null || searchResultEntry.Attributes.AttributeNames == null) continue;
                 
                 var attributeNames = searchResultEntry.Attributes.AttributeNames;
-                if (isFindAtribute(attributeNames, "member")==true)
+                if (hasAttribute(attributeNames, "member")==true)
                 {
                     foreach (var item in searchResultEntry.Attributes["member"])
                     {
@@ -264,9 +264,9 @@ namespace MainNamespace.ImplementClient
         /// Compares names with Equals, which is case-sensitive, so "member" must match the name as
         /// the server returns it.
         /// </summary>
-        private bool isFindAtribute(ICollection atrNmaes, string name)
+        private bool hasAttribute(ICollection attributeNames, string name)
         {
-            foreach (var item in atrNmaes)
+            foreach (var item in attributeNames)
             {
                 if (item.Equals(name))
                 {
