@@ -178,8 +178,8 @@ namespace MainNamespace.ImplementClient
                 // Keys are lower-cased so the identifier chosen in Attribute_Id, which is also
                 // lower-cased, can find them. Only the first value of a multi-valued attribute is
                 // kept.
-                var attributes = searchResultEntry.Attributes.AttributeNames.Cast<object>().ToDictionary(attributName => attributName.ToString().ToLower(),
-                                                                                                   attributName => ToString(attributName.ToString(), searchResultEntry.Attributes[attributName.ToString()][0]));
+                var attributes = searchResultEntry.Attributes.AttributeNames.Cast<object>().ToDictionary(attributeName => attributeName.ToString().ToLower(),
+                                                                                                   attributeName => ToString(attributeName.ToString(), searchResultEntry.Attributes[attributeName.ToString()][0]));
                 persons.Add(attributes);
                 //  give a chance  to the other threads to run
                 Thread.Sleep(0);
