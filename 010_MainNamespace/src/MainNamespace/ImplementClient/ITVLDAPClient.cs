@@ -248,8 +248,8 @@ namespace MainNamespace.ImplementClient
                 {
                     foreach (var item in searchResultEntry.Attributes["member"])
                     {
-                        var strPerson = Encoding.UTF8.GetString(item as Byte[]);
-                        GetAllPersons(strPerson, ref persons);
+                        var memberDN = Encoding.UTF8.GetString(item as Byte[]);
+                        GetAllPersons(memberDN, ref persons);
                     }
                     
                 }
