@@ -286,22 +286,22 @@ namespace MainNamespace.ImplementClient
         /// </summary>
         private List<Dictionary<string, string>> RemoveDuplicatesByObjectGuid(List<Dictionary<string, string>> persons)
         {
-            var atribut = "objectguid";
+            var idAttribute = "objectguid";
             // An empty Attribute_Id falls back to objectguid. A non-empty one is lower-cased to
             // match the lower-cased keys.
             if (!string.IsNullOrEmpty(_setupParam.Attribute_Id))
             {
-                atribut = _setupParam.Attribute_Id.ToLower();
+                idAttribute = _setupParam.Attribute_Id.ToLower();
             }
             
-            var uniqPersons = persons.Where(p => p.ContainsKey(atribut))
-                                     .GroupBy(p => p[atribut])
+            var uniqPersons = persons.Where(p => p.ContainsKey(idAttribute))
+                                     .GroupBy(p => p[idAttribute])
                                      .Select(g => g.First())
                                      .ToList();
             
-            var badPersons = persons.Where(p => !p.ContainsKey(atribut)).ToList();
+            var personsWithoutId = persons.Where(p => !p.ContainsKey(idAttribute)).ToList();
 
-            uniqPersons.AddRange(badPersons);
+            uniqPersons.AddRange(personsWithoutId);
             return uniqPersons;
         }
 
