@@ -284,7 +284,7 @@ namespace MainNamespace.ImplementClient
         /// the missing one. In PERSON_AND_GROUP the direct person search runs first, so its copy
         /// wins.
         /// </summary>
-        private List<Dictionary<string, string>> RemoveDuplicatesByObjectGuid(List<Dictionary<string, string>> persons)
+        private List<Dictionary<string, string>> RemoveDuplicatesById(List<Dictionary<string, string>> persons)
         {
             var idAttribute = "objectguid";
             // An empty Attribute_Id falls back to objectguid. A non-empty one is lower-cased to
@@ -307,7 +307,7 @@ namespace MainNamespace.ImplementClient
 
         private void sendPersons(List<Dictionary<string, string>> persons)
         {
-            var uniqPersons = RemoveDuplicatesByObjectGuid(persons);
+            var uniqPersons = RemoveDuplicatesById(persons);
             
             foreach (var person in uniqPersons)
             {
