@@ -53,7 +53,7 @@ namespace MainNamespace
                 // The client's name comes from the "name" parameter of the message that creates
                 // it. If construction throws, the error is traced and null is returned.
                 var ldap = new DrarerexLDAPClient(msg.SourceType, msg.SourceId, msg.GetParam(DrarerexLDAPConstants.NAME_PARAM));
-                ldap.SendMsgToCore += lic_SendMsgToCore;
+                ldap.SendMsgToCore += ldap_SendMsgToCore;
                 return ldap;
             }
             catch (Exception e)
@@ -63,7 +63,7 @@ namespace MainNamespace
             return null;
         }
 
-        void lic_SendMsgToCore(object sender, ContainingEventArgs<Msg> e)
+        void ldap_SendMsgToCore(object sender, ContainingEventArgs<Msg> e)
         {
             // Every message from any client is tagged with gui=1 before it is forwarded to the
             // core.
