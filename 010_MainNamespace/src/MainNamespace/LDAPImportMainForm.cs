@@ -25,9 +25,9 @@ namespace MainNamespace
             Log.Error(e, place);
         }
 
-        public static void LogInfo(string place)
+        public static void LogInfo(string message)
         {
-            Log.Debug(place);
+            Log.Debug(message);
         }
 
 
