@@ -62,8 +62,8 @@ namespace NorviVio.Framework.Utility.Logging
         {
             const string DEBUG_REG_SOFTWARE = "SOFTWARE\\NorviVio\\PSIM\\Debug";
             string moduleReg = string.Empty;
-            string moduleName = Assembly.GetEntryAssembly().Location;
-            string moduleFileName = Path.GetFileNameWithoutExtension(moduleName);
+            string modulePath = Assembly.GetEntryAssembly().Location;
+            string moduleFileName = Path.GetFileNameWithoutExtension(modulePath);
             if (!string.IsNullOrEmpty(moduleFileName))
                 moduleReg = Path.Combine(DEBUG_REG_SOFTWARE, moduleFileName);
 
@@ -78,7 +78,7 @@ namespace NorviVio.Framework.Utility.Logging
                     using (RegistryKey globalKey = bhive.OpenSubKey(DEBUG_REG_SOFTWARE))
                     using (RegistryKey moduleKey = bhive.OpenSubKey(moduleReg))
                     {
-                        DebugPath = getValue(globalKey, moduleKey, "Path", Path.GetDirectoryName(moduleName));
+                        DebugPath = getValue(globalKey, moduleKey, "Path", Path.GetDirectoryName(modulePath));
                         DebugExtension = getValue(globalKey, moduleKey, "DebugExtension", "log");
                         debugLevel = getValue(globalKey, moduleKey, "DebugLevel", EDebugLevel.Disabled.ToString());
                         debugSize = getValue(globalKey, moduleKey, "DebugSize", 1.ToString());
