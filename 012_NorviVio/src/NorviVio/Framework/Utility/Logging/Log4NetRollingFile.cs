@@ -232,24 +232,24 @@ namespace NorviVio.Framework.Utility.Logging
             string logEntry = string.Format(formatString, args);
 
             string hline = "";
-            int mywidth = 0;
-            int curindent = 0;
-            // curindent counts characters since the last newline and mywidth keeps the widest line
+            int maxWidth = 0;
+            int lineWidth = 0;
+            // lineWidth counts characters since the last newline and maxWidth keeps the widest line
             // seen, so hline ends up as long as the longest line (the newline characters add one
             // or two to it).
             for (int i = 0; i < logEntry.Length; i++)
             {
-                curindent++;
-                if (mywidth < curindent)
+                lineWidth++;
+                if (maxWidth < lineWidth)
                 {
                     hline += "=";
-                    mywidth = curindent;
+                    maxWidth = lineWidth;
                 }
                 if (logEntry.Length > i + Environment.NewLine.Length)
                 {
                     if (logEntry.IndexOf(Environment.NewLine, i, Environment.NewLine.Length) == i)
                     {
-                        curindent = 0;
+                        lineWidth = 0;
                     }
                 }
             }
