@@ -48,10 +48,10 @@ namespace NorviVio.Framework.Utility.Logging
         /// </summary>
         private static string getValue(RegistryKey globalKey, RegistryKey moduleKey, string keyName, string defaultValue)
         {
-            var tmp = moduleKey != null ? moduleKey.GetValue(keyName) : null;
-            if (tmp == null)
-                tmp = globalKey != null ? globalKey.GetValue(keyName) : null;
-            return tmp != null ? tmp.ToString() : defaultValue;
+            var value = moduleKey != null ? moduleKey.GetValue(keyName) : null;
+            if (value == null)
+                value = globalKey != null ? globalKey.GetValue(keyName) : null;
+            return value != null ? value.ToString() : defaultValue;
         }
 
         /// <summary>
