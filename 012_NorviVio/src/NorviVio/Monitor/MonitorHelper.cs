@@ -44,9 +44,9 @@ namespace NorviVio.Monitor
                 sw.Flush();
                 // ReadToEnd returns only when the helper closes its end, so the reply must be
                 // followed by a disconnect.
-                string responce_str = sr.ReadToEnd();
+                string response_str = sr.ReadToEnd();
 
-                Msg m2 = new Msg(responce_str);
+                Msg m2 = new Msg(response_str);
 
                 foreach (KeyValuePair<string, string> i in m2)
                 {
