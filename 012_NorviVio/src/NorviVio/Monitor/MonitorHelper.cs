@@ -17,14 +17,14 @@ namespace NorviVio.Monitor
             try
             {
                 // prepare message
-                Msg m = new Msg("N", "N", "GetWindowRect");
+                Msg request = new Msg("N", "N", "GetWindowRect");
 
                 // copy parameters
-                m.SetParam("monitor", setup_msg.GetParam("monitor"));
-                m.SetParam("x", setup_msg.GetParam("x"));
-                m.SetParam("y", setup_msg.GetParam("y"));
-                m.SetParam("w", setup_msg.GetParam("w"));
-                m.SetParam("h", setup_msg.GetParam("h"));
+                request.SetParam("monitor", setup_msg.GetParam("monitor"));
+                request.SetParam("x", setup_msg.GetParam("x"));
+                request.SetParam("y", setup_msg.GetParam("y"));
+                request.SetParam("w", setup_msg.GetParam("w"));
+                request.SetParam("h", setup_msg.GetParam("h"));
 
                 int timeout = 5000;
 
@@ -35,7 +35,7 @@ namespace NorviVio.Monitor
                 StreamReader sr = new StreamReader(pipe_client);
                 StreamWriter sw = new StreamWriter(pipe_client);
 
-                string request_str = m.ToString();
+                string request_str = request.ToString();
                 if (String.IsNullOrEmpty(request_str))
                     return false;
 
@@ -46,11 +46,11 @@ namespace NorviVio.Monitor
                 // followed by a disconnect.
                 string response_str = sr.ReadToEnd();
 
-                Msg m2 = new Msg(response_str);
+                Msg response = new Msg(response_str);
 
-                foreach (KeyValuePair<string, string> i in m2)
+                foreach (KeyValuePair<string, string> param in response)
                 {
-                    setup_msg.SetParam(i.Key, i.Value);
+                    setup_msg.SetParam(param.Key, param.Value);
                 }
             }
             catch (Exception)
