@@ -75,17 +75,17 @@ namespace NorviVio.AppSetting
 			// "product.config", which is then resolved against the current folder.
 			if(!string.IsNullOrEmpty(IntellectRoot.ConfigFile))
 			{
-				IAppSettingConfig s = Helpers.GetCurrentSetting(IntellectRoot.ConfigFile);
-				if(s == null)
+				IAppSettingConfig config = Helpers.GetCurrentSetting(IntellectRoot.ConfigFile);
+				if(config == null)
 				{
 					throw new Exception("Something wrong with product.config");
 				}
 
 				// A later duplicate key overwrites an earlier one. A file with no <add> elements
 				// leaves item null.
-				foreach(IAppConfigItem i in s.item ?? new IAppConfigItem[0])
+				foreach(IAppConfigItem item in config.item ?? new IAppConfigItem[0])
 				{
-					AppConfig[i.Key] = i.Value;
+					AppConfig[item.Key] = item.Value;
 				}
 			}
 		}
