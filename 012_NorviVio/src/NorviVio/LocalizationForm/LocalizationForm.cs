@@ -250,16 +250,16 @@ namespace NorviVio.LocalizationForm
 		{
 			try
 			{
-				// If the settings cannot load, _localize stays null and every call below does
+				// If the settings cannot load, _localizer stays null and every call below does
 				// nothing.
-				_localize = new AssemblyLocalizer(moduleName, IntellectSetting.Get().LocalizationPath);
+				_localizer = new AssemblyLocalizer(moduleName, IntellectSetting.Get().LocalizationPath);
 			}
 			catch { }
 		}
 
 		#endregion
 
-		private AssemblyLocalizer _localize;
+		private AssemblyLocalizer _localizer;
 
 		/// <summary>
 		/// Получение объекта локализации
@@ -281,8 +281,8 @@ namespace NorviVio.LocalizationForm
 		/// <param name="ctrl">форма</param>
 		public void Localize(ContainerControl ctrl)
 		{
-			if(_localize != null)
-				_localize.LocalizeForm(ctrl, currentCulture);
+			if(_localizer != null)
+				_localizer.LocalizeForm(ctrl, currentCulture);
 		}
 
 		/// <summary>
@@ -291,7 +291,7 @@ namespace NorviVio.LocalizationForm
 		/// <param name="resType">тип ресурса</param>
 		public void LocalizeResource(Type resType)
 		{
-			_localize?.LocalizeResource(resType, currentCulture);
+			_localizer?.LocalizeResource(resType, currentCulture);
 		}
 
 		/// <summary>
@@ -301,7 +301,7 @@ namespace NorviVio.LocalizationForm
 		/// <returns></returns>
 		public ResourceManager GetResourceManager(Type resourceType)
 		{
-			return _localize?.GetResourceManager(resourceType, currentCulture);
+			return _localizer?.GetResourceManager(resourceType, currentCulture);
 		}
 	}
 
