@@ -60,7 +60,7 @@ namespace FileSystemCheck
 
         public bool AutoMode { get; private set; }
 
-        public Task<Index> GetHoursAync(string drive, CancellationToken token)
+        public Task<Index> GetHoursAsync(string drive, CancellationToken token)
         {
             // The menu state is read here on the UI thread, because the lambda runs on a pool
             // thread.
@@ -531,7 +531,7 @@ namespace FileSystemCheck
                 // The checked drives are captured before the first await.
                 var drives = driveListBox.CheckedItems.OfType<string>().ToArray();
                 Log("Reading data from " + string.Join(",", drives) + " ...");
-                var tasks = drives.Select(o => GetHoursAync(o, _cancelTokenSource.Token)).ToArray();
+                var tasks = drives.Select(o => GetHoursAsync(o, _cancelTokenSource.Token)).ToArray();
                 // A cancelled or failed drive read makes this await throw into the catch below, so
                 // no report is written for that run.
                 await Task.WhenAll(tasks);
