@@ -98,13 +98,13 @@ namespace IndexUtil
                 {
                     // The record is read into a buffer of the full DirEntry size, which BufferToStruct
                     // copies from; a version 1 record leaves the millisecond fields zero.
-                    var dbBuffer = new byte[Marshal.SizeOf(typeof(DirEntry))];
+                    var dirEntryBuffer = new byte[Marshal.SizeOf(typeof(DirEntry))];
                     // A short final read still yields a record, with leftover bytes from the
                     // previous record in the tail of the buffer.
-                    while (reader.Read(dbBuffer, 0, (int)GetSize(version)) > 0)
+                    while (reader.Read(dirEntryBuffer, 0, (int)GetSize(version)) > 0)
                     {
                         var info = new DirEntryInfo();
-                        info.m_dirEntry = BufferToStruct<DirEntry>(dbBuffer);
+                        info.m_dirEntry = BufferToStruct<DirEntry>(dirEntryBuffer);
                         // Channel follows each record: 4 bytes in version 3, 2 bytes in earlier
                         // versions.
                         info.m_chan = version == EIndexVersion.INDEX_VERSION_3 ? reader.ReadUInt32() : (uint)reader.ReadUInt16();
@@ -307,13 +307,13 @@ namespace IndexUtil
                 fs.Read(indexHeaderBuffer, 0, indexHeaderBuffer.Count());
                 index.Header = BufferToStruct<FastIndexHeader>(indexHeaderBuffer);
 
-                var dbBuffer = new byte[Marshal.SizeOf(typeof(HourEntry))];
-                while (fs.Read(dbBuffer, 0, dbBuffer.Count()) > 0)
+                var hourEntryBuffer = new byte[Marshal.SizeOf(typeof(HourEntry))];
+                while (fs.Read(hourEntryBuffer, 0, hourEntryBuffer.Count()) > 0)
                 {
                     var info = new HourEntryInfo()
                     {
                         m_drive = drive,
-                        m_hourEntry = BufferToStruct<HourEntry>(dbBuffer)
+                        m_hourEntry = BufferToStruct<HourEntry>(hourEntryBuffer)
                     };
 
                     List<HourEntryInfo> hourEntryInfos;
