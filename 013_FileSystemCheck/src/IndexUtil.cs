@@ -107,7 +107,7 @@ namespace IndexUtil
                         info.m_dirEntry = BufferToStruct<DirEntry>(dirEntryBuffer);
                         // Channel follows each record: 4 bytes in version 3, 2 bytes in earlier
                         // versions.
-                        info.m_chan = version == EIndexVersion.INDEX_VERSION_3 ? reader.ReadUInt32() : (uint)reader.ReadUInt16();
+                        info.m_chan = version == EIndexVersion.INDEX_VERSION_3 ? reader.ReadUInt32() : reader.ReadUInt16();
                         infos.Add(info);
                     }
                 }
