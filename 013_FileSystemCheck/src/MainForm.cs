@@ -77,8 +77,8 @@ namespace FileSystemCheck
                 {
                     // A drive is listed only when it has both the video folder and the index file.
                     var indexPath = Path.Combine(drive.Name, "VIDEO", "index", "fastIndex.index");
-                    var camPath = Path.Combine(drive.Name, "VIDEO");
-                    if (!Directory.Exists(camPath) || !File.Exists(indexPath))
+                    var videoPath = Path.Combine(drive.Name, "VIDEO");
+                    if (!Directory.Exists(videoPath) || !File.Exists(indexPath))
                         continue;
                     // Found drives start checked, so an unattended run covers all of them.
                     driveListBox.Items.Add(drive.Name, true);
