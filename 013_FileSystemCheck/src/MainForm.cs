@@ -537,11 +537,11 @@ namespace FileSystemCheck
                 await Task.WhenAll(tasks);
                 Log("Reading data complete.");
 
-                var completeTask = tasks.Where(o => !o.IsFaulted);
+                var completedTasks = tasks.Where(o => !o.IsFaulted);
 
                 // A camera found on several drives gets one merged list of hour entries.
                 var common = new Dictionary<uint, List<HourEntryInfo>>();
-                var all = completeTask.SelectMany(o => o.Result.HourEntryInfos).ToArray();
+                var all = completedTasks.SelectMany(o => o.Result.HourEntryInfos).ToArray();
                 foreach (var item in all)
                 {
                     List<HourEntryInfo> list;
@@ -562,7 +562,7 @@ namespace FileSystemCheck
                 };
 
                 // LINQ has no Sum over ulong, so sizes are added as decimal and cast back.
-                Info.IndexSize = (ulong)(completeTask.Select(o => o.Result).Sum(o => (decimal)o.IndexSize));
+                Info.IndexSize = (ulong)(completedTasks.Select(o => o.Result).Sum(o => (decimal)o.IndexSize));
                 Info.DriveInfos = DriveInfo.GetDrives().Where(o => driveListBox.CheckedItems.OfType<string>().Contains(o.Name)).ToArray();
 
                 await saveResult(Info, ResultFileName);
