@@ -540,15 +540,15 @@ namespace FileSystemCheck
                 var completedTasks = tasks.Where(o => !o.IsFaulted);
 
                 // A camera found on several drives gets one merged list of hour entries.
-                var common = new Dictionary<uint, List<HourEntryInfo>>();
+                var cameras = new Dictionary<uint, List<HourEntryInfo>>();
                 var all = completedTasks.SelectMany(o => o.Result.HourEntryInfos).ToArray();
                 foreach (var item in all)
                 {
                     List<HourEntryInfo> list;
-                    if (!common.TryGetValue(item.Key, out list))
+                    if (!cameras.TryGetValue(item.Key, out list))
                     {
                         list = new List<HourEntryInfo>();
-                        common[item.Key] = list;
+                        cameras[item.Key] = list;
                     }
                     list.AddRange(item.Value);
                 }
@@ -557,7 +557,7 @@ namespace FileSystemCheck
                 {
                     Timestamp = startTime,
                     Duration = DateTime.UtcNow - startTime,
-                    Cameras = common,
+                    Cameras = cameras,
                     MachineName = Environment.MachineName
                 };
 
