@@ -59,13 +59,13 @@ namespace Figures.Implementation
             List<Vertex> contour = Contour;
 
             int vertex = VertexHelper.FindVertex(contour, point, threshold);
-            if (vertex != -1)
+            if (vertex != VertexHelper.NOT_FOUND)
             {
                 return AbstractFigure.Vector2DiagonalDirection(contour[vertex] - Center);
             }
 
             int edge = VertexHelper.FindEdge(contour, point, threshold);
-            if (edge != -1)
+            if (edge != VertexHelper.NOT_FOUND)
             {
                 // RectangleContour is assumed to alternate edges so that odd indices are vertical
                 // sides, which are dragged left-right.
