@@ -133,7 +133,7 @@ namespace Figures.Implementation
 
             if (info != null)
             {
-                List<Vertex> otherVariants = new List<Vertex>();
+                List<Vertex> candidates = new List<Vertex>();
                 // The four sign pairs (i, j) try each quadrant around the stable vertex. Each one
                 // clamps the point so that its size is between minSize and maxSize.
                 for (int i = -1; i <= 1; i += 2)
@@ -154,14 +154,14 @@ namespace Figures.Implementation
                         // A candidate that falls outside the range 0 to ABSOLUTE_MAX is dropped.
                         // If none is left, e.Point stays as it was.
                         if (VertexHelper.InRectangle(new Vertex(), ABSOLUTE_MAX, v))
-                            otherVariants.Add(v);
+                            candidates.Add(v);
                     }
                 }
 
-                if (otherVariants.Count > 0)
+                if (candidates.Count > 0)
                 {
                     // The allowed candidate nearest the cursor is chosen.
-                    e.Point = otherVariants.OrderBy(point => (e.Point - point).Length).First();
+                    e.Point = candidates.OrderBy(point => (e.Point - point).Length).First();
                 }
             }
         }
