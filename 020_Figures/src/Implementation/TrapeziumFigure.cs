@@ -244,8 +244,8 @@ namespace Figures.Implementation
             // Index of the vertex on the other side along the same lateral edge: 0 maps to 3, 1 to
             // 2, 2 to 1, 3 to 0.
             int lower = upper * BASE_VERTICES * 2 - vertex + 1;
-            int adjancent1 = (lower + BASE_VERTICES) % 4;
-            int adjancent2 = (current + BASE_VERTICES) % 4;
+            int adjacent1 = (lower + BASE_VERTICES) % 4;
+            int adjacent2 = (current + BASE_VERTICES) % 4;
 
             // Sign that turns lineDir to point outward along the base for the dragged vertex: +1
             // for vertices 0 and 3, -1 for vertices 1 and 2.
@@ -255,26 +255,26 @@ namespace Figures.Implementation
             Vertex upNormal = lineDir.Normal;
             lineDir *= direction;
 
-            Vertex edgeDir = (OriginalVertices[adjancent2] - OriginalVertices[lower]).Normalized;
+            Vertex edgeDir = (OriginalVertices[adjacent2] - OriginalVertices[lower]).Normalized;
             // For a corner drag the lateral edge may tilt no closer than MIN_APEX_ANGLE to the
             // opposite edge; for an edge drag the adjacent edge keeps its original direction.
             Vertex adjDir = corner ?
                 VertexHelper.Rotate(edgeDir, MIN_APEX_ANGLE * direction) :
-                (OriginalVertices[adjancent1] - OriginalVertices[current]).Normalized;
+                (OriginalVertices[adjacent1] - OriginalVertices[current]).Normalized;
 
             // Apex of the triangle limiting the move, taken against the opposite edge shifted
             // MIN_HEIGHT along the base, so the two sides keep at least that gap.
             Vertex apex = VertexHelper.Intersection(
-                OriginalVertices[adjancent1],
+                OriginalVertices[adjacent1],
                 adjDir,
-                OriginalVertices[adjancent2] + lineDir * MIN_HEIGHT,
+                OriginalVertices[adjacent2] + lineDir * MIN_HEIGHT,
                 edgeDir);
 
             if (apex != null)
             {
                 //Ограничения, связанные с расположением усеченного треугольника внутри
                 //трапеции
-                double limitUpNormal = (OriginalVertices[adjancent1] - apex) * upNormal;
+                double limitUpNormal = (OriginalVertices[adjacent1] - apex) * upNormal;
                 // For vertices 2 and 3 the normal projection is only bounded below; for vertices 0
                 // and 1 it is clamped to the range 0 to normalLimit, as limit() does.
                 bool uppper = upper != 0;
