@@ -277,12 +277,12 @@ namespace Figures.Implementation
                 double limitUpNormal = (OriginalVertices[adjacent1] - apex) * upNormal;
                 // For vertices 2 and 3 the normal projection is only bounded below; for vertices 0
                 // and 1 it is clamped to the range 0 to normalLimit, as limit() does.
-                bool uppper = upper != 0;
+                bool isUpper = upper != 0;
                 //Добавляем минимальную высоту, чтобы обеспечить минимальный размер
-                double normalLimit = limitUpNormal + (uppper ? MIN_HEIGHT : -MIN_HEIGHT);
+                double normalLimit = limitUpNormal + (isUpper ? MIN_HEIGHT : -MIN_HEIGHT);
 
                 //Проекция мастер-вершины на нормаль
-                double projectionNormal = limit((master - apex) * upNormal, normalLimit, uppper);
+                double projectionNormal = limit((master - apex) * upNormal, normalLimit, isUpper);
 
                 //Корректированная мастер-вершина
                 //Важно, чтобы master была пересчитана.
@@ -301,7 +301,7 @@ namespace Figures.Implementation
                     if (edgeIntersection != null && adjIntersection != null)
                     {
                         double projectionDir = limit((master - edgeIntersection) * lineDir,
-                            (adjIntersection - edgeIntersection) * lineDir, uppper);
+                            (adjIntersection - edgeIntersection) * lineDir, isUpper);
 
                         //Устанавливаем финальную мастер-вершину
                         master = edgeIntersection + lineDir * projectionDir;
