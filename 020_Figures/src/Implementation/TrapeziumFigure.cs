@@ -244,8 +244,8 @@ namespace Figures.Implementation
             // Index of the vertex on the other side along the same lateral edge: 0 maps to 3, 1 to
             // 2, 2 to 1, 3 to 0.
             int lower = upper * BASE_VERTICES * 2 - vertex + 1;
-            int adjacent1 = (lower + BASE_VERTICES) % 4;
-            int adjacent2 = (current + BASE_VERTICES) % 4;
+            int adjacent1 = (lower + BASE_VERTICES) % TRAPEZIUM_VERTICES;
+            int adjacent2 = (current + BASE_VERTICES) % TRAPEZIUM_VERTICES;
 
             // Sign that turns lineDir to point outward along the base for the dragged vertex: +1
             // for vertices 0 and 3, -1 for vertices 1 and 2.
