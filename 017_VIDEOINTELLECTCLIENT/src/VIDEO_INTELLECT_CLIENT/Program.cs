@@ -13,11 +13,11 @@ namespace VIDEO_INTELLECT_CLIENT
         static void Main()
         {
             Boolean createdNew;
-            Mutex m = new Mutex(true, @"Local\VideoIntellectClient.{C9F015AB-17BE-46F5-9DF3-80144B41B36F}", out createdNew);
+            Mutex mutex = new Mutex(true, @"Local\VideoIntellectClient.{C9F015AB-17BE-46F5-9DF3-80144B41B36F}", out createdNew);
             
             if (!createdNew)
             {
-                m.Close();
+                mutex.Close();
                 return;
             }
 
@@ -27,7 +27,7 @@ namespace VIDEO_INTELLECT_CLIENT
             Application.SetCompatibleTextRenderingDefault(false);
 
             Application.Run(new Form1());
-            m.Close();
+            mutex.Close();
         }
 
         static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
