@@ -9,27 +9,27 @@ namespace Basic
     public class Logger : ILogger
     {
         private readonly string _prefix;
-        private readonly ILogger _basic;
+        private readonly ILogger _sink;
 
-        public Logger(string prefix, ILogger basic)
+        public Logger(string prefix, ILogger sink)
         {
             _prefix = prefix ?? string.Empty;
-            _basic = basic;
+            _sink = sink;
         }
 
         public void Debug(string message)
         {
-            _basic.Debug(_prefix + message);
+            _sink.Debug(_prefix + message);
         }
 
         public void Error(string message)
         {
-            _basic.Error(_prefix + message);
+            _sink.Error(_prefix + message);
         }
 
         public void Error(Exception ex, string message)
         {
-            _basic.Error(ex, _prefix + message);
+            _sink.Error(ex, _prefix + message);
         }
     }
 }

@@ -21,9 +21,9 @@ namespace WsApi.Connection
             Port = port;
         }
 
-        public Logger MakeLogger(ILogger basic)
+        public Logger MakeLogger(ILogger sink)
         {
-            return new Logger(string.Format("[Client][{0}][{1}:{2}]", Id, Ip, Port), basic);
+            return new Logger(string.Format("[Client][{0}][{1}:{2}]", Id, Ip, Port), sink);
         }
 
         public Uri GetUri()
