@@ -25,8 +25,7 @@ namespace VIDEO_INTELLECT_CLIENT
                 var ms = new MemoryStream(Encoding.UTF8.GetBytes(vi_msg));
                 var deserializer = new DataContractJsonSerializer(res.GetType());
 
-                object obj = deserializer.ReadObject(ms);
-                res = obj as ViMessage;
+                res = deserializer.ReadObject(ms) as ViMessage;
 
                 ms.Close();
             }
