@@ -272,7 +272,7 @@ namespace VIDEO_INTELLECT_CLIENT
             _connector.SendMsg(msgOut.ToString());
         }
 
-        private void detectedMessage(CamDetectorObject source, ViMessage message, string param0)
+        private void detectedMessage(CamDetectorObject source, ViMessage message, string json)
         {
             //дефолтное значение зависит от детектора
             string message_type = message.detector;
@@ -299,7 +299,7 @@ namespace VIDEO_INTELLECT_CLIENT
             msgOut.SetParam("source_type", "VIDEO_INTELLECT_DETECTOR");
             msgOut.SetParam("message_type", message_type);
             msgOut.SetParam("source_id", source.Id);
-            msgOut.SetParam("param0", param0);
+            msgOut.SetParam("param0", json);
             msgOut.SetParam("param1", message.id);
 
             //устанавливаем время
