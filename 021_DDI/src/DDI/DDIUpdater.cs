@@ -28,11 +28,11 @@ namespace DDI
 
                 foreach( DataTable table in ddi.Tables.Cast<DataTable>().Where( isUpdateable ) )
                 {
-                    string dataFormat = getInsertCommandFormat( table );
+                    string commandFormat = getInsertCommandFormat( table );
 
                     foreach( DataRow row in table.Rows )
                     {
-                        string dataString = String.Empty;
+                        string commandText = String.Empty;
 
                         try
                         {
@@ -40,7 +40,7 @@ namespace DDI
                             if( !objects.Contains( items[0] ) )
                                 objects.Add( items[0] );
 
-                            dataString = String.Format( dataFormat, items );
+                            commandText = String.Format( commandFormat, items );
                         }
                         catch( Exception ex )
                         {
@@ -49,16 +49,16 @@ namespace DDI
                             break;
                         }
 
-                        if( !String.IsNullOrEmpty( dataString ) )
+                        if( !String.IsNullOrEmpty( commandText ) )
                         {
 
-                            ddi.LogAddLine( dataString );
+                            ddi.LogAddLine( commandText );
 
-                            OleDbCommand com = new OleDbCommand( dataString, conn );
+                            OleDbCommand command = new OleDbCommand( commandText, conn );
 
                             try
                             {
-                                com.ExecuteNonQuery();
+                                command.ExecuteNonQuery();
                             }
                             catch( Exception ex )
                             {
