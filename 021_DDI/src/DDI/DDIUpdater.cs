@@ -209,23 +209,23 @@ namespace DDI
             StringBuilder result = new StringBuilder();
 
             if( row.IsNetworkDisabled )
-                result.Append( "H" );
+                result.Append( Constants.FLAG_NETWORK );
 
             if( row.IsProtocolDisabled )
-                result.Append( "N" );
+                result.Append( Constants.FLAG_PROTOCOL );
 
             if( row.IsSoundEnabled )
-                result.Append( "S" );
+                result.Append( Constants.FLAG_SOUND );
 
             if( row.IsWindowsLogEnabled )
-                result.Append( "L" );
+                result.Append( Constants.FLAG_LOG );
 
             if( !row.IsEventTypeNull() && !String.IsNullOrEmpty( row.EventType ) )
             {
                 var types = new Dictionary<string,string>()
                 {
-                    { "ALARM", "A" },
-                    { "INFORMATION", "M" },
+                    { Constants.EVENT_TYPE_ALARM, Constants.FLAG_ALARM },
+                    { Constants.EVENT_TYPE_INFORMATION, Constants.FLAG_INFORMATION },
                 };
                 string strType = String.Empty;
 
@@ -246,7 +246,7 @@ namespace DDI
             if( !row.IsReactArm )
                 return String.Empty;
 
-            return "G";
+            return Constants.FLAG_ARM;
         }
 
         private static string getStateTypeString( DataSetDDI.StatesRow row )
@@ -254,7 +254,7 @@ namespace DDI
             if( !row.IsStateFlashing )
                 return String.Empty;
 
-            return "B";
+            return Constants.FLAG_FLASHING;
         }
     }
 }
