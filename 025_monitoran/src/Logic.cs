@@ -608,9 +608,9 @@ namespace monitor_an
             var state = pingTask.Result.Data.State;
             if (state == PingAnswer.ApplicationState.READY)
             {
-                var monitorSeupTask = shadow.MonitorSetup(monitorID);
-                monitorSeupTask.Wait();
-                MessageToMonitor(monitorSeupTask.Result.SourceRequest);
+                var monitorSetupTask = shadow.MonitorSetup(monitorID);
+                monitorSetupTask.Wait();
+                MessageToMonitor(monitorSetupTask.Result.SourceRequest);
 
                 var monitorCamActionTask = shadow.MonitorCamAction(shadow.Data, MonitorCamAction.removeAll);
                 monitorCamActionTask.Wait();
