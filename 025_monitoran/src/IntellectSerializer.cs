@@ -18,12 +18,10 @@ namespace monitor_an
         /// </summary>
         static Msg[] fromMessage(string paramName, Msg sourceMsg)
         {
-            Msg[] result = sourceMsg.GetParam(paramName)
+            return sourceMsg.GetParam(paramName)
                 .Split(new string[] { "\n" }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(o => Encoding.UTF8.GetString(Convert.FromBase64String(o)))
                 .Select(s => new Msg(s)).ToArray();
-
-            return result;
         }
 
         /// <summary>
