@@ -29,7 +29,7 @@ namespace DRAREREX.Intellect.Reporting
             }
 
             // 1 Template file name, 2 Data file name
-            string tempFile = args[0];
+            string templateFile = args[0];
             string dataFile = args[1];
             // The data file is checked first. If it is missing, nothing is deleted. If only the
             // template is missing, the data file is still deleted below.
@@ -38,9 +38,9 @@ namespace DRAREREX.Intellect.Reporting
                 Console.WriteLine("\n Data file not found: {0}", dataFile);
                 return INPUT_FILE_NOT_FOUND;
             }
-            if (!File.Exists(tempFile))
+            if (!File.Exists(templateFile))
             {
-                Console.WriteLine("\n Template file not found: {0}", tempFile);
+                Console.WriteLine("\n Template file not found: {0}", templateFile);
                 deleteDataFile(dataFile);
                 return INPUT_FILE_NOT_FOUND;
             }
