@@ -114,12 +114,12 @@ namespace DRAREREX.Intellect.Reporting
             // the application just exits.
             if (_canShowPreview && reportSource != null)
             {
-                using (var f = new PreviewForm(reportSource))
+                using (var previewForm = new PreviewForm(reportSource))
                 {
-                    f.WindowState = FormWindowState.Maximized;
+                    previewForm.WindowState = FormWindowState.Maximized;
                     // Blocks until the preview is closed. exit() then closes the hidden form,
                     // which ends Application.Run.
-                    f.ShowDialog(_mainForm);
+                    previewForm.ShowDialog(_mainForm);
                 }
             }
 
