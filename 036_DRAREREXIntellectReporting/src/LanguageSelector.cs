@@ -51,16 +51,16 @@ namespace DRAREREX.Intellect.Reporting
             // Pairs names and files by index, for example "en" with English.xml and "ru" with
             // Russian.xml. Names beyond the file count are dropped. A repeated name makes Add
             // throw from the constructor.
-            int num = 0;
+            int fileIndex = 0;
             foreach (string lang in langs)
             {
-                if (num >= langFiles.Length)
+                if (fileIndex >= langFiles.Length)
                 {
                     return;
                 }
 
-                _languages.Add(lang, Path.Combine(dir, langFiles[num]));
-                num++;
+                _languages.Add(lang, Path.Combine(dir, langFiles[fileIndex]));
+                fileIndex++;
             }
         }
 
