@@ -160,8 +160,7 @@ namespace DRAREREX.Intellect.Reporting
             {
                 Console.WriteLine();
                 Console.WriteLine("[Script compile error]:");
-                CompilerErrorCollection errs = se.CompilerResults.Errors;
-                foreach (CompilerError error in errs)
+                foreach (CompilerError error in se.CompilerResults.Errors)
                 {
                     Console.WriteLine(error);
                 }
