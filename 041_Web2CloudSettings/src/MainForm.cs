@@ -156,8 +156,7 @@ namespace Web2CloudSettings
                 // "<exe dir>\Languages\en-US\Setup.xml".
                 string file = Path.GetFileNameWithoutExtension(new Uri(Assembly.GetExecutingAssembly().CodeBase).AbsolutePath) + ".xml";
 
-                string path = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Languages", culture, file);
-                return path;
+                return Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Languages", culture, file);
             }
         }
 
