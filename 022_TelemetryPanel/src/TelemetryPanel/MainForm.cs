@@ -3,6 +3,7 @@ using DRAREREX.Misc;
 using System;
 using System.Diagnostics;
 using TelemetryPanel.Commands;
+using TelemetryPanel.Constants;
 using TelemetryPanel.Factory;
 using TelemetryPanel.Implementation;
 using TelemetryPanel.Interface;
@@ -141,12 +142,12 @@ namespace TelemetryPanel
             _video7 = args.Length > 1 && args[1] == "TELEMETRY_PANEL";
             if (_video7)
             {
-                this._port = 900;
+                this._port = CoreConstants.VIDEO7_PORT;
                 Id = "TELEMETRY_PANEL";
             }
             else
             {
-                this._port = 2101;
+                this._port = CoreConstants.CORE_PORT;
             }
             InitializeComponent();
         }
