@@ -16,7 +16,7 @@ namespace TelemetryPanel.Implementation
             _registerGetParams.Add(typeof(String), (msg, name) => { return msg.GetParam(name); });
             _registerGetParams.Add(typeof(Int32), (msg, name) => { return msg.GetParamAsInt32(name); });
             // Booleans arrive as integers: 0 gives false, any other value gives true.
-            _registerGetParams.Add(typeof(Boolean), (msg, name) => { return Convert.ToBoolean(Convert.ToInt32(msg.GetParamAsInt32(name))); });
+            _registerGetParams.Add(typeof(Boolean), (msg, name) => { return Convert.ToBoolean(msg.GetParamAsInt32(name)); });
             _registerGetParams.Add(typeof(Double), (msg, name) => { return msg.GetParamAsDouble(name); });
             _registerGetParams.Add(typeof(DateTime), (msg, name) => { return msg.GetParamAsDate(name); });
             _registerGetParams.Add(typeof(Guid), (msg, name) => { return msg.GetParamAsGuid(name); });
