@@ -175,8 +175,7 @@ namespace TelemetryPanel.Factory
             // Only List<T> is accepted; arrays and other collections throw.
             if (!type.IsGenericType || (type.GetGenericTypeDefinition() != typeof(List<>)))
             {
-                String msg1 = String.Format("Attribute '{0}' not support type '{1}'", attr.GetType().FullName, type.FullName);
-                throw new CommandFactoryException(msg1);                
+                throw new CommandFactoryException(String.Format("Attribute '{0}' not support type '{1}'", attr.GetType().FullName, type.FullName));
             }
 
             Object listObject = CallDefaultConstructor(type);
