@@ -19,7 +19,7 @@ namespace TelemetryPanel.Implementation
 
                 // A bool parameter is read as an integer, so any nonzero value means true and zero
                 // means false.
-                _registerGetParams.Add(typeof(bool), (msg, name) => Convert.ToBoolean(Convert.ToInt32(msg.GetParamAsInt32(name))));
+                _registerGetParams.Add(typeof(bool), (msg, name) => Convert.ToBoolean(msg.GetParamAsInt32(name)));
 
                 _registerGetParams.Add(typeof(double), (msg, name) => msg.GetParamAsDouble(name));
 
