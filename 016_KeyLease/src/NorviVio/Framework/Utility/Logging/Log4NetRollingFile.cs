@@ -459,7 +459,7 @@ namespace NorviVio.Framework.Utility.Logging
             }
             if (!string.IsNullOrEmpty(m_ConfigFile) && File.Exists(m_ConfigFile))
             {
-                XmlConfigurator.ConfigureAndWatch(new FileInfo(m_ConfigFile));
+                XmlConfigurator.ConfigureAndWatch(_logger != null ? _logger.Logger.Repository : LogManager.GetRepository(), new FileInfo(m_ConfigFile));
             }
         }
 
