@@ -399,7 +399,7 @@ namespace NorviVio.Framework.Utility.Logging
 				m_ConfigFile = configFile;
 			if (!string.IsNullOrEmpty(m_ConfigFile) && System.IO.File.Exists(m_ConfigFile))
 			{
-				log4net.Config.XmlConfigurator.ConfigureAndWatch(new System.IO.FileInfo(m_ConfigFile));
+				log4net.Config.XmlConfigurator.ConfigureAndWatch(_logger != null ? _logger.Logger.Repository : log4net.LogManager.GetRepository(), new System.IO.FileInfo(m_ConfigFile));
 			}
 		}
 
