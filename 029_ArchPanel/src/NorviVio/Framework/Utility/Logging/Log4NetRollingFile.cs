@@ -344,7 +344,7 @@ namespace NorviVio.Framework.Utility.Logging {
             // With no argument and no earlier call, the default itvlog.xml is read from the
             // current directory, and only if that file exists.
             if(!String.IsNullOrEmpty(m_ConfigFile) && File.Exists(m_ConfigFile)) {
-                XmlConfigurator.ConfigureAndWatch(new FileInfo(m_ConfigFile));
+                XmlConfigurator.ConfigureAndWatch(_logger != null ? _logger.Logger.Repository : LogManager.GetRepository(), new FileInfo(m_ConfigFile));
             }                
         }
 
