@@ -172,19 +172,13 @@ namespace DdiZalvevikEditor
         /// <param name="srcFile">File name with extension</param>
         public void Open(string srcFile)
         {
-            // XML files are loaded into a separate data set and inserted as InsertFromFile does,
-            // so a load failure throws before the model is cleared. The lines below reset the
-            // counter and the dirty flag for both paths, so a freshly opened file is clean.
+            // XML files are inserted as InsertFromFile does, into the cleared model. The lines
+            // below reset the counter and the dirty flag for both paths, so a freshly opened file
+            // is clean.
             ParameterHelper.CheckString(srcFile);
 
             if(IsXmlModel(srcFile))
-            {
-                var importData = CreateModelDataSet();
-                LoadModelData(importData, srcFile);
-                Clear();
-                CopyLog(importData);
-                insertData(this.Data, importData);
-            }
+                insertFile(srcFile, true);
             else
                 LoadModelData(this.Data, srcFile);
 
@@ -297,16 +291,25 @@ namespace DdiZalvevikEditor
             // Setup.
             ParameterHelper.CheckString(srcFile);
 
-            // The file is loaded into a separate data set, so a load failure throws before the
-            // current model is changed.
-            var importData = CreateModelDataSet();
-            LoadModelData(importData, srcFile);
-            CopyLog(importData);
-            
-            insertData(this.Data, importData);
+            insertFile(srcFile, false);
 
             // The inserted data has not been written to any file yet.
             this.IsDirty = true;
+        }
+
+        /// <summary>
+        /// The file is loaded into a separate data set, so a load failure throws before the
+        /// current model is changed. With replace, the model is cleared before the insert.
+        /// </summary>
+        void insertFile(string srcFile, bool replace)
+        {
+            var importData = CreateModelDataSet();
+            LoadModelData(importData, srcFile);
+            if(replace)
+                Clear();
+            CopyLog(importData);
+            
+            insertData(this.Data, importData);
         }
 
         
