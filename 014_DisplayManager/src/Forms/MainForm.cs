@@ -1096,6 +1096,17 @@ namespace DisplayManager.Forms
 		}
 
 		/// <summary>
+		/// Takes a camera that is being replaced out of its slave's list and disposes it.
+		/// </summary>
+		private void releaseCamera(CameraRelease camera)
+		{
+			Slave slave;
+			if (camera.ParentSlave != null && _slaves.TryGetValue(camera.ParentSlave, out slave))
+				slave.Cameras.Remove(camera);
+			camera.Dispose();
+		}
+
+		/// <summary>
 		/// The previous instance for this id is disposed before the new one takes its place. A
 		/// cached preview is handed over at once; otherwise one is requested.
 		/// </summary>
@@ -1106,12 +1117,7 @@ namespace DisplayManager.Forms
 				_cameras.TryGetValue(msg.CamId, out old);
 
 			if (old != null)
-			{
-				Slave oldSlave;
-				if (old.ParentSlave != null && _slaves.TryGetValue(old.ParentSlave, out oldSlave))
-					oldSlave.Cameras.Remove(old);
-				old.Dispose();
-			}
+				releaseCamera(old);
 
 			CameraRelease camera = new CameraRelease { Id = msg.CamId, Guid = msg.Guid, Name = msg.Name, IpAddress = msg.IpAddress, ParentSlave = msg.ParentSlave };
 			camera.OnSnapshot += Camera_OnSnapshot;
@@ -1152,12 +1158,7 @@ namespace DisplayManager.Forms
 			}
 			foreach (var kvp in killDic)
 				if (kvp.Value != null)
-				{
-					Slave oldSlave;
-					if (kvp.Value.ParentSlave != null && _slaves.TryGetValue(kvp.Value.ParentSlave, out oldSlave))
-						oldSlave.Cameras.Remove(kvp.Value);
-					kvp.Value.Dispose();
-				}
+					releaseCamera(kvp.Value);
 
 			// 2. Bones for newest cameras (fill kill dic)
 			foreach (var m in msg)
