@@ -567,10 +567,11 @@ namespace inc_server.Logic
         {
             CacheResult cacheResult;
             bool update = false;
+            string cacheKey = incServerId + "|" + sql;
 
             lock (_objnames)
             {
-                if (!_objnames.TryGetValue(incServerId + "|" + sql, out cacheResult))
+                if (!_objnames.TryGetValue(cacheKey, out cacheResult))
                 {
                     cacheResult = new CacheResult()
                     {
@@ -601,7 +602,7 @@ namespace inc_server.Logic
                 cacheResult.Value = scalarSqlValue(sql, paramName, incServerId);
                 lock (_objnames)
                 {
-                    _objnames[incServerId + "|" + sql] = cacheResult;
+                    _objnames[cacheKey] = cacheResult;
                 }
             }
 

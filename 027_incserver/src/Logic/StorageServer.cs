@@ -637,12 +637,13 @@ namespace inc_server.Logic
         {
             CacheResult result;
 
+            // The cache key is the server id plus the SQL text, so each logic server keeps
+            // its own entries.
+            var cacheKey = incServerId + "|" + sql;
             var needUpdate = false;
             lock (_objnames)
             {
-                // The cache key is the server id plus the SQL text, so each logic server keeps
-                // its own entries.
-                if (!_objnames.TryGetValue(incServerId + "|" + sql, out result))
+                if (!_objnames.TryGetValue(cacheKey, out result))
                 {
                     result = new CacheResult() { Timestamp = DateTime.UtcNow };
                     needUpdate = true;
@@ -665,7 +666,7 @@ namespace inc_server.Logic
 
                 lock (_objnames)
                 {
-                    _objnames[incServerId + "|" + sql] = result;
+                    _objnames[cacheKey] = result;
                 }
             }
 
