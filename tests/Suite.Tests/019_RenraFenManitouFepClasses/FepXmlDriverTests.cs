@@ -52,30 +52,11 @@ namespace Suite.Tests.FepClasses
                     Assert.Equal("<?xml version=\"1.0\"?><Nak/>", Exchange(stream, "<packet id=\"8\"><signal evtype=\"BA\"></packet>"));
                     Assert.Equal("<?xml version=\"1.0\"?><Nak/>", Exchange(stream, "<packet><signal evtype=\"BA\" event=\"1\"/></packet>"));
                     Assert.Single(signals);
-                }
-            }
-            finally
-            {
-                driver.Stop();
-            }
-        }
 
-        [Fact]
-        public void ReadsASignalAfterABinaryBlockWithItsMinutesAgo()
-        {
-            var driver = new FepXmlDriver("", "23192", false);
-            var signals = new List<XmlMessage>();
-            driver.XmlMessageProcessed += (s, e) => signals.Add(e.XmlMessage);
-            driver.Start();
-            try
-            {
-                using (var peer = Connect(23192))
-                {
-                    NetworkStream stream = peer.GetStream();
-                    stream.ReadTimeout = 5000;
-                    string ack = Exchange(stream, "<packet id=\"9\"><binary type=\"1\"/><signal evtype=\"BA\" event=\"2\"><time><min_ago>0005</min_ago></time></signal></packet>");
-                    Assert.Equal("<?xml version=\"1.0\"?><Ack/>", ack);
-                    Assert.Equal(5, Assert.Single(signals).MinutesAgo);
+                    // A binary block before the signal, and the signal's minutes ago in its documented element.
+                    Assert.Equal("<?xml version=\"1.0\"?><Ack/>", Exchange(stream, "<packet id=\"9\"><binary type=\"1\"/><signal evtype=\"BA\" event=\"2\"><time><min_ago>0005</min_ago></time></signal></packet>"));
+                    Assert.Equal(2, signals.Count);
+                    Assert.Equal(5, signals[1].MinutesAgo);
                 }
             }
             finally
