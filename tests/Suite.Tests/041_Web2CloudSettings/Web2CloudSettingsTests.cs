@@ -58,6 +58,14 @@ namespace Suite.Tests.Web2Cloud
             lock (requests) return requests.ToArray();
         }
 
+        /// <summary>The backend's last line, once it holds <paramref name="part"/>: its output is read asynchronously.</summary>
+        string LastLine(string part)
+        {
+            for (int i = 0; i < 50 && !(Lines().LastOrDefault() ?? "").Contains(part); i++)
+                Thread.Sleep(100);
+            return Lines().Last();
+        }
+
         /// <summary>
         /// Runs the plug-in in the example host. Each step acts on the shown dialog; the dialog is closed after the last.
         /// Every message box is recorded as "caption: text" and closed. Returns what the plug-in saves.
@@ -114,6 +122,7 @@ namespace Suite.Tests.Web2Cloud
         {
             var saved = new Msg(Register("Site A"));
 
+            LastLine("POST ");
             var post = Lines().Single();
             Assert.StartsWith("POST " + Domains + "licenseKey {\"key\":\"" + Convert.ToBase64String(licence) + "\",\"name\":\"Site A\"} -> 200 ", post);
             Assert.Equal("1", saved.GetParam("DOMAIN_ID"));
@@ -158,7 +167,7 @@ namespace Suite.Tests.Web2Cloud
             var registered = Register("Site A");
             var saved = new Msg(Run(registered, "btnUnregister"));
 
-            Assert.StartsWith("DELETE " + Domains + "1  -> 200", Lines().Last());
+            Assert.StartsWith("DELETE " + Domains + "1  -> 200", LastLine("DELETE "));
             Assert.Equal("https://cloud.example", saved.GetParam("CLOUD_URL"));
             Assert.Equal("", saved.GetParam("DOMAIN_ID") + saved.GetParam("BEARER_TOKEN") + saved.GetParam("DOMAIN_NAME"));
             Assert.Equal("[ResponseHeader]: [SuccessUnregisterString]", boxes.Last());
@@ -181,14 +190,14 @@ namespace Suite.Tests.Web2Cloud
             // Registration shows the error's description, unregistration its message.
             var first = Register("Site A");
             var again = new Msg(Run("MDL|1|SETUP|CLOUD_URL<" + Url + ">,DOMAIN_NAME<Site B>", "btnRegister"));
-            Assert.Contains("-> 409 ", Lines().Last());
+            Assert.Contains("-> 409 ", LastLine("-> 409 "));
             Assert.Equal("[ErrorString]: [ErrorString]: The licence key is registered already as domain 1 (Site A)", boxes.Last());
             Assert.Equal("", again.GetParam("DOMAIN_ID"));
 
             var msg = new Msg(first);
             msg.SetParam("BEARER_TOKEN", "wrong");
             var kept = new Msg(Run(msg.ToString(), "btnUnregister"));
-            Assert.Contains("-> 401 ", Lines().Last());
+            Assert.Contains("-> 401 ", LastLine("-> 401 "));
             Assert.Equal("[ErrorString]: [ErrorString]: Unauthorized", boxes.Last());
             Assert.Equal("1", kept.GetParam("DOMAIN_ID"));
             Assert.Equal(Url, kept.GetParam("CLOUD_URL"));
@@ -200,12 +209,12 @@ namespace Suite.Tests.Web2Cloud
             var removed = Register("Site A") + ",IS_DELETE<1>";
             boxes.Clear();
             var saved = new Msg(Run(removed));
-            Assert.StartsWith("DELETE " + Domains + "1  -> 200", Lines().Last());
+            Assert.StartsWith("DELETE " + Domains + "1  -> 200", LastLine("DELETE "));
             Assert.Equal("", saved.GetParam("DOMAIN_ID"));
 
             // The domain is gone now: the second removal is refused (404) and nothing is shown or cleared.
             saved = new Msg(Run(removed));
-            Assert.Contains("-> 404 ", Lines().Last());
+            Assert.Contains("-> 404 ", LastLine("-> 404 "));
             Assert.Equal("1", saved.GetParam("DOMAIN_ID"));
             Assert.DoesNotContain(boxes, b => b.StartsWith("[ErrorString]") || b.StartsWith("[ResponseHeader]"));
         }
