@@ -79,9 +79,9 @@ namespace Inc_Manager
 
         /// <summary>
         /// The order matters here. SourceMsg must be set before objtype, objid, action and AddInfo,
-        /// which read from it. Assignee must be set before Status, because the Status setter raises
-        /// LockImage, which depends on Assignee. Works must be set before restoreComments, which
-        /// enumerates it.
+        /// which read from it. Assignee and EventPriority must be set before Status, because the
+        /// Status setter raises LockImage, which depends on Assignee, and EventPriority. Works must
+        /// be set before restoreComments, which enumerates it.
         /// </summary>
         public void UpdateFromRow(EventDataProxy eventDataProxy)
         {
@@ -116,8 +116,8 @@ namespace Inc_Manager
             Resolution = eventDataProxy.Row.Resolution;
             LinkedCameras = eventDataProxy.Row.LinkedCameras;
 
-            Status = eventDataProxy.Row.Status;
             EventPriority = eventDataProxy.Row.EventPriority;
+            Status = eventDataProxy.Row.Status;
             Works = eventDataProxy.Works;
 
             restoreComments();
