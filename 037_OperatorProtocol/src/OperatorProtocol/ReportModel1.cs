@@ -88,9 +88,9 @@ namespace OperatorProtocol
         {
             get
             {
-                // date_time is a string, so the date and time formats have no effect and the same
-                // text fills both date<> and time<>.
-                string value = string.Format("MONITOR|K|K|objtype<{0}>,objid<{1}>,date<{2:dd-MM-yy}>,time<{2:HH:mm:ss.fff}>", objtype, objid, date_time);
+                // date_time holds the row's short date and long time text, so it is parsed back for
+                // the date and time formats to apply.
+                string value = string.Format("MONITOR|K|K|objtype<{0}>,objid<{1}>,date<{2:dd-MM-yy}>,time<{2:HH:mm:ss.fff}>", objtype, objid, System.DateTime.Parse(date_time));
                 
                 return value;
             }
@@ -99,7 +99,7 @@ namespace OperatorProtocol
         {
             get
             {
-                string value = string.Format("MAP|K|K|objtype<{0}>,objid<{1}>,date<{2:dd-MM-yy}>,time<{2:HH:mm:ss.fff}>", objtype, objid, date_time);
+                string value = string.Format("MAP|K|K|objtype<{0}>,objid<{1}>,date<{2:dd-MM-yy}>,time<{2:HH:mm:ss.fff}>", objtype, objid, System.DateTime.Parse(date_time));
 
                 return value;
             }

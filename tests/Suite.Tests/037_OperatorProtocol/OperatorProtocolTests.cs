@@ -17,5 +17,14 @@ namespace Suite.Tests.OperatorProtocol
             Assert.False(gate.IsMyCamera("8"));
             Assert.False(new NextGate("2", "", "", "", "", null).IsMyCamera("7"));
         }
+
+        [Fact]
+        public void ReportRowLinksOpenTheMonitorAndMapAtTheRowsDateAndTime()
+        {
+            var at = new DateTime(2021, 3, 5, 10, 20, 30);
+            var row = new ReportModel1 { objtype = "CAM", objid = "1", date_time = at.ToShortDateString() + " " + at.ToLongTimeString() };
+            Assert.Equal("MONITOR|K|K|objtype<CAM>,objid<1>,date<05-03-21>,time<10:20:30.000>", row.link_value);
+            Assert.Equal("MAP|K|K|objtype<CAM>,objid<1>,date<05-03-21>,time<10:20:30.000>", row.link_value_map);
+        }
     }
 }
