@@ -80,7 +80,7 @@ namespace Inc_Manager
         /// <summary>
         /// The order matters here. SourceMsg must be set before objtype, objid, action and AddInfo,
         /// which read from it. Assignee and EventPriority must be set before Status, because the
-        /// Status setter raises LockImage, which depends on Assignee, and EventPriority. Works must
+        /// Status setter raises LockImage, which depends on Assignee, and EventPriority itself. Works must
         /// be set before restoreComments, which enumerates it.
         /// </summary>
         public void UpdateFromRow(EventDataProxy eventDataProxy)
