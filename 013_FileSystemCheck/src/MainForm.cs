@@ -51,9 +51,26 @@ namespace FileSystemCheck
             public DateTime Timestamp { get; set; }
             public TimeSpan Duration { get; set; }
             public Dictionary<uint, List<HourEntryInfo>> Cameras { get; set; } = new Dictionary<uint, List<HourEntryInfo>>();
-            [JsonProperty(ItemConverterType = typeof(DriveInfoJsonConverter))]
-            public DriveInfo[] DriveInfos { get; set; } = new DriveInfo[0];
+            public DriveRecord[] DriveInfos { get; set; } = new DriveRecord[0];
             public string MachineName { get; set; }
+        }
+
+        /// <summary>
+        /// A checked drive as the check found it. The report keeps these values, so an opened report
+        /// shows them on another machine or after the drive is gone. Name keeps the report's "_name" key.
+        /// </summary>
+        public class DriveRecord
+        {
+            [JsonProperty("_name")]
+            public string Name { get; set; }
+            public string VolumeLabel { get; set; }
+            public long TotalSize { get; set; }
+            public long TotalFreeSpace { get; set; }
+
+            public override string ToString()
+            {
+                return Name;
+            }
         }
 
         public FileSystemInfo Info { get; set; }
@@ -563,7 +580,8 @@ namespace FileSystemCheck
 
                 // LINQ has no Sum over ulong, so sizes are added as decimal and cast back.
                 Info.IndexSize = (ulong)(completedTasks.Select(o => o.Result).Sum(o => (decimal)o.IndexSize));
-                Info.DriveInfos = DriveInfo.GetDrives().Where(o => driveListBox.CheckedItems.OfType<string>().Contains(o.Name)).ToArray();
+                Info.DriveInfos = DriveInfo.GetDrives().Where(o => driveListBox.CheckedItems.OfType<string>().Contains(o.Name))
+                    .Select(o => new DriveRecord { Name = o.Name, VolumeLabel = o.VolumeLabel, TotalSize = o.TotalSize, TotalFreeSpace = o.TotalFreeSpace }).ToArray();
 
                 await saveResult(Info, ResultFileName);
             }

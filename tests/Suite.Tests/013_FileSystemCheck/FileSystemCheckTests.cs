@@ -179,6 +179,9 @@ namespace Suite.Tests.FileSystemCheckPart
             Archive();
             var form = Open();
             Start(form);
+            // the report shows a drive as it was recorded, also when it is no longer there
+            string json = Path.ChangeExtension(form.ResultFileName, ".json");
+            File.WriteAllText(json, File.ReadAllText(json).Replace("\"DriveInfos\":[]", "\"DriveInfos\":[{\"_name\":\"/gone/\",\"VolumeLabel\":\"v\",\"TotalSize\":2048,\"TotalFreeSpace\":1536}]"));
             Field<TreeView>(form, "treeView1").Nodes.Clear();
             var timer = new System.Windows.Forms.Timer { Interval = 300 };
             timer.Tick += (s, e) =>
@@ -186,7 +189,7 @@ namespace Suite.Tests.FileSystemCheckPart
                 var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Open");
                 if (dialog == null) return;
                 timer.Stop();
-                dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = Path.ChangeExtension(form.ResultFileName, ".json");
+                dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = json;
                 dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
             };
             timer.Start();
@@ -196,6 +199,8 @@ namespace Suite.Tests.FileSystemCheckPart
             camera1.Expand();
             Assert.EndsWith("Unable to read beyond the end of the stream.(ERROR)", camera1.Nodes[1].Text);
             Assert.Equal(root, form.Info.Cameras[1][0].m_drive);
+            var drives = Field<TreeView>(form, "treeView1").Nodes.Cast<TreeNode>().Single(n => n.Text == "Drives");
+            Assert.Equal("/gone/[v], total size: 2.0 KB, free size: 1.5 KB", drives.Nodes[0].Text);
             form.Close();
         }
 
