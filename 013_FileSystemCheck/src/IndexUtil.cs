@@ -291,7 +291,7 @@ namespace IndexUtil
             string rootNavigationPath = Path.Combine(drive, "VIDEO", "index");
 
             // Set of files read from the hour folders on the drive.
-            // If a directory entry from index is not on this set -  we don't have the file.
+            // If a directory entry from index is not on this set nor on the drive -  we don't have the file.
             // If we have the file but it was not read from index, it's junk and is moved to the lost folder.
 
             Dictionary<string, ulong> dictIndexesSize = new Dictionary<string, ulong>();
@@ -359,7 +359,7 @@ namespace IndexUtil
                         foreach (var dirEntryInfo in info.dirEntryInfos)
                         {
                             string dirEntryInfoFileFullName = dirEntryInfo.FileName(drive);
-                            if (dictAllFilesOnDrive.ContainsKey(dirEntryInfoFileFullName))
+                            if (dictAllFilesOnDrive.ContainsKey(dirEntryInfoFileFullName) || File.Exists(dirEntryInfoFileFullName))
                             {
                                 // Cleared rather than removed so a later hour entry scanning the
                                 // same folder does not mark the file as junk again.

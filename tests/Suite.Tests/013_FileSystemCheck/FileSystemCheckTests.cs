@@ -208,9 +208,16 @@ namespace Suite.Tests.FileSystemCheckPart
         public void SearchJunkFilesMovesUnlistedFilesToLost()
         {
             Archive();
+            // hour 3 comes first, and its segment started in hour 2, whose folder is read later
+            uint t = (H0 + 3) * 3600;
+            Idx(H0 + 3, 0xAB01, 0, (t - 10, t + 10, 0x7A, 1), (t + 10, t + 20, 0x7B, 1));
+            Segment(H0 + 3, "7B._01"); Segment(H0 + 2, "7A._01");
+            FastIndex((1, H0 + 3), (1, H0), (2, H0), (100, H0), (1, H0 + 1), (1, H0 + 2));
             var form = Open();
             Field<ToolStripMenuItem>(form, "searchJunkFilesToolStripMenuItem").Checked = true;
             Start(form);
+            Assert.True(File.Exists(Video(Local(H0 + 2, "dd-MM-yy HH"), "7A._01")));
+            Assert.DoesNotContain(File.ReadAllLines(form.ResultFileName), l => l.Contains("7A._01"));
             string hour = Local(H0, "dd-MM-yy HH");
             Assert.True(File.Exists(Video("LOST", hour, "FF._01")));
             Assert.True(File.Exists(Video("LOST", hour, "sub", "junk.bin")));
