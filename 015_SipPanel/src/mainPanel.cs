@@ -1514,7 +1514,8 @@ namespace SipPanel
         private void OnOutputCallBegin1(string userId, bool isVideo)
         {
             var dev = m_deviceList.Find(x => x.userId.Equals(userId));
-            OnOutputCallBegin(dev, isVideo);
+            if (dev != null)
+                OnOutputCallBegin(dev, isVideo);
         }
 
         /// <summary>

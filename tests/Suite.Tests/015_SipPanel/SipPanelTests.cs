@@ -140,6 +140,13 @@ namespace Suite.Tests.SipPanelPart
             Assert.Equal("MONITOR|M1|ACTIVATE_CAM\nMONITOR|M1|KEY_PRESSED", Reacts(lines));
             Assert.Contains("param0_val<PLAY>", lines[1]);
 
+            // 102 is no longer an abonent: calling it back places no call.
+            Core("SIP_PANEL|1|ADD_ABONENTS|ABONENTS.user_id.0<101>,ABONENTS.name.0<Gate>");
+            Call(form, "OpenArchivePage");
+            list.Items[0].Selected = true;
+            Call(Field(arch, "m_callPanel"), "onCall", false);
+            Assert.Null(((SiCallPanel)Field(form, "m_callPanel")).callInfo());
+
             Call(form, "OpenArchivePage");
             list.Items[1].Selected = true;
             lines = Sent(() => Call(Field(arch, "m_callPanel"), "onCall", false), "CALL_OUT");
