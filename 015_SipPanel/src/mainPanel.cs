@@ -802,7 +802,7 @@ namespace SipPanel
                     }
                     else
                     {
-                        OnCallEnd(call);
+                        OnInputCallChanges(call, false);
                     }
                 }
 

@@ -81,6 +81,11 @@ namespace Suite.Tests.SipPanelPart
             Assert.Same(call, ((SiCallPanel)Field(form, "m_callPanel")).callInfo());
             Assert.Empty((List<SipCallInfo>)Field(input, "m_calls"));
 
+            // A caller not in the list is hung up at once (unknown numbers are not allowed); the current call goes on.
+            lines = Sent(() => Core("SIP_PANEL|1|CALL_IN_TRYING|user_to<op1>,user_from<555>,call_id<c8>,device_id<d8>"), "CALL_BYE");
+            Assert.Contains("param2_name<call_id>,param2_val<c8>", lines.Last());
+            Assert.Same(call, ((SiCallPanel)Field(form, "m_callPanel")).callInfo());
+
             // A busy hang-up from the core stops the recordings and plays the busy tone four times.
             lines = Sent(() => Core("SIP_PANEL|1|CALL_END_OPERATOR|call_id<c7>,device_id<d1>,code<busy>"), "looped_count");
             Assert.Contains("OLXA_LINE|7|RECORD_STOP", Reacts(lines));
