@@ -673,10 +673,10 @@ namespace SipPanel
 
                 if (msg.Action == "PANEL_AUDIO_START")
                 {
-                    // Messages for another device id are ignored. The return also skips archive
-                    // forwarding.
+                    // Messages for another device id, or while no call is current, are ignored.
+                    // The return also skips archive forwarding.
                     var deviceId = getMessageParam(msg, "device_id");
-                    if (m_callPanel != null && !string.Equals(deviceId, m_callPanel.callInfo().myId))
+                    if (m_callPanel != null && (m_callPanel.callInfo() == null || !string.Equals(deviceId, m_callPanel.callInfo().myId)))
                         return;
 
                     WavFile wavFile = new WavFile();
@@ -689,7 +689,7 @@ namespace SipPanel
                 if (msg.Action == "PANEL_AUDIO_STOP")
                 {
                     var deviceId = getMessageParam(msg, "device_id");
-                    if (m_callPanel != null && !string.Equals(deviceId, m_callPanel.callInfo().myId))
+                    if (m_callPanel != null && (m_callPanel.callInfo() == null || !string.Equals(deviceId, m_callPanel.callInfo().myId)))
                         return;
 
                     OnSpeakerSwitch(m_callPanel.callInfo(), false);
@@ -698,7 +698,7 @@ namespace SipPanel
                 if (msg.Action == "PANEL_PLAY_FILE")
                 {
                     var deviceId = getMessageParam(msg, "device_id");
-                    if (m_callPanel != null && !string.Equals(deviceId, m_callPanel.callInfo().myId))
+                    if (m_callPanel != null && (m_callPanel.callInfo() == null || !string.Equals(deviceId, m_callPanel.callInfo().myId)))
                         return;
 
                     string file = getMessageParam(msg, "file");
@@ -946,7 +946,7 @@ namespace SipPanel
                 if (msg.Action == "SUSPEND_OUT_PANEL")
                 {
                     var deviceId = getMessageParam(msg, "device_id");
-                    if (m_callPanel != null && !string.Equals(deviceId, m_callPanel.callInfo().myId))
+                    if (m_callPanel != null && (m_callPanel.callInfo() == null || !string.Equals(deviceId, m_callPanel.callInfo().myId)))
                         return;
 
                     var userTo = getMessageParam(msg, "user_to");
@@ -1020,7 +1020,7 @@ namespace SipPanel
                 if (msg.Action == "CALL_OUT_RINGING")
                 {
                     var deviceId = getMessageParam(msg, "device_id");
-                    if (m_callPanel != null && !string.Equals(deviceId, m_callPanel.callInfo().myId))
+                    if (m_callPanel != null && (m_callPanel.callInfo() == null || !string.Equals(deviceId, m_callPanel.callInfo().myId)))
                         return;
 
                     var callId = getMessageParam(msg, "call_id");
@@ -1035,7 +1035,7 @@ namespace SipPanel
                 if (msg.Action == "CALL_OUT_ACCEPTED")
                 {
                     var deviceId = getMessageParam(msg, "device_id");
-                    if (m_callPanel != null && !string.Equals(deviceId, m_callPanel.callInfo().myId))
+                    if (m_callPanel != null && (m_callPanel.callInfo() == null || !string.Equals(deviceId, m_callPanel.callInfo().myId)))
                         return;
 
                     var callId = getMessageParam(msg, "call_id");

@@ -104,6 +104,8 @@ namespace Suite.Tests.SipPanelPart
 
             // Hold: the call goes to the incoming list; calling 102 again resumes it instead of placing a new call.
             Sent(() => Call(form, "OnSuspendCall", call), "STOP_REAL");
+            // With the call held none is current: the core's audio and ringing messages for it are ignored.
+            Core($"SIP_PANEL|1|PANEL_AUDIO_START|device_id<{call.myId}>", $"SIP_PANEL|1|CALL_OUT_RINGING|call_id<{call.callId}>,device_id<{call.myId}>");
             Assert.True(call.isSuspended);
             lines = Sent(() => Core("SIP_PANEL|1|CALL_OUT_PANEL|user_from<op1>,user_to<102>"), "START_REAL");
             Assert.Equal("SIP_TERMINAL|T1|CALL_RESUME", Reacts(lines).Split('\n')[0]);
