@@ -54,11 +54,14 @@ namespace replication
                                        DaltaDex.Key.passwordIterations,
                                        DaltaDex.Key.initVector,
                                        DaltaDex.Key.keySize);
+                    if (strJob.Length == 0 && fs.Length > 0)
+                        throw new InvalidDataException();
                 }
             }
-            catch { }
-            // A missing or unreadable job file starts a fresh empty JobList, which drops any
-            // earlier entries that could not be read.
+            catch (FileNotFoundException) { }
+            catch { Log("!!!!!!!! ERROR!!!!!!!!! Cant read JOB file"); return; }
+            // A missing or empty job file starts a fresh empty JobList; one that cannot be read or
+            // decrypted is kept as it is and this job is not added to it.
             if (strJob.Length == 0)
                 strJob = string.Format("<{0}></{0}>", "JobList");
 

@@ -259,6 +259,12 @@ namespace Suite.Tests.Replication
                 JobList list = LogSHolder.GetLog(Path.Combine(psim, "work_result.xml"));
                 Assert.True(Worker(new Finder(), new Gui(), new LogLines(), tables).UnArch(list[list.Count - 1], "U", new HashSet<string>()));
                 Assert.Equal(new[] { "protocol:1", "subtitles:1" }, tables.Restored.OrderBy(s => s).ToArray());
+
+                // another user's key cannot decrypt the job file: it keeps both earlier jobs
+                Key.passPhrase = "other#1";
+                Worker(HourOfVideo(d), new Gui(), logger, new Tables()).Arch(Job());
+                Key.passPhrase = "operator";
+                Assert.Equal(2, LogSHolder.GetLog(Path.Combine(psim, "work_result.xml")).Count);
             }
         }
 
