@@ -124,6 +124,7 @@ namespace DDI
                     },
                     { 
                         typeof( DataSetDDI.RulesDataTable ), 
+                        "DELETE FROM STATE_RULE WHERE objtype=N'{0}' AND event=N'{1}' AND cur_state=N'{2}';" + 
                         "INSERT INTO STATE_RULE([objtype],[event],[cur_state],[new_state]) VALUES(N'{0}',N'{1}',N'{2}',N'{3}')" 
                     },
                 };
