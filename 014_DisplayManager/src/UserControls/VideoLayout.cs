@@ -319,13 +319,13 @@ namespace DisplayManager.UserControls
 		}
 
 		/// <summary>
-		/// Smallest cell by area, or a zero size when there are no cells.
+		/// Smallest cell by area, or the whole area when there are no cells.
 		/// </summary>
 		public SizeF MinCellSize
 		{
 			get
 			{
-				SizeF result = new SizeF();
+				SizeF result = new SizeF(1, 1);
 				Cell cell = _rectanglesF.OrderBy(o => o.Rect.Width * o.Rect.Height).FirstOrDefault();
 				if (cell != null)
 				{

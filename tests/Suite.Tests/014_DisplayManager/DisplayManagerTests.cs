@@ -248,6 +248,15 @@ namespace Suite.Tests.DisplayManagerPart
         }
 
         [Fact]
+        public void ATileAddedToALayoutWithoutCellsFillsIt()
+        {
+            var layout = new VideoLayout { Size = new Size(400, 400) };
+            var a = new Tile { Id = "a" };
+            layout.AddControl(a, RectangleF.Empty);
+            Assert.Equal(new RectangleF(0, 0, 1, 1), RectOf(layout, a));
+        }
+
+        [Fact]
         public void MonitorInfoBuilderReportsWhyALayoutCannotBeCopied()
         {
             var monitor = new Monitor { Name = "M2", LayoutSettings = new Setting[0], Cameras = new ICamera[0] };
