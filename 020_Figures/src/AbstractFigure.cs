@@ -88,10 +88,9 @@ namespace Figures
             }
             else
             {
-                for (int i = 0; i < Vertices.Count; i++)
+                for (int i = 0; i < Vertices.Count && i < OriginalVertices.Count; i++)
                 {
-                    // Rolling back from OriginalVertices requires both lists to be the same
-                    // length. If a change added vertices, the extra ones are left in place.
+                    // If a change added vertices, the extra ones are left in place.
                     Vertices[i].Set(OriginalVertices[i]);
                 }
             }
