@@ -302,6 +302,46 @@ namespace Suite.Tests.Tweaki
             }
         }
 
+        private class SqlView : IMSSQLPageView
+        {
+            public event EventHandler SelectDatabaseAction;
+            public event EventHandler SelectCurrentDatabaseAction;
+            public event EventHandler ViewLoadedAction;
+            public event EventHandler ResetAdminPasswordAction;
+            public event EventHandler ResetUserPasswordAction;
+            public bool CurrentEnabled = true;
+            public int Errors;
+            public void EnableSQLSettings(bool isEnabled) { }
+            public void EnableCurrentDatabaseSelection(bool isEnabled) { CurrentEnabled = isEnabled; }
+            public string AskForConnectionString(string oldConnectionString) { return null; }
+            public void ShowError(string message, Exception exception = null) { Errors++; }
+            public void ShowMessage(string message) { }
+            public void BindToModel(IMSSQLPageModel model) { }
+            public void Show() { }
+            public void Hide() { }
+            public string Name { get; set; }
+            public string ParentName { get; set; }
+            public void Loaded() { ViewLoadedAction(this, EventArgs.Empty); }
+        }
+
+        [Fact]
+        public void SqlPageLoadedWhileTheDataSettingIsNoSqlServerStringShowsNoError()
+        {
+            Environment.SetEnvironmentVariable("DRAREREX_CS_DATA", "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=127.0.0.1,1");
+            try
+            {
+                var view = new SqlView();
+                new MSSQLPagePresenter { Model = new MSSQLPageModel(), View = view }.Bind();
+                view.Loaded();
+                Assert.False(view.CurrentEnabled);
+                Assert.Equal(0, view.Errors);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("DRAREREX_CS_DATA", null);
+            }
+        }
+
         private class GrabberView : IVideoGrabberPageView
         {
             public event EventHandler GrabberTestAction;

@@ -43,15 +43,17 @@ namespace Tweaki.PSIM.MSSQL {
 
         /// <summary>
         /// The current-database button is enabled only when the "data" setting is a SQL connection
-        /// string. Selection is then attempted right away, so a bad setting shows the
-        /// cannot-connect error as soon as the page loads.
+        /// string. Only then is selection attempted right away, so a server that cannot be reached
+        /// shows the cannot-connect error as soon as the page loads.
         /// </summary>
         private void pageViewViewLoadedAction(object sender, EventArgs e) {
             string currentConnectionString = NorviVio.IIDK.DrarerexConnectionString.Get("data");
             bool connectionIsSet = Tweaki.Helpers.ConnectionStringHelper.IsSQLConnectionString(currentConnectionString);
             View.EnableCurrentDatabaseSelection(connectionIsSet);
 
-            pageViewSelectCurrentDatabaseAction(sender, e);
+            if (connectionIsSet) {
+                pageViewSelectCurrentDatabaseAction(sender, e);
+            }
         }
 
         void View_ResetAdminPasswordAction(object sender, EventArgs e) {
