@@ -15,7 +15,7 @@ namespace Tweaki.Helpers {
 		public static void DeleteValues( string subKeyName ) {
 			string path = Path.Combine( DRAREREXRegInfo.DRAREREXRegKey, subKeyName );
 			try {
-				using( RegistryKey key = Registry.LocalMachine.OpenSubKey( path, true ) ?? Registry.CurrentUser.OpenSubKey( path, true ) ) {
+				using( RegistryKey key = RegistryKey.OpenBaseKey( RegistryHive.LocalMachine, RegistryView.Registry32 ).OpenSubKey( path, true ) ?? Registry.CurrentUser.OpenSubKey( path, true ) ) {
 					if( key != null ) {
 						// Deletes every value of the key and leaves its subkeys.
 						DeleteValues( subKeyName, key.GetValueNames() );
@@ -28,7 +28,7 @@ namespace Tweaki.Helpers {
 		public static void DeleteValues( string subKeyName, IEnumerable<string> valueNames ) {
 			string path = Path.Combine( DRAREREXRegInfo.DRAREREXRegKey, subKeyName );
 			try {
-				using( RegistryKey key = Registry.LocalMachine.OpenSubKey( path, true ) ?? Registry.CurrentUser.OpenSubKey( path, true ) ) {
+				using( RegistryKey key = RegistryKey.OpenBaseKey( RegistryHive.LocalMachine, RegistryView.Registry32 ).OpenSubKey( path, true ) ?? Registry.CurrentUser.OpenSubKey( path, true ) ) {
 					if( key != null ) {
 						foreach( string valueName in valueNames ) {
 							// false skips a missing value instead of throwing.
@@ -44,7 +44,7 @@ namespace Tweaki.Helpers {
 			string path = Path.Combine( DRAREREXRegInfo.DRAREREXRegKey, subKeyPath );
 			string[] valueNames = null;
 			try {
-				using( RegistryKey key = Registry.LocalMachine.OpenSubKey( path, false ) ?? Registry.CurrentUser.OpenSubKey( path, false ) ) {
+				using( RegistryKey key = RegistryKey.OpenBaseKey( RegistryHive.LocalMachine, RegistryView.Registry32 ).OpenSubKey( path, false ) ?? Registry.CurrentUser.OpenSubKey( path, false ) ) {
 					if( key != null ) {
 						valueNames = key.GetValueNames();
 					}

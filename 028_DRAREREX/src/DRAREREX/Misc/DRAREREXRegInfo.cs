@@ -102,7 +102,7 @@ namespace DRAREREX.Misc {
 		/// <param name="newValue">The new value.</param>
 		/// <returns>bool - true if Operation Succeeded, False otherwise</returns>
 		public	static bool SetValue(string keyName, string newValue, bool isDeleteOnBlankOrDefault = false, string defaultValue = "",
-							RegistryView regPlatform = RegistryView.Default, RegistryHive hive = RegistryHive.LocalMachine, bool duplicateInHKCUBranch = false) {
+							RegistryView regPlatform = RegistryView.Registry32, RegistryHive hive = RegistryHive.LocalMachine, bool duplicateInHKCUBranch = false) {
 			bool res = false;
 
 			// Always writes local machine; when duplicating, the result reports only the
@@ -123,7 +123,7 @@ namespace DRAREREX.Misc {
 		/// <param name="newValue">The new value.</param>
 		/// <returns></returns>
 		public static bool SetValue(string subKeyPath, string keyName, string newValue, bool isDeleteOnBlankOrDefault = false, string defaultValue = "",
-							RegistryView regPlatform = RegistryView.Default, RegistryHive hive = RegistryHive.LocalMachine, bool duplicateInHKCUBranch = false) {
+							RegistryView regPlatform = RegistryView.Registry32, RegistryHive hive = RegistryHive.LocalMachine, bool duplicateInHKCUBranch = false) {
 			string path = Path.Combine(DRAREREXRegKey, subKeyPath);
 			bool res = false;
 
