@@ -20,10 +20,10 @@ namespace Tweaki.POS {
 		}
 		public void Load() {
 			// Save writes only what these bindings registered, so Load must run first.
-			_registryBinding.Bind( () => IsCaptureDataToFile, path: "POS", name: "Capture", defaultValue: "0", defaultSave: true, viewType: RegistryView.Default, isService: false );
-			_registryBinding.Bind( () => IsAllowSetParserRules, path: "POS", name: "Develop", defaultValue: "0", defaultSave: true, viewType: RegistryView.Default, isService: false );
-			_registryBinding.Bind( () => IsConvertCodepage, path: "POS", name: "Dos2Win", defaultValue: "0", defaultSave: true, viewType: RegistryView.Default, isService: false );
-			_registryBinding.Bind( () => IsUseUtf8, path: "POS", name: "DecodeUtf8", defaultValue: "0", defaultSave: true, viewType: RegistryView.Default, isService: false );
+			_registryBinding.Bind( () => IsCaptureDataToFile, path: "POS", name: "Capture", defaultValue: "0", defaultSave: true, viewType: RegistryView.Registry32, isService: false );
+			_registryBinding.Bind( () => IsAllowSetParserRules, path: "POS", name: "Develop", defaultValue: "0", defaultSave: true, viewType: RegistryView.Registry32, isService: false );
+			_registryBinding.Bind( () => IsConvertCodepage, path: "POS", name: "Dos2Win", defaultValue: "0", defaultSave: true, viewType: RegistryView.Registry32, isService: false );
+			_registryBinding.Bind( () => IsUseUtf8, path: "POS", name: "DecodeUtf8", defaultValue: "0", defaultSave: true, viewType: RegistryView.Registry32, isService: false );
 
 			// Binding sets the properties, which marks the page dirty, so the flag is reset after
 			// loading.

@@ -51,13 +51,13 @@ namespace DRAREREX.Misc
             bool createWhenDefaultValue = false)
         {
             bind(property, null, _isService ? Constants.ROOT_SERVICE : null, name, defaultValue, createWhenDefaultValue,
-                RegistryView.Default);
+                RegistryView.Registry32);
         }
 
         public void Bind<T>(Expression<Func<T>> property, string path, string name, string defaultValue,
             bool createWhenDefaultValue = false)
         {
-            Bind(property, path, name, defaultValue, createWhenDefaultValue, RegistryView.Default, _isService);
+            Bind(property, path, name, defaultValue, createWhenDefaultValue, RegistryView.Registry32, _isService);
         }
 
         public void Bind<T>(Expression<Func<T>> property, string path, string name, string defaultValue,

@@ -81,38 +81,38 @@ namespace Tweaki.PSIM.Main
                 "Debug",
                 "DebugLevel",
                 DebugMode.ToString(), false, "0",
-                RegistryView.Default, RegistryHive.LocalMachine, true);
+                RegistryView.Registry32, RegistryHive.LocalMachine, true);
 
             // Выходные файлы и трассировка.
             int debugOptions = (IsDebugOptionsFile ? 1 : 0) + (IsDebugOptionsTrace ? 16 : 0);
             DRAREREXRegInfo.SetValue("Debug", "DebugOptions", debugOptions.ToString(), true, "1",
-                RegistryView.Default, RegistryHive.LocalMachine, true);
+                RegistryView.Registry32, RegistryHive.LocalMachine, true);
 
             // Режим наложения журнала событий.
             DRAREREXRegInfo.SetValue(
                 "EventViewer", "Overlay", OverlayMode.ToString(), true, "0",
-                RegistryView.Default, RegistryHive.LocalMachine);
+                RegistryView.Registry32, RegistryHive.LocalMachine);
 
             // Путь экспорта.
             string exportPath = IsExportPathSelected ? ExportPath : string.Empty;
             // An unselected path is stored as an empty string, which Load reads back as not
             // selected.
             DRAREREXRegInfo.SetValue("Video", "ExportDir", exportPath, true, "",
-                RegistryView.Default, RegistryHive.LocalMachine);
+                RegistryView.Registry32, RegistryHive.LocalMachine);
             DRAREREXRegInfo.SetValue("Video", "ExportDirFixed", IsExportPathFixed ? "1" : "0", true, "",
-                RegistryView.Default, RegistryHive.LocalMachine);
+                RegistryView.Registry32, RegistryHive.LocalMachine);
 
             // Получать несжатый поток видеосерверов.
             DRAREREXRegInfo.SetValue(
                 "Video", "SendCompressed", (!IsReceiveUncompressedVideo).ToRegString(), true, "1",
-                RegistryView.Default, RegistryHive.LocalMachine);
+                RegistryView.Registry32, RegistryHive.LocalMachine);
 
             // Writes 0 to the same entry that Load reads as the old debug level. Otherwise, when
             // DebugLevel is 0, Load would find a stale nonzero old level and migrate it back.
             if (DebugMode == 0)
             {
                 DRAREREXRegInfo.SetValue("Debug", DebugMode.ToString(), true, "0",
-                    RegistryView.Default, RegistryHive.LocalMachine, true);
+                    RegistryView.Registry32, RegistryHive.LocalMachine, true);
             }
 
             _registryBinding.Save();
@@ -149,7 +149,7 @@ namespace Tweaki.PSIM.Main
                 DebugMode = oldLevel;
                 DRAREREXRegInfo.SetValue(
                     "Debug", "DebugLevel", DebugMode.ToString(), false,
-                    string.Empty, RegistryView.Default, RegistryHive.LocalMachine);
+                    string.Empty, RegistryView.Registry32, RegistryHive.LocalMachine);
             }
 
             // По умолчанию включены только выходные файлы.
