@@ -80,18 +80,18 @@ namespace DRS.Implementation
             if (_deviceInfoSet.ToInt64() == -1) // INVALID_HANDLE_VALUE
                 throw new System.ComponentModel.Win32Exception(Marshal.GetLastWin32Error());
             Native.SP_DEVINFO_DATA diskDevInfoData = new Native.SP_DEVINFO_DATA();
-            // When the index is past the end (259), no exception is thrown and the uninitialised
-            // devInst is passed on.
+            // When the index is past the end (259), no exception is thrown and the device gets no
+            // parent node, so Eject sends nothing.
             if (!Native.SetupDiEnumDeviceInfo(_deviceInfoSet, index, diskDevInfoData))
             {
                 int lastError = Marshal.GetLastWin32Error();
                 if (lastError != 259) // No more items
                     throw new System.ComponentModel.Win32Exception(lastError);
             }
-
             // The parent node is the one ejected, so the whole device goes, not just the disk
             // interface.
-            Native.CM_Get_Parent(ref _parentDevInst, diskDevInfoData.devInst, 0);
+            else
+                Native.CM_Get_Parent(ref _parentDevInst, diskDevInfoData.devInst, 0);
 
             Index = index;
         }
@@ -112,6 +112,8 @@ namespace DRS.Implementation
         public bool Eject()
         {
             // The result is ignored, so true means only that a request was sent.
+            if (_parentDevInst == 0)
+                return false;
             Native.CM_Request_Device_Eject_NoUi(_parentDevInst, IntPtr.Zero, null, 0, 0);
             return true;
         }
