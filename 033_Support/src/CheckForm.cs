@@ -35,7 +35,10 @@ namespace Support
                 MainForm mainForm = (MainForm)Owner;
                 string processName = "";
                 if (!mainForm.CheckDrarerexVideo(ref processName))
+                {
                     DialogResult = DialogResult.OK;
+                    Close();
+                }
                 else
                     FoundProcess = processName;
             }

@@ -159,6 +159,27 @@ namespace Suite.Tests.SupportCollector
                 finally { Environment.CurrentDirectory = before; }
             }
 
+            /// <summary>Opens the check window beside the main form without waiting for it (as MainForm.2.cs does), presses
+            /// Check with no video program running and tells whether the window is still shown.</summary>
+            public bool CheckBesideTheForm(string cwd)
+            {
+                string before = Environment.CurrentDirectory;
+                Environment.CurrentDirectory = cwd;
+                try
+                {
+                    using (Form form = Open(out Type type))
+                    using (var check = (Form)Activator.CreateInstance(Type.GetType("Support.CheckForm, Support", true)))
+                    {
+                        check.Owner = form;
+                        check.Show();
+                        ((Button)check.Controls["button1"]).PerformClick();
+                        Application.DoEvents();
+                        return check.Visible;
+                    }
+                }
+                finally { Environment.CurrentDirectory = before; }
+            }
+
             public string SelectAllThenClose(string cwd, bool? selectAll, int untickRow)
             {
                 string before = Environment.CurrentDirectory;   // the process's own, shared by every domain
@@ -218,6 +239,10 @@ namespace Suite.Tests.SupportCollector
                 if (!existed && Directory.Exists(root)) Directory.Delete(root, true);
             }
         }
+
+        [Fact]
+        public void CheckWithNoVideoProgramRunningClosesTheCheckWindowAlsoWhenItWasNotShownAsADialog() =>
+            Assert.False(InProgramDomain(d => d.CheckBesideTheForm(Cwd)));
 
         [Fact]
         public void SelectAllTicksEveryTaskButTheBackupWithoutProtocolAndClosingSavesTheRows()
