@@ -76,6 +76,18 @@ namespace Suite.Tests.Norvivio
 
         static readonly Lazy<Bridge> bridge = new Lazy<Bridge>(() => new Bridge());
 
+        /// <summary>
+        /// Ends the bridge's platform session while the server still answers, then kills the server. Killed first, the
+        /// server can leave a stream of the session open for good, and gRPC's shutdown then holds the test host at its end.
+        /// </summary>
+        static void stop(Grpc.Core.Server server)
+        {
+            NextPlatform.Instance.Shutdown();
+            ((System.Threading.Tasks.Task)typeof(NextPlatform).GetField("_connectTask", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(NextPlatform.Instance))?.Wait(30000);
+            server.KillAsync().Wait();
+        }
+
         static Event ev(EEventType type, IMessage body) => new Event { EventType = type, Body = Any.Pack(body), Localization = new Localization { Text = "info" } };
 
         static DrarerexMsg convert(EEventType type, IMessage body) => new DrarerexMsg(IntellectEventConverter.Instance.ConvertEvent(ev(type, body), Start));
@@ -249,7 +261,7 @@ namespace Suite.Tests.Norvivio
             }
             finally
             {
-                server.KillAsync().Wait();   // ends the bridge's open event and ping streams
+                stop(server);
             }
         }
 
@@ -277,7 +289,7 @@ namespace Suite.Tests.Norvivio
             finally
             {
                 cloud.Stop();
-                server.KillAsync().Wait();
+                stop(server);
             }
         }
 
