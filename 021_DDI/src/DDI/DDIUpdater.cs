@@ -38,9 +38,13 @@ namespace DDI
                         {
                             var items = getRowValues( row );
                             if( !objects.Contains( items[0] ) )
+                            {
                                 objects.Add( items[0] );
+                                // An object type's first row clears its old rows, so removed events, states and rules go.
+                                commandText = String.Format( getDeleteCommandFormat(), items[0] );
+                            }
 
-                            commandText = String.Format( commandFormat, items );
+                            commandText += String.Format( commandFormat, items );
                         }
                         catch( Exception ex )
                         {
