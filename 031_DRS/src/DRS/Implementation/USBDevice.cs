@@ -111,11 +111,10 @@ namespace DRS.Implementation
 
         public bool Eject()
         {
-            // The result is ignored, so true means only that a request was sent.
+            // True only when the configuration manager accepts the request (CR_SUCCESS).
             if (_parentDevInst == 0)
                 return false;
-            Native.CM_Request_Device_Eject_NoUi(_parentDevInst, IntPtr.Zero, null, 0, 0);
-            return true;
+            return Native.CM_Request_Device_Eject_NoUi(_parentDevInst, IntPtr.Zero, null, 0, 0) == 0;
         }
 
         #endregion
