@@ -1222,9 +1222,11 @@ namespace Inc_Manager
             OnArchiveProtocols?.Invoke(this, EventArgs.Empty);
         }
 
-        static DateTime GetDateTime(DatePicker datePicker, System.Windows.Forms.DateTimePicker timePicker)
+        static DateTime? GetDateTime(DatePicker datePicker, System.Windows.Forms.DateTimePicker timePicker)
         {
-            // SelectedDate.Value throws if the user has cleared the date picker.
+            // A cleared date picker gives no bound, which the server reads as an open end.
+            if (datePicker.SelectedDate == null)
+                return null;
             var date = datePicker.SelectedDate.Value;
             var time = timePicker.Value;
             // The picked date and time are joined as local time and converted to UTC for the
