@@ -393,6 +393,7 @@ namespace Tweaki.VideoSubsystem
             // 
             resources.ApplyResources(this.txtRingFrames, "txtRingFrames");
             this.txtRingFrames.Name = "txtRingFrames";
+            this.txtRingFrames.CheckPressKey += new System.EventHandler<CSharpMisc.Misc.UserControl.ValidKeyEventArgs>(this.txtNumeric_CheckPressKey);
             // 
             // lblRing
             // 
@@ -418,6 +419,7 @@ namespace Tweaki.VideoSubsystem
             // 
             resources.ApplyResources(this.txtRingSize, "txtRingSize");
             this.txtRingSize.Name = "txtRingSize";
+            this.txtRingSize.CheckPressKey += new System.EventHandler<CSharpMisc.Misc.UserControl.ValidKeyEventArgs>(this.txtNumeric_CheckPressKey);
             // 
             // udMonitorZoomStep
             // 

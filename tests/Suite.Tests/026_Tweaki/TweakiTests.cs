@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -193,6 +194,14 @@ namespace Suite.Tests.Tweaki
             }
         }
 
+        /// <summary>Whether the box refuses the typed character (the key press is handled, so not entered).</summary>
+        private static bool refusesKey(Control box, char key)
+        {
+            var e = new KeyPressEventArgs(key);
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { e });
+            return e.Handled;
+        }
+
         [Fact]
         public void VideoPageRingEmptiedToTypeANewValueSavesItAndEmptiedAndLeftShowsTheStoredValue()
         {
@@ -217,6 +226,9 @@ namespace Suite.Tests.Tweaki
                 save.Focus();   // the field is left
                 Assert.Equal("20000", ring.Text);
                 save.PerformClick();
+
+                foreach (var box in new[] { ring, control<TextBox>(view, "txtRingFrames") })   // only digits can be typed
+                    Assert.Equal(new[] { true, false }, new[] { 'a', '5' }.Select(key => refusesKey(box, key)));
             }
             Assert.Equal("20000", DRAREREXRegInfo.GetValue("Video", "FreeMB", null));
         }
