@@ -1265,8 +1265,8 @@ namespace SipPanel
                     string s = dev.microphones[j];
                     if (!string.IsNullOrEmpty(s))
                     {
-                        req.SetParam(string.Format("AUDIO.mic_id.{0}", j), s);
-                        req.SetParamInt("AUDIO.mic_id.count", j + 1);
+                        req.SetParam(string.Format("AUDIO.mic_id.{0}", i), s);
+                        req.SetParamInt("AUDIO.mic_id.count", i + 1);
                         i++;
                     }
                 }
