@@ -389,6 +389,7 @@ namespace SipPanel
                 {
                     this.drawTitle(g, this.getClipRect());
                 }
+                WinApiTools.ReleaseDC(this.Handle, hDC);
             }
         }
         #endregion

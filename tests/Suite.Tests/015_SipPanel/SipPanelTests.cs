@@ -161,6 +161,16 @@ namespace Suite.Tests.SipPanelPart
         }
 
         [Fact]
+        public void PageSwitchesGiveTheTitlesWindowDcBack()
+        {
+            // Each switch redraws the title through a window DC; the stub holds 64 at most, so unreleased ones would fill it.
+            for (int i = 0; i < 20; i++) { Call(form, "OpenArchivePage"); Call(form, "OpenCallPage", new object[] { null }); }
+            var api = typeof(mainPanel).Assembly.GetType("SipPanel.WinApiTools");
+            var dc = api.GetMethod("GetWindowDC").Invoke(null, new object[] { form.Handle });
+            Assert.Equal(1, api.GetMethod("ReleaseDC").Invoke(null, new object[] { form.Handle, dc }));
+        }
+
+        [Fact]
         public void OperatorInUseCannotSignInAndRememberedOperatorIsChosenOnce()
         {
             var lines = Sent(() => Core("SIP_PANEL|1|DENIAL_REGISTER"), "OPERATOR_UNREGISTRED");
