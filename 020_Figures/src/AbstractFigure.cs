@@ -79,8 +79,7 @@ namespace Figures
         /// <returns>Возврвщает true, если фигура предельно допустима.</returns>
         public virtual bool EndChange(bool accept)
         {
-            // Changes to an invalid figure are kept rather than rolled back, and for such a figure
-            // the drag ends only when accept is true.
+            // Changes to an invalid figure are kept rather than rolled back.
             if (accept || !IsValid)
             {
                 IsChanging = false;
@@ -93,6 +92,8 @@ namespace Figures
                     // If a change added vertices, the extra ones are left in place.
                     Vertices[i].Set(OriginalVertices[i]);
                 }
+                IsChanging = false;
+                Dependencies.Clear();
             }
             return IsValid;
         }

@@ -81,6 +81,10 @@ namespace Suite.Tests.Figures
             var r = rect(0.2, 0.2, 0.6, 0.6);
             drag(r, V(0.6, 0.6), V(0.9, 0.9), false);
             AssertV(0.6, 0.6, r.Max);
+            drag(r, V(0.4, 0.4), V(0.5, 0.5), false);   // a rejected move ends the drag: a later Change moves nothing
+            Assert.False(r.IsChanging);
+            r.Change(V(0.9, 0.9), false);
+            AssertV(0.6, 0.6, r.Max);
 
             var p = new PolyLineFigure();   // a rejected new vertex: the others are rolled back
             p.Setup(new List<Vertex> { V(0.1, 0.1), V(0.5, 0.1), V(0.3, 0.5) });
